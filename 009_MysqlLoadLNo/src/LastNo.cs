@@ -1,0 +1,63 @@
+using System;
+using Mysqlcon;
+using MySql.Data.MySqlClient;
+
+namespace MysqlLoadLNo
+{
+    public class LastNo
+    {
+
+        public int LLNo(string sql)
+        {
+            using (DBconnection myDB = new DBconnection())
+            {
+                myDB.Conopen();
+                using (MySqlCommand cms = new MySqlCommand(sql, myDB.Getcon()))
+                {
+                    using (MySqlDataReader dt = cms.ExecuteReader())
+                    {
+                        // Only the first row's first column is used.
+                        while (dt.Read())  
+                        {
+                            // A DBNull value converts to 0, so it gives 1.
+                            return (Convert.ToInt32(dt[0])) + 1;  
+                        }
+                        return 1;
+                    }
+                }
+            }
+        }
+
+        public int LLNo(string sql, string TrimBy)
+        {
+            return LLNo(sql, TrimBy, 1);
+        }
+
+        public int LLNo(string sql, string TrimBy, byte c)
+        {
+            using (DBconnection myDB = new DBconnection())
+            {
+                myDB.Conopen();
+                using (MySqlCommand cms = new MySqlCommand(sql, myDB.Getcon()))
+                {
+                    using (MySqlDataReader dt = cms.ExecuteReader())
+                    {
+                        // With c outside 1 to 3, every row is read without returning, so the
+                        // result is 1.
+                        while (dt.Read())  
+                        {
+                            // TrimBy is a set of characters, not a literal prefix: trimming
+                            // "INV0042" by "INV" strips any of I, N or V from the ends, leaving
+                            // "0042", which gives 43. Leftover non-digits make Convert.ToInt32
+                            // throw.
+                            if(c == 1) return Convert.ToInt32(dt[0].ToString().TrimStart(TrimBy.ToCharArray()).TrimEnd(TrimBy.ToCharArray())) + 1; 
+                            if (c == 2) return Convert.ToInt32(dt[0].ToString().TrimStart(TrimBy.ToCharArray())) + 1;
+                            if (c == 3) return Convert.ToInt32(dt[0].ToString().TrimEnd(TrimBy.ToCharArray())) + 1;
+                        }
+                        return 1;
+                    }
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,705 @@
+namespace SolneNex.Forms
+{
+    using System;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Data;
+    using System.Data.Common;
+    using System.Drawing;
+    using System.Windows.Forms;
+    using MySql.Data.MySqlClient;
+    using SolneNex;
+
+    public class frmLectureAssign : Form
+    {
+        private Button btnAddnew;
+        private Button btnDelete;
+        public Button btnSave;
+        private Button btnUpdate;
+        private Button btnLoad;
+        private Button btnclose;
+        private Button btnx;
+        private ComboBox cboDegree;
+        private ComboBox cboLecName;
+        private ComboBox cboSemester;
+        private ComboBox cboSubject;
+        private ComboBox cboYear;
+        private IContainer components = null;
+        public DataGridView dataGrid_LecAssign;
+        public DataGridView dataGridLecTimeTable;
+        private GroupBox grpLecAssign;
+        private Label label1;
+        private Label label10;
+        private Label label2;
+        private Label label3;
+        private Label label4;
+        private Label label5;
+        private Label label6;
+        private Label label7;
+        private Label lblH;
+        private Panel panel2;
+        private Panel panel3;
+        private Panel pnlAddnew;
+        private TextBox txtDegreeCode;
+        private TextBox txtLecID;
+        private TextBox txtSbjtCode;
+        public TextBox txtSearch;
+        private GroupBox groupBox1;
+
+        public frmLectureAssign()
+        {
+            this.InitializeComponent();
+        }
+
+        private void btnAddnew_Click(object sender, EventArgs e)
+        {
+            this.btnSave.Text = "Save";
+            this.lblH.Text = "New Lecture Assign";
+            this.pnlAddnew.Show();
+        }
+
+        private void btnclose_Click(object sender, EventArgs e)
+        {
+            base.Hide();
+        }
+
+        private void btnDelete_Click(object sender, EventArgs e)
+        {
+            if (MC.CMM.GetDGID(this.dataGrid_LecAssign) != null)
+            {
+                if (MC.CMM.UMessageBoxC("Confirm to Delete Lecture", 1))
+                {
+                    CMD.tbllectureassignDelete(MC._av);
+                    MC.CMM.UMessageBox("Assigned Lecture Deleted");
+                    this.LoadCom();
+                }
+            }
+        }
+
+        private void btnLoad_Click(object sender, EventArgs e)
+        {
+            this.dataGridLecTimeTable.DataSource = null;
+            this.dataGridLecTimeTable.Rows.Clear();
+            this.dataGridLecTimeTable.Columns.Clear();
+            DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
+            column.Name = "Period";
+            this.dataGridLecTimeTable.Columns.Add(column);
+            DataGridViewTextBoxColumn column2 = new DataGridViewTextBoxColumn();
+            column2.Name = "Time From - Time To";
+            this.dataGridLecTimeTable.Columns.Add(column2);
+            for (int i = 0; i < 7; i++)
+            {
+                DataGridViewTextBoxColumn item = new DataGridViewTextBoxColumn();
+                item.HeaderText = item.Name = System.Globalization.DateTimeFormatInfo.CurrentInfo.DayNames[i];
+                this.dataGridLecTimeTable.Columns.Add(item);
+            }
+            List<MySqlParameter> periodParams = new List<MySqlParameter>();
+            periodParams.Add(new MySqlParameter("@DegreeCode", this.txtDegreeCode.Text));
+            periodParams.Add(new MySqlParameter("@Semester", this.cboSemester.Text));
+            CMD.dr.Readerdata("SELECT Distinct Period,TimeFrom,TimeTo FROM tblperiodschedule WHERE DegreeCode LIKE @DegreeCode AND Semester LIKE @Semester ORDER BY Period ASC ", periodParams);
+            while (CMD.dr.Rread().Read())
+            {
+                this.dataGridLecTimeTable.Rows.Add(new object[] { CMD.dr.Rread()["Period"].ToString(), CMD.dr.Rread()["TimeFrom"].ToString() + " - " + CMD.dr.Rread()["TimeTo"].ToString() });
+            }
+            CMD.dr.Conreaderclose();
+            for (int j = 0; j < this.dataGridLecTimeTable.RowCount; j++)
+            {
+                for (int k = 2; k < this.dataGridLecTimeTable.ColumnCount; k++)
+                {
+                    this.dataGridLecTimeTable.Rows[j].Cells[k].Value = MC.CMM.Getvalue("SELECT Subject FROM tblsubjectassign WHERE DegreeCode LIKE '" + this.txtDegreeCode.Text + "' AND Semester LIKE '" + this.cboSemester.Text + "' AND Day LIKE '" + this.dataGridLecTimeTable.Columns[k].HeaderText + "' AND Period LIKE '" + this.dataGridLecTimeTable.Rows[j].Cells["Period"].Value.ToString() + "' AND Subject LIKE '" + this.cboSubject.Text + "' ");
+                }
+            }
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            if (this.btnSave.Text == "Save")
+            {
+                if (MC.CMM.UMessageBoxC("Confirm to add New Lecture Assign"))
+                {
+                    CMD.tbllectureassignInsert(this.txtLecID.Text, this.cboLecName.Text, this.cboDegree.Text, this.cboSemester.Text, this.cboSubject.Text, this.txtSbjtCode.Text);
+                    MC.CMM.UMessageBox("New Lecture Assign Complete");
+                }
+            }
+            else if (MC.CMM.UMessageBoxC("Confirm to Update Lecture Assign"))
+            {
+                CMD.tbllectureassignUpdate(this.txtLecID.Text, this.cboLecName.Text, this.cboDegree.Text, this.cboSemester.Text, this.cboSubject.Text, this.txtSbjtCode.Text, MC._av);
+                MC.CMM.UMessageBox("Lecture Assign Update Complete");
+            }
+            this.LoadCom();
+        }
+
+        private void btnUpdate_Click(object sender, EventArgs e)
+        {
+            if (MC.CMM.GetDGID(this.dataGrid_LecAssign) != null)
+            {
+                this.LoadData();
+                this.lblH.Text = "Update Lecture Assign";
+                this.btnSave.Text = "Update";
+                pnlAddnew.Show();
+            }
+        }
+
+        private void btnx_Click(object sender, EventArgs e)
+        {
+            this.pnlAddnew.Hide();
+        }
+
+        private void cboDegree_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            this.txtDegreeCode.Text = MC.CMM.Getvalue("SELECT DegreeCode FROM tbldegree WHERE Degree LIKE '" + this.cboDegree.Text + "'");
+        }
+
+        private void cboLecName_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            this.txtLecID.Text = MC.CMM.Getvalue("SELECT ID FROM tbllecture WHERE Name LIKE '" + this.cboLecName.Text + "'");
+        }
+
+        private void cboPeriod_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            List<MySqlParameter> periodParams = new List<MySqlParameter>();
+            periodParams.Add(new MySqlParameter("@DegreeCode", txtDegreeCode.Text));
+            periodParams.Add(new MySqlParameter("@Semester", cboSemester.Text));
+            CMD.dr.Readerdata("SELECT tblperiodschedule.Period, tblperiodschedule.TimeFrom, tblperiodschedule.TimeTo FROM tblperiodschedule inner join tblsubjectassign on tblsubjectassign.Period = tblperiodschedule.Period WHERE tblperiodschedule.DegreeCode LIKE @DegreeCode AND tblperiodschedule.Semester LIKE @Semester ", periodParams);
+            while (CMD.dr.Rread().Read())
+            {
+                txtSbjtCode.Text = CMD.dr.Rread()["SubjectCode"].ToString();
+            }
+            CMD.dr.Conreaderclose();
+        }
+
+        private void cboSemester_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            CMD.Lc.Lcbo("SELECT DISTINCT Subject FROM tblsubjectSetup WHERE Degree LIKE '" + cboDegree.Text + "' AND Semester LIKE '" + cboSemester.Text + "' AND Academic_Year LIKE '" + cboYear.Text + "'", cboSubject);
+        }
+
+        private void cboSubject_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            this.txtSbjtCode.Text = MC.CMM.Getvalue("SELECT Subject_Code FROM tblsubjectsetup WHERE Subject LIKE '" + this.cboSubject.Text + "'");
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void frmLectureAssign_Load(object sender, EventArgs e)
+        {
+            this.LoadCom();
+        }
+
+        private void InitializeComponent()
+        {
+            DataGridViewCellStyle style = new DataGridViewCellStyle();
+            DataGridViewCellStyle style2 = new DataGridViewCellStyle();
+            DataGridViewCellStyle style3 = new DataGridViewCellStyle();
+            DataGridViewCellStyle style4 = new DataGridViewCellStyle();
+            DataGridViewCellStyle style5 = new DataGridViewCellStyle();
+            DataGridViewCellStyle style6 = new DataGridViewCellStyle();
+            DataGridViewCellStyle style7 = new DataGridViewCellStyle();
+            DataGridViewCellStyle style8 = new DataGridViewCellStyle();
+            this.dataGrid_LecAssign = new DataGridView();
+            this.grpLecAssign = new GroupBox();
+            this.btnLoad = new Button();
+            this.dataGridLecTimeTable = new DataGridView();
+            this.txtDegreeCode = new TextBox();
+            this.txtLecID = new TextBox();
+            this.txtSbjtCode = new TextBox();
+            this.label1 = new Label();
+            this.label2 = new Label();
+            this.label6 = new Label();
+            this.label4 = new Label();
+            this.label5 = new Label();
+            this.label7 = new Label();
+            this.cboLecName = new ComboBox();
+            this.cboDegree = new ComboBox();
+            this.cboSubject = new ComboBox();
+            this.cboYear = new ComboBox();
+            this.cboSemester = new ComboBox();
+            this.btnSave = new Button();
+            this.btnAddnew = new Button();
+            this.btnDelete = new Button();
+            this.pnlAddnew = new Panel();
+            this.label10 = new Label();
+            this.panel3 = new Panel();
+            this.btnx = new Button();
+            this.lblH = new Label();
+            this.label3 = new Label();
+            this.btnclose = new Button();
+            this.panel2 = new Panel();
+            this.groupBox1 = new GroupBox();
+            this.txtSearch = new TextBox();
+            this.btnUpdate = new Button();
+            ((ISupportInitialize)this.dataGrid_LecAssign).BeginInit();
+            this.grpLecAssign.SuspendLayout();
+            ((ISupportInitialize)this.dataGridLecTimeTable).BeginInit();
+            this.pnlAddnew.SuspendLayout();
+            this.panel3.SuspendLayout();
+            this.panel2.SuspendLayout();
+            this.groupBox1.SuspendLayout();
+            base.SuspendLayout();
+            this.dataGrid_LecAssign.AllowUserToAddRows = false;
+            this.dataGrid_LecAssign.AllowUserToDeleteRows = false;
+            this.dataGrid_LecAssign.AllowUserToResizeColumns = false;
+            this.dataGrid_LecAssign.AllowUserToResizeRows = false;
+            style.BackColor = Color.Lavender;
+            this.dataGrid_LecAssign.AlternatingRowsDefaultCellStyle = style;
+            this.dataGrid_LecAssign.Anchor = ((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right;
+            this.dataGrid_LecAssign.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
+            this.dataGrid_LecAssign.BackgroundColor = Color.White;
+            this.dataGrid_LecAssign.BorderStyle = BorderStyle.Fixed3D;
+            this.dataGrid_LecAssign.CellBorderStyle = DataGridViewCellBorderStyle.SingleVertical;
+            this.dataGrid_LecAssign.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
+            style2.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            style2.BackColor = Color.FromArgb(0x4b, 0x4b, 0x4b);
+            style2.Font = new Font("Arial", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            style2.ForeColor = Color.White;
+            style2.SelectionBackColor = SystemColors.InactiveCaption;
+            style2.SelectionForeColor = SystemColors.HighlightText;
+            style2.WrapMode = DataGridViewTriState.True;
+            this.dataGrid_LecAssign.ColumnHeadersDefaultCellStyle = style2;
+            this.dataGrid_LecAssign.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            this.dataGrid_LecAssign.Cursor = Cursors.Default;
+            style3.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            style3.BackColor = SystemColors.Window;
+            style3.Font = new Font("Arial", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            style3.ForeColor = SystemColors.ControlText;
+            style3.SelectionBackColor = Color.FromArgb(0x33, 0x99, 0xff);
+            style3.SelectionForeColor = Color.White;
+            style3.WrapMode = DataGridViewTriState.False;
+            this.dataGrid_LecAssign.DefaultCellStyle = style3;
+            this.dataGrid_LecAssign.EnableHeadersVisualStyles = false;
+            this.dataGrid_LecAssign.Location = new Point(10, 0x5f);
+            this.dataGrid_LecAssign.Name = "dataGrid_LecAssign";
+            this.dataGrid_LecAssign.ReadOnly = true;
+            this.dataGrid_LecAssign.RowHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
+            style4.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            style4.BackColor = Color.FromArgb(0x4b, 0x4b, 0x4b);
+            style4.Font = new Font("Arial", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            style4.ForeColor = SystemColors.WindowText;
+            style4.SelectionBackColor = SystemColors.Highlight;
+            style4.SelectionForeColor = SystemColors.HighlightText;
+            style4.WrapMode = DataGridViewTriState.True;
+            this.dataGrid_LecAssign.RowHeadersDefaultCellStyle = style4;
+            this.dataGrid_LecAssign.RowHeadersWidth = 0x12;
+            this.dataGrid_LecAssign.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.DisableResizing;
+            this.dataGrid_LecAssign.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.dataGrid_LecAssign.Size = new Size(0x261, 0x13f);
+            this.dataGrid_LecAssign.TabIndex = 0x39;
+            this.grpLecAssign.Controls.Add(this.btnLoad);
+            this.grpLecAssign.Controls.Add(this.dataGridLecTimeTable);
+            this.grpLecAssign.Controls.Add(this.txtDegreeCode);
+            this.grpLecAssign.Controls.Add(this.txtLecID);
+            this.grpLecAssign.Controls.Add(this.txtSbjtCode);
+            this.grpLecAssign.Controls.Add(this.label1);
+            this.grpLecAssign.Controls.Add(this.label2);
+            this.grpLecAssign.Controls.Add(this.label6);
+            this.grpLecAssign.Controls.Add(this.label4);
+            this.grpLecAssign.Controls.Add(this.label5);
+            this.grpLecAssign.Controls.Add(this.label7);
+            this.grpLecAssign.Controls.Add(this.cboLecName);
+            this.grpLecAssign.Controls.Add(this.cboDegree);
+            this.grpLecAssign.Controls.Add(this.cboSubject);
+            this.grpLecAssign.Controls.Add(this.cboYear);
+            this.grpLecAssign.Controls.Add(this.cboSemester);
+            this.grpLecAssign.Location = new Point(11, 0x1f);
+            this.grpLecAssign.Name = "grpLecAssign";
+            this.grpLecAssign.Size = new Size(0x24f, 0x126);
+            this.grpLecAssign.TabIndex = 0x3a;
+            this.grpLecAssign.TabStop = false;
+            this.btnLoad.Font = new Font("Arial", 9f, FontStyle.Bold);
+            this.btnLoad.ForeColor = Color.Black;
+            this.btnLoad.Location = new Point(0x1ee, 0x8e);
+            this.btnLoad.Margin = new Padding(0);
+            this.btnLoad.Name = "btnLoad";
+            this.btnLoad.Size = new Size(70, 0x19);
+            this.btnLoad.TabIndex = 0x45;
+            this.btnLoad.Text = "Load";
+            this.btnLoad.UseVisualStyleBackColor = true;
+            this.btnLoad.Click += new EventHandler(this.btnLoad_Click);
+            this.dataGridLecTimeTable.AllowUserToAddRows = false;
+            this.dataGridLecTimeTable.AllowUserToDeleteRows = false;
+            this.dataGridLecTimeTable.AllowUserToResizeColumns = false;
+            this.dataGridLecTimeTable.AllowUserToResizeRows = false;
+            style5.BackColor = Color.Lavender;
+            this.dataGridLecTimeTable.AlternatingRowsDefaultCellStyle = style5;
+            this.dataGridLecTimeTable.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
+            this.dataGridLecTimeTable.BackgroundColor = Color.White;
+            this.dataGridLecTimeTable.BorderStyle = BorderStyle.Fixed3D;
+            this.dataGridLecTimeTable.CellBorderStyle = DataGridViewCellBorderStyle.SingleVertical;
+            this.dataGridLecTimeTable.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
+            style6.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            style6.BackColor = Color.FromArgb(0x4b, 0x4b, 0x4b);
+            style6.Font = new Font("Arial", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            style6.ForeColor = Color.White;
+            style6.SelectionBackColor = SystemColors.InactiveCaption;
+            style6.SelectionForeColor = SystemColors.HighlightText;
+            style6.WrapMode = DataGridViewTriState.True;
+            this.dataGridLecTimeTable.ColumnHeadersDefaultCellStyle = style6;
+            this.dataGridLecTimeTable.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            this.dataGridLecTimeTable.Cursor = Cursors.Default;
+            style7.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            style7.BackColor = SystemColors.Window;
+            style7.Font = new Font("Arial", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            style7.ForeColor = SystemColors.ControlText;
+            style7.SelectionBackColor = Color.FromArgb(0x33, 0x99, 0xff);
+            style7.SelectionForeColor = Color.White;
+            style7.WrapMode = DataGridViewTriState.False;
+            this.dataGridLecTimeTable.DefaultCellStyle = style7;
+            this.dataGridLecTimeTable.EnableHeadersVisualStyles = false;
+            this.dataGridLecTimeTable.Location = new Point(7, 190);
+            this.dataGridLecTimeTable.Name = "dataGridLecTimeTable";
+            this.dataGridLecTimeTable.ReadOnly = true;
+            this.dataGridLecTimeTable.RowHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
+            style8.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            style8.BackColor = Color.FromArgb(0x4b, 0x4b, 0x4b);
+            style8.Font = new Font("Arial", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            style8.ForeColor = SystemColors.WindowText;
+            style8.SelectionBackColor = SystemColors.Highlight;
+            style8.SelectionForeColor = SystemColors.HighlightText;
+            style8.WrapMode = DataGridViewTriState.True;
+            this.dataGridLecTimeTable.RowHeadersDefaultCellStyle = style8;
+            this.dataGridLecTimeTable.RowHeadersWidth = 0x12;
+            this.dataGridLecTimeTable.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.DisableResizing;
+            this.dataGridLecTimeTable.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.dataGridLecTimeTable.Size = new Size(0x242, 0x60);
+            this.dataGridLecTimeTable.TabIndex = 0x3d;
+            this.txtDegreeCode.Font = new Font("Arial", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.txtDegreeCode.ForeColor = Color.Black;
+            this.txtDegreeCode.Location = new Point(0x1e9, 40);
+            this.txtDegreeCode.Multiline = true;
+            this.txtDegreeCode.Name = "txtDegreeCode";
+            this.txtDegreeCode.ReadOnly = true;
+            this.txtDegreeCode.Size = new Size(0x4b, 0x15);
+            this.txtDegreeCode.TabIndex = 0x3c;
+            this.txtLecID.Font = new Font("Arial", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.txtLecID.ForeColor = Color.Black;
+            this.txtLecID.Location = new Point(0x1e9, 14);
+            this.txtLecID.Multiline = true;
+            this.txtLecID.Name = "txtLecID";
+            this.txtLecID.ReadOnly = true;
+            this.txtLecID.Size = new Size(0x4b, 0x15);
+            this.txtLecID.TabIndex = 0x3c;
+            this.txtSbjtCode.Font = new Font("Arial", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.txtSbjtCode.ForeColor = Color.Black;
+            this.txtSbjtCode.Location = new Point(0x62, 0x8b);
+            this.txtSbjtCode.Multiline = true;
+            this.txtSbjtCode.Name = "txtSbjtCode";
+            this.txtSbjtCode.ReadOnly = true;
+            this.txtSbjtCode.Size = new Size(0xc6, 0x15);
+            this.txtSbjtCode.TabIndex = 0x3c;
+            this.label1.AutoSize = true;
+            this.label1.Font = new Font("Arial", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.label1.ForeColor = Color.Black;
+            this.label1.Location = new Point(9, 0x11);
+            this.label1.Name = "label1";
+            this.label1.Size = new Size(0x57, 15);
+            this.label1.TabIndex = 0x3b;
+            this.label1.Text = "Lecture Name";
+            this.label1.TextAlign = ContentAlignment.MiddleLeft;
+            this.label2.AutoSize = true;
+            this.label2.Font = new Font("Arial", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.label2.ForeColor = Color.Black;
+            this.label2.Location = new Point(0x30, 0x2b);
+            this.label2.Name = "label2";
+            this.label2.Size = new Size(0x30, 15);
+            this.label2.TabIndex = 0x3b;
+            this.label2.Text = "Degree";
+            this.label2.TextAlign = ContentAlignment.MiddleLeft;
+            this.label6.AutoSize = true;
+            this.label6.Font = new Font("Arial", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.label6.ForeColor = Color.Black;
+            this.label6.Location = new Point(14, 0x8e);
+            this.label6.Name = "label6";
+            this.label6.Size = new Size(0x52, 15);
+            this.label6.TabIndex = 0x3b;
+            this.label6.Text = "Subject Code";
+            this.label6.TextAlign = ContentAlignment.MiddleLeft;
+            this.label4.AutoSize = true;
+            this.label4.Font = new Font("Arial", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.label4.ForeColor = Color.Black;
+            this.label4.Location = new Point(0x2e, 0x76);
+            this.label4.Name = "label4";
+            this.label4.Size = new Size(50, 15);
+            this.label4.TabIndex = 0x3b;
+            this.label4.Text = "Subject";
+            this.label4.TextAlign = ContentAlignment.MiddleLeft;
+            this.label5.AutoSize = true;
+            this.label5.Font = new Font("Arial", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.label5.ForeColor = Color.Black;
+            this.label5.Location = new Point(5, 0x44);
+            this.label5.Name = "label5";
+            this.label5.Size = new Size(0x5c, 15);
+            this.label5.TabIndex = 0x3b;
+            this.label5.Text = "Academic Year";
+            this.label5.TextAlign = ContentAlignment.MiddleLeft;
+            this.label7.AutoSize = true;
+            this.label7.Font = new Font("Arial", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.label7.ForeColor = Color.Black;
+            this.label7.Location = new Point(0x21, 0x5d);
+            this.label7.Name = "label7";
+            this.label7.Size = new Size(0x3f, 15);
+            this.label7.TabIndex = 0x3b;
+            this.label7.Text = "Semester";
+            this.label7.TextAlign = ContentAlignment.MiddleLeft;
+            this.cboLecName.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cboLecName.Font = new Font("Arial", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.cboLecName.FormattingEnabled = true;
+            this.cboLecName.Location = new Point(0x62, 14);
+            this.cboLecName.Name = "cboLecName";
+            this.cboLecName.Size = new Size(0x181, 0x17);
+            this.cboLecName.TabIndex = 0x3a;
+            this.cboLecName.SelectedIndexChanged += new EventHandler(this.cboLecName_SelectedIndexChanged);
+            this.cboDegree.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cboDegree.Font = new Font("Arial", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.cboDegree.FormattingEnabled = true;
+            this.cboDegree.Location = new Point(0x62, 0x27);
+            this.cboDegree.Name = "cboDegree";
+            this.cboDegree.Size = new Size(0x181, 0x17);
+            this.cboDegree.TabIndex = 0x3a;
+            this.cboDegree.SelectedIndexChanged += new EventHandler(this.cboDegree_SelectedIndexChanged);
+            this.cboSubject.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cboSubject.Font = new Font("Arial", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.cboSubject.FormattingEnabled = true;
+            this.cboSubject.Location = new Point(0x62, 0x72);
+            this.cboSubject.Name = "cboSubject";
+            this.cboSubject.Size = new Size(0x181, 0x17);
+            this.cboSubject.TabIndex = 0x3a;
+            this.cboSubject.SelectedIndexChanged += new EventHandler(this.cboSubject_SelectedIndexChanged);
+            this.cboYear.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cboYear.Font = new Font("Arial", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.cboYear.FormattingEnabled = true;
+            this.cboYear.Location = new Point(0x62, 0x40);
+            this.cboYear.Name = "cboYear";
+            this.cboYear.Size = new Size(0xc6, 0x17);
+            this.cboYear.TabIndex = 0x3a;
+            this.cboYear.SelectedIndexChanged += new EventHandler(this.cboSemester_SelectedIndexChanged);
+            this.cboSemester.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cboSemester.Font = new Font("Arial", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.cboSemester.FormattingEnabled = true;
+            this.cboSemester.Location = new Point(0x62, 0x59);
+            this.cboSemester.Name = "cboSemester";
+            this.cboSemester.Size = new Size(0xc6, 0x17);
+            this.cboSemester.TabIndex = 0x3a;
+            this.cboSemester.SelectedIndexChanged += new EventHandler(this.cboSemester_SelectedIndexChanged);
+            this.btnSave.BackColor = Color.DodgerBlue;
+            this.btnSave.FlatStyle = FlatStyle.Flat;
+            this.btnSave.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.btnSave.ForeColor = Color.White;
+            this.btnSave.Location = new Point(0x207, 0x14c);
+            this.btnSave.Margin = new Padding(0);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new Size(0x53, 0x19);
+            this.btnSave.TabIndex = 0x3b;
+            this.btnSave.Text = "Save";
+            this.btnSave.UseVisualStyleBackColor = false;
+            this.btnSave.Click += new EventHandler(this.btnSave_Click);
+            this.btnAddnew.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            this.btnAddnew.Font = new Font("Arial", 9f, FontStyle.Bold);
+            this.btnAddnew.ForeColor = Color.Black;
+            this.btnAddnew.Location = new Point(550, 0x1aa);
+            this.btnAddnew.Margin = new Padding(0);
+            this.btnAddnew.Name = "btnAddnew";
+            this.btnAddnew.Size = new Size(70, 0x17);
+            this.btnAddnew.TabIndex = 0x42;
+            this.btnAddnew.Text = "New";
+            this.btnAddnew.UseVisualStyleBackColor = true;
+            this.btnAddnew.Click += new EventHandler(this.btnAddnew_Click);
+            this.btnDelete.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.btnDelete.Font = new Font("Arial", 9f, FontStyle.Bold);
+            this.btnDelete.ForeColor = Color.Black;
+            this.btnDelete.Location = new Point(9, 0x1a8);
+            this.btnDelete.Margin = new Padding(0);
+            this.btnDelete.Name = "btnDelete";
+            this.btnDelete.Size = new Size(0x44, 0x19);
+            this.btnDelete.TabIndex = 0x41;
+            this.btnDelete.Text = "Delete";
+            this.btnDelete.UseVisualStyleBackColor = true;
+            this.btnDelete.Click += new EventHandler(this.btnDelete_Click);
+            this.pnlAddnew.Anchor = AnchorStyles.None;
+            this.pnlAddnew.BorderStyle = BorderStyle.FixedSingle;
+            this.pnlAddnew.Controls.Add(this.label10);
+            this.pnlAddnew.Controls.Add(this.btnSave);
+            this.pnlAddnew.Controls.Add(this.panel3);
+            this.pnlAddnew.Controls.Add(this.grpLecAssign);
+            this.pnlAddnew.Location = new Point(10, 50);
+            this.pnlAddnew.Name = "pnlAddnew";
+            this.pnlAddnew.Size = new Size(0x261, 0x16f);
+            this.pnlAddnew.TabIndex = 0x43;
+            this.pnlAddnew.Visible = false;
+            this.label10.AutoSize = true;
+            this.label10.Font = new Font("Arial", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.label10.ForeColor = Color.DarkRed;
+            this.label10.Location = new Point(9, 0x14f);
+            this.label10.Name = "label10";
+            this.label10.Size = new Size(0x1a2, 14);
+            this.label10.TabIndex = 0x3c;
+            this.label10.Text = "! Important :  Before Save, Make sure the selected lectture name is correct";
+            this.panel3.BackColor = Color.FromArgb(0x44, 0x63, 0x90);
+            this.panel3.Controls.Add(this.btnx);
+            this.panel3.Controls.Add(this.lblH);
+            this.panel3.Dock = DockStyle.Top;
+            this.panel3.Font = new Font("Candara", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.panel3.Location = new Point(0, 0);
+            this.panel3.Name = "panel3";
+            this.panel3.Padding = new Padding(0x10, 0, 0, 0);
+            this.panel3.Size = new Size(0x25f, 0x19);
+            this.panel3.TabIndex = 0x27;
+            this.btnx.Dock = DockStyle.Right;
+            this.btnx.FlatAppearance.BorderSize = 0;
+            this.btnx.FlatAppearance.MouseOverBackColor = Color.FromArgb(0xe0, 0x43, 0x43);
+            this.btnx.FlatStyle = FlatStyle.Flat;
+            this.btnx.Font = new Font("Arial", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.btnx.ForeColor = Color.White;
+            this.btnx.Location = new Point(0x23b, 0);
+            this.btnx.Name = "btnx";
+            this.btnx.Size = new Size(0x24, 0x19);
+            this.btnx.TabIndex = 2;
+            this.btnx.Text = "X";
+            this.btnx.UseVisualStyleBackColor = true;
+            this.btnx.Click += new EventHandler(this.btnx_Click);
+            this.lblH.Dock = DockStyle.Fill;
+            this.lblH.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.lblH.ForeColor = Color.White;
+            this.lblH.Location = new Point(0x10, 0);
+            this.lblH.Name = "lblH";
+            this.lblH.Size = new Size(0x24f, 0x19);
+            this.lblH.TabIndex = 1;
+            this.lblH.Text = "New Lecture Assign";
+            this.lblH.TextAlign = ContentAlignment.MiddleLeft;
+            this.label3.Dock = DockStyle.Fill;
+            this.label3.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.label3.ForeColor = Color.White;
+            this.label3.Location = new Point(0x10, 0);
+            this.label3.Name = "label3";
+            this.label3.Size = new Size(0x265, 0x1d);
+            this.label3.TabIndex = 1;
+            this.label3.Text = "Lecture Assign";
+            this.label3.TextAlign = ContentAlignment.MiddleLeft;
+            this.btnclose.Dock = DockStyle.Right;
+            this.btnclose.FlatAppearance.BorderSize = 0;
+            this.btnclose.FlatAppearance.MouseOverBackColor = Color.FromArgb(0xe0, 0x43, 0x43);
+            this.btnclose.FlatStyle = FlatStyle.Flat;
+            this.btnclose.Font = new Font("Arial", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.btnclose.ForeColor = Color.White;
+            this.btnclose.Location = new Point(0x251, 0);
+            this.btnclose.Name = "btnclose";
+            this.btnclose.Size = new Size(0x24, 0x1d);
+            this.btnclose.TabIndex = 2;
+            this.btnclose.Text = "X";
+            this.btnclose.UseVisualStyleBackColor = true;
+            this.btnclose.Click += new EventHandler(this.btnclose_Click);
+            this.panel2.BackColor = Color.FromArgb(0x44, 0x63, 0x90);
+            this.panel2.Controls.Add(this.btnclose);
+            this.panel2.Controls.Add(this.label3);
+            this.panel2.Dock = DockStyle.Top;
+            this.panel2.Font = new Font("Candara", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.panel2.Location = new Point(0, 0);
+            this.panel2.Name = "panel2";
+            this.panel2.Padding = new Padding(0x10, 0, 0, 0);
+            this.panel2.Size = new Size(0x275, 0x1d);
+            this.panel2.TabIndex = 0x26;
+            this.groupBox1.Controls.Add(this.txtSearch);
+            this.groupBox1.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.groupBox1.ForeColor = Color.Blue;
+            this.groupBox1.Location = new Point(10, 0x1f);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Size = new Size(0x261, 50);
+            this.groupBox1.TabIndex = 0x44;
+            this.groupBox1.TabStop = false;
+            this.groupBox1.Text = "Find";
+            this.txtSearch.Font = new Font("Arial", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.txtSearch.ForeColor = Color.Black;
+            this.txtSearch.Location = new Point(7, 20);
+            this.txtSearch.Name = "txtSearch";
+            this.txtSearch.Size = new Size(0x254, 0x15);
+            this.txtSearch.TabIndex = 0x25;
+            this.txtSearch.TextAlign = HorizontalAlignment.Center;
+            this.txtSearch.TextChanged += new EventHandler(this.txtSearch_TextChanged);
+            this.btnUpdate.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            this.btnUpdate.Font = new Font("Arial", 9f, FontStyle.Bold);
+            this.btnUpdate.ForeColor = Color.Black;
+            this.btnUpdate.Location = new Point(0x1ce, 0x1aa);
+            this.btnUpdate.Margin = new Padding(0);
+            this.btnUpdate.Name = "btnUpdate";
+            this.btnUpdate.Size = new Size(0x4e, 0x17);
+            this.btnUpdate.TabIndex = 0x45;
+            this.btnUpdate.Text = "Update";
+            this.btnUpdate.UseVisualStyleBackColor = true;
+            this.btnUpdate.Click += new EventHandler(this.btnUpdate_Click);
+            base.AutoScaleDimensions = new SizeF(6f, 13f);
+            base.AutoScaleMode = AutoScaleMode.Font;
+            base.ClientSize = new Size(0x275, 0x1d2);
+            base.ControlBox = false;
+            base.Controls.Add(this.pnlAddnew);
+            base.Controls.Add(this.btnUpdate);
+            base.Controls.Add(this.groupBox1);
+            base.Controls.Add(this.btnAddnew);
+            base.Controls.Add(this.btnDelete);
+            base.Controls.Add(this.dataGrid_LecAssign);
+            base.Controls.Add(this.panel2);
+            base.FormBorderStyle = FormBorderStyle.FixedDialog;
+            base.Name = "frmLectureAssign";
+            base.ShowIcon = false;
+            base.ShowInTaskbar = false;
+            base.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = " ";
+            base.Load += new EventHandler(this.frmLectureAssign_Load);
+            ((ISupportInitialize)this.dataGrid_LecAssign).EndInit();
+            this.grpLecAssign.ResumeLayout(false);
+            this.grpLecAssign.PerformLayout();
+            ((ISupportInitialize)this.dataGridLecTimeTable).EndInit();
+            this.pnlAddnew.ResumeLayout(false);
+            this.pnlAddnew.PerformLayout();
+            this.panel3.ResumeLayout(false);
+            this.panel2.ResumeLayout(false);
+            this.groupBox1.ResumeLayout(false);
+            this.groupBox1.PerformLayout();
+            base.ResumeLayout(false);
+        }
+
+        public void LoadCom()
+        {
+            MC.CMM.ClearControls(this.grpLecAssign);
+            CMD.Lc.Lcbo("SELECT DISTINCT Degree FROM tbldegree", this.cboDegree);
+            CMD.Lc.Lcbo("SELECT DISTINCT Name FROM tbllecture", this.cboLecName);
+            CMD.Lc.Lcbo("SELECT DISTINCT Subject FROM tblsubjectsetup", this.cboSubject);
+            CMD.Lc.Lcbo("SELECT DISTINCT Semester FROM tblsubjectsetup", this.cboSemester);
+            CMD.Lc.Lcbo("SELECT DISTINCT AcadamicYear FROM tblstudentregstration", this.cboYear);
+            this.LGAssign();
+            this.btnSave.Text = "Save";
+        }
+
+        public void LGAssign()
+        {
+            CMD.fg.FillGrid("SELECT * FROM tbllectureassign", this.dataGrid_LecAssign);
+        }
+
+        public void LoadData()
+        {
+            foreach (DataGridViewRow row in this.dataGrid_LecAssign.SelectedRows)
+            {
+                MC.CMM.SetComboText(row.Cells["LecName"].Value.ToString(), this.cboLecName);
+                MC.CMM.SetComboText(row.Cells["Degree"].Value.ToString(), this.cboDegree);
+                MC.CMM.SetComboText(row.Cells["Semester"].Value.ToString(), this.cboSemester);
+                MC.CMM.SetComboText(row.Cells["Subject"].Value.ToString(), this.cboSubject);
+                this.txtSbjtCode.Text = row.Cells["SubjectCode"].Value.ToString();
+            }
+        }
+
+        private void txtSearch_TextChanged(object sender, EventArgs e)
+        {
+            List<MySqlParameter> searchParams = new List<MySqlParameter>();
+            searchParams.Add(new MySqlParameter("@Search", "%" + txtSearch.Text + "%"));
+            CMD.dr.Readerdata("SELECT * FROM tbllectureassign WHERE LecName LIKE @Search OR RegNo LIKE @Search", searchParams);
+            DataTable table = new DataTable();
+            table.Load(CMD.dr.Rread());
+            CMD.dr.Conreaderclose();
+            dataGrid_LecAssign.DataSource = table;
+        }
+    }
+}
