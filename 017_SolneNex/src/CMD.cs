@@ -8,7 +8,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 
-namespace SolneNex
+namespace SolneNex.Forms
 {
     /// <summary>
     /// Static holder for the shared readers, executor, grid filler, combo loader and the single

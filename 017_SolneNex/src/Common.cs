@@ -6,8 +6,9 @@ using System.Drawing;
 using MySql.Data.MySqlClient;
 using System.IO;
 using System.Diagnostics;
+using SolneNex.Sys;
 
-namespace SolneNex
+namespace SolneNex.Forms
 {
     public class Common
     {

@@ -33,36 +33,11 @@ namespace SolneNex
         public static UserMng usm = new UserMng();
         public static Company comp = new Company();
         public static Activation avt = new Activation();
-        public static Splash Spl = new Splash();
-        public static frmStatus sts = new frmStatus();
         public static frmReportViwer rw = new frmReportViwer();
         public static frmApplicationForm appform = new frmApplicationForm();
         public static frmApplicationApprove appapr = new frmApplicationApprove();
-        public static frmApplicationView appviw = new frmApplicationView();
-        public static frmStudentProfile stpro = new frmStudentProfile();
-        public static frmStInfo sinfo = new frmStInfo();
-        public static frmTimeTable tmtbl = new frmTimeTable();
         public static frmLecture lec = new frmLecture();
         public static frmLectureAssign lecasgn = new frmLectureAssign();
-        public static frmLectureTimetable ltt = new frmLectureTimetable();
-        public static frmDegree_Subjectsetup sbjtset = new frmDegree_Subjectsetup();
-        public static frmSubjectAssign subasgn = new frmSubjectAssign();
-        public static frmPeriodShedule prd = new frmPeriodShedule();
-        public static frmExam_Setup examset = new frmExam_Setup();
-        public static frmExamApplications exapp = new frmExamApplications();
-        public static frmExamApp_Approve exapprove = new frmExamApp_Approve();
-        public static frmExam_Result exrslt = new frmExam_Result();
-        public static frmView_Result vrest = new frmView_Result();
-        public static frmAssessmentSetup ass = new frmAssessmentSetup();
-        public static frmThesis thsis = new frmThesis();
-        public static frmThesisMarks thsMrk = new frmThesisMarks();
-        public static frmLectioCoram lco = new frmLectioCoram();
-        public static frmSubjectMarkCalculate scal = new frmSubjectMarkCalculate();
-        public static frmPayments pay = new frmPayments();
-        public static frmHolidays holiday = new frmHolidays();
-        public static frmWait wait = new frmWait();
-        public static frmLibraryAttendance atdn = new frmLibraryAttendance();
-        public static frmClassAttendance catdn = new frmClassAttendance();
         public static frmChangePW cpw = new frmChangePW();
         public static System.ComponentModel.BackgroundWorker bgw = new System.ComponentModel.BackgroundWorker();
         public static DataSet1 ds = new DataSet1();
@@ -81,7 +56,6 @@ namespace SolneNex
         /// initialization.
         /// </summary>
         public static RegInfo.AccessReg Reg = new RegInfo.AccessReg(@"SOFTWARE\Mivetec\" + INI.Read("PRO", "value"));
-        public static frmDevice dvs = new frmDevice();
         /// <summary>
         /// These shared lists are never cleared here; callers own emptying them between uses.
         /// </summary>
@@ -119,8 +93,10 @@ namespace SolneNex
         /// This starts null, so readers must check for null before use.
         /// </summary>
         public static byte[] imgbt = null;
-        public static Common CMM = new Common();
+        public static Forms.Common CMM = new Forms.Common();
         public static int ProductID = 2;
+        public static Common.ManagerType updatetype;
+        public static List<Model.SysSettings> _Sys = new List<Model.SysSettings>();
 
         public static LicenseInfo Keylic = new LicenseInfo();
     }

@@ -5,7 +5,7 @@ using SQLdr;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 
-namespace TeldaTix
+namespace SolneNex.Common
 {
     /// <summary>
     /// Shared state for the whole process: statements queued by any caller are run together by the
@@ -14,6 +14,9 @@ namespace TeldaTix
     public static class CMD
     {
         public static Datareader dr = new Datareader();
+        public static Datareader dr3 = new Datareader();
+        public static FillGrid.FillDataGrid fg = new FillGrid.FillDataGrid();
+        public static Loadcbo.LoadCombo Lc = new Loadcbo.LoadCombo();
         public static EXecute exq = new EXecute();
         public static List<OdbcParameter> _para = new List<OdbcParameter>();
         public static List<datalist> datalist = new List<datalist>();

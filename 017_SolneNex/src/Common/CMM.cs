@@ -1,4 +1,4 @@
-using MC = SolneNex.Data.MasterData;
+using MC = SolneNex.MC;
 using SQLdr;
 using SQLexecute;
 using FillGrid;

@@ -7,6 +7,8 @@ using SolneNex.View;
 
 namespace SolneNex.Controller
 {
+    using Common = TeldaTix.Common;
+    using ManagerType = TeldaTix.Common.ManagerType;
     /// <summary>
     /// Controller for one programme's academic-year and semester rows: reads them straight from the
     /// database and queues every write in CMD.datalist for a later batch run.

@@ -70,9 +70,9 @@ namespace SolneNex.Model
         }
 
         /// <summary>
-        /// Private, so parameterless creation goes through Instance.
+        /// Public: the exam marks controller builds its rows with it; Instance is the shared record.
         /// </summary>
-        private ExamMarks()
+        public ExamMarks()
         {
         }
 

@@ -33,6 +33,10 @@ namespace SolneNex.Model
         /// </summary>
         public SubjectBooksSetup(byte i)
         { }
+        /// <summary>
+        /// Named level of a record; its byte value is what the controller hands to the constructor.
+        /// </summary>
+        public enum Parent_Level { Child }
         private int _ID;
 
         public int ID

@@ -4,6 +4,7 @@ using System.Data.Odbc;
 using FoxLearn.License;
 using System.Windows.Forms;
 using SolneNex.Common;
+using SolneNex.Model;
 
 namespace SolneNex.Sys
 {

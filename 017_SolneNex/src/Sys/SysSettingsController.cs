@@ -5,10 +5,10 @@ using Obnodex;
 using SQLexecute;
 using rewrini;
 using SQLdr;
-using RegInfos;
-using Labels;
+using RegInfo;
 using FoxLearn.License;
 using SolneNex.Common;
+using SolneNex.Model;
 
 
 

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using SolneNex.Common;
 using SolneNex.Controller;
 using SolneNex.Model;
+using TeldaTix.Controller;
 
 namespace SolneNex.View
 {

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using SolneNex.Controller;
 using SolneNex.Model;
+using TeldaTix.Controller;
 
 namespace SolneNex.View
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using SolneNex.Controller;
 using SolneNex.Model;
+using TeldaTix.Controller;
 
 namespace SolneNex.View
 {

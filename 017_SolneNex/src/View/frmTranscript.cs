@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using SolneNex.Common;
 using SolneNex.Controller;
 using SolneNex.Model;
+using ExamMarksController = TeldaTix.Controller.ExamMarksController;
 
 namespace SolneNex.View
 {

@@ -1,5 +1,5 @@
 using TeldaTix.Controller;
-using TeldaTix.Model;
+using SolneNex.Model;
 using rewrini;
 
 namespace TeldaTix.Common

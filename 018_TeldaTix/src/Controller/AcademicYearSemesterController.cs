@@ -2,7 +2,8 @@ using System;
 using System.Data.Odbc;
 using System.Collections.Generic;
 using SQLexecute;
-using TeldaTix.Model;
+using SolneNex.Model;
+using CMD = SolneNex.Common.CMD;
 using TeldaTix.Common;
 
 namespace TeldaTix.Controller

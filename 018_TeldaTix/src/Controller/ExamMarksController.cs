@@ -1,5 +1,6 @@
 using TeldaTix.Common;
-using TeldaTix.Model;
+using SolneNex.Model;
+using CMD = SolneNex.Common.CMD;
 using Newtonsoft.Json;
 using SQLexecute;
 using System;

@@ -4,7 +4,9 @@ using System;
 using System.Collections.Generic;
 using System.Data.Odbc;
 using TeldaTix.Common;
-using TeldaTix.Model;
+using SolneNex.Model;
+using CMD = SolneNex.Common.CMD;
+using ExamType = SolneNex.Common.ExamType;
 
 namespace TeldaTix.Controller
 {

@@ -5,7 +5,8 @@ using SQLdr;
 using SQLexecute;
 
 using TeldaTix.Common;
-using TeldaTix.Model;
+using SolneNex.Model;
+using CMD = SolneNex.Common.CMD;
 
 namespace TeldaTix.Controller
 {

@@ -1,7 +1,7 @@
 using System;
 using Newtonsoft.Json;
 
-namespace TeldaTix.Model
+namespace SolneNex.Model
 {
     /// <summary>
     /// Holds data only and checks nothing. Years, exam results and Total are stored as text, so
