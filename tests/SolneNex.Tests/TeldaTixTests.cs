@@ -1,0 +1,185 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Odbc;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Threading;
+using SolneNex.Model;
+using TeldaTix;
+using TeldaTix.Controller;
+using Xunit;
+using CMD = SolneNex.Common.CMD;
+using TMC = TeldaTix.Common.MC;
+using ManagerType = TeldaTix.Common.ManagerType;
+
+namespace SolneNex.Tests
+{
+    /// <summary>J13: 018's WebTask at WEBURL and its sync controllers on the SQL Server stand-in.</summary>
+    public class TeldaTixTests
+    {
+        static readonly string LogFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "smslog.txt");
+
+        static List<string> Col(string sql, params object[] values)
+        {
+            var p = values.Select(v => new OdbcParameter("?", v)).ToList();
+            var dr = new SQLdr.Datareader();
+            dr.Readerdata(sql, p);
+            var l = new List<string>();
+            while (dr.Rread().Read()) l.Add(dr.Rread()[0].ToString());
+            dr.Conreaderclose();
+            return l;
+        }
+
+        static List<Dictionary<string, object>> Rows(params string[] ids)
+        {
+            return ids.Select(id => new Dictionary<string, object> { { "ID", long.Parse(id) } }).ToList();
+        }
+
+        static void CallWeb()
+        {
+            var web = new WebTask();
+            AppDomain.CurrentDomain.SetData("answers", new[] { web.SendToWeb("sync/marks.php", "[{\"ID\":7}]"),
+                web.GetFromWeb("sync/users.php"), web.SendToWeb("sync/fails.php", "[]") });
+        }
+
+        [Fact]
+        public void WebTask_PostsAndGetsAtWebUrlAndLogs()
+        {
+            string url = TMC.INI.Read("WEBURL", "value");
+            long logStart = File.Exists(LogFile) ? new FileInfo(LogFile).Length : 0;
+            var seen = new List<string>();
+            var listener = new HttpListener();
+            listener.Prefixes.Add(url);
+            listener.Start();
+            var server = new Thread(() =>
+            {
+                try
+                {
+                    for (int i = 0; i < 3; i++)
+                    {
+                        var c = listener.GetContext();
+                        seen.Add(c.Request.HttpMethod + " " + c.Request.Url.AbsolutePath + " " + c.Request.ContentType + " "
+                            + new StreamReader(c.Request.InputStream).ReadToEnd());
+                        if (i == 2) c.Response.StatusCode = 500;
+                        byte[] b = Encoding.UTF8.GetBytes("{\"answer\":" + i + "}");
+                        c.Response.OutputStream.Write(b, 0, b.Length);
+                        c.Response.Close();
+                    }
+                }
+                catch (Exception) { } // the listener closed early: the requests seen tell
+            }) { IsBackground = true };
+            server.Start();
+            // The program's own domain names its folder with a trailing separator, which WebTask's
+            // log path needs; the test runner's domain names it without one, so WebTask runs in a
+            // domain set up as the program's is.
+            var domain = AppDomain.CreateDomain("WebTask", null, new AppDomainSetup
+                { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar });
+            try
+            {
+                domain.DoCallBack(CallWeb);
+                Assert.Equal(new[] { "{\"answer\":0}", "{\"answer\":1}", "" }, (string[])domain.GetData("answers"));
+                Assert.True(server.Join(10000));
+            }
+            finally { AppDomain.Unload(domain); listener.Close(); }
+            Assert.Equal(new[] { "POST /sync/marks.php application/json [{\"ID\":7}]", "GET /sync/users.php application/json ",
+                "POST /sync/fails.php application/json []" }, seen.ToArray());
+
+            string log;
+            using (var fs = new FileStream(LogFile, FileMode.Open, FileAccess.Read))
+            {
+                fs.Position = logStart;
+                log = new StreamReader(fs).ReadToEnd();
+            }
+            var lines = log.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Where(l => l.StartsWith("["))
+                .Select(l => l.Substring(l.IndexOf("] ") + 2).TrimEnd()).ToArray();
+            Assert.Equal(4, lines.Length);
+            Assert.Equal(new[] { "SE " + url + "sync/marks.php", "SE " + url + "sync/users.php", "SE " + url + "sync/fails.php" }, lines.Take(3));
+            Assert.StartsWith("System.Net.WebException: The remote server returned an error: (500)", lines[3]);
+        }
+
+        [Fact]
+        public void SetListUpdate_MarksExactlyTheListedRowsSynced()
+        {
+            CMD.Cleardatalist();
+            VerifyUserTests.Sql("DELETE FROM tblWebUser WHERE RegNo LIKE ?", "J13-%");
+            VerifyUserTests.Sql("DELETE FROM tblExamSetupBody WHERE ExamCode = ?", "J13-EX");
+            foreach (string n in new[] { "1", "2", "3" })
+            {
+                VerifyUserTests.Sql("INSERT INTO tblWebUser(RegNo,Password,Type,Sync) VALUES(?,?,?,?)", "J13-" + n, "pw", "Student", "0");
+                VerifyUserTests.Sql("INSERT INTO tblExamSetupBody(ExamCode,ProgramCode,AcademicYear,Semester,Type,Status,Sync) VALUES(?,?,?,?,?,?,?)",
+                    "J13-EX", "P" + n, "2026", n, "FirstAttempt", "1", "0");
+            }
+            var users = Col("SELECT ID FROM tblWebUser WHERE RegNo LIKE ? ORDER BY RegNo", "J13-%");
+            var bodies = Col("SELECT ID FROM tblExamSetupBody WHERE ExamCode = ? ORDER BY ProgramCode", "J13-EX");
+
+            WebUserController.Instance.SetList(Rows(users[0], users[2])).Update();
+            TMC.updatetype = ManagerType.Type3;
+            try { ExamSetupBodyController.Instance.SetList(Rows(bodies[1])).Update(); }
+            finally { TMC.updatetype = ManagerType.None; }
+            Assert.Equal(3, CMD.datalist.Count);
+            CMD.Execute();
+            CMD.Cleardatalist();
+
+            Assert.Equal(new[] { "J13-1:1", "J13-2:0", "J13-3:1" }, WebUserController.Instance.GetList("")
+                .Where(u => u.RegNo.StartsWith("J13-")).OrderBy(u => u.RegNo).Select(u => u.RegNo + ":" + u.Sync).ToArray());
+            Assert.Equal(new[] { "P1:0", "P2:1", "P3:0" }, ExamSetupBodyController.Instance.GetListByExamCode("J13-EX")
+                .OrderBy(b => b.ProgramCode).Select(b => b.ProgramCode + ":" + b.Sync).ToArray());
+            VerifyUserTests.Sql("DELETE FROM tblWebUser WHERE RegNo LIKE ?", "J13-%");
+            VerifyUserTests.Sql("DELETE FROM tblExamSetupBody WHERE ExamCode = ?", "J13-EX");
+        }
+
+        [Fact]
+        public void ExamApplyAndExamMarksSave_InsertAMissingRowAndUpdateAnExistingOne()
+        {
+            CMD.Cleardatalist();
+            VerifyUserTests.Sql("DELETE FROM tblExamApply WHERE ExamCode = ?", "J13-EX");
+            VerifyUserTests.Sql("DELETE FROM tblExamMarks WHERE ExamCode = ?", "J13-EX");
+            var marks = new ExamMarks { ExamCode = "J13-EX", SubjectCode = "SUB1", RegNo = "J13-S", Sync = "0" };
+            ExamMarksController.Instance.SetModel(marks);
+            foreach (string status in new[] { "0", "1" })
+            {
+                // GetListByExamCode lists Status '1' only, so the row saved with '0' is not in it.
+                var apply = ExamApplyController.Instance.GetListByExamCode("J13-EX");
+                Assert.Empty(apply);
+                apply.Add(new ExamApply(1) { ExamCode = "J13-EX", ExamName = "Finals", RegNo = "J13-S", SubjectCode = "SUB1", Status = status, Type = "Repeat" });
+                TMC.savetype = ManagerType.None;
+                ExamApplyController.Instance.Save();
+                marks.Marks = status == "0" ? "55" : "72";
+                TMC.savetype = ManagerType.Type1;
+                try { ExamMarksController.Instance.Save(); }
+                finally { TMC.savetype = ManagerType.None; }
+                CMD.Execute();
+                CMD.Cleardatalist();
+                Assert.Equal(new[] { status }, Col("SELECT Status FROM tblExamApply WHERE ExamCode = ?", "J13-EX"));
+                Assert.Equal(new[] { marks.Marks }, ExamMarksController.Instance.GetListByRegNo("J13-S").Select(m => m.Marks).ToArray());
+            }
+            Assert.Equal(new[] { "J13-S" }, ExamApplyController.Instance.GetListByExamCode("J13-EX").Select(a => a.RegNo).ToArray());
+            VerifyUserTests.Sql("DELETE FROM tblExamApply WHERE ExamCode = ?", "J13-EX");
+            VerifyUserTests.Sql("DELETE FROM tblExamMarks WHERE ExamCode = ?", "J13-EX");
+        }
+
+        [Fact]
+        public void AcademicYearSemesterDelete_Type1RemovesOnlyItsSemester()
+        {
+            CMD.Cleardatalist();
+            VerifyUserTests.Sql("DELETE FROM tblAcademicYearSemester WHERE ProgramCode = ?", "J13-P");
+            foreach (string n in new[] { "1", "2" })
+                VerifyUserTests.Sql("INSERT INTO tblAcademicYearSemester(ProgramCode,Year,No,Type,Status,Sync) VALUES(?,?,?,?,?,?)",
+                    "J13-P", "2026", int.Parse(n), "S" + n, "1", "0");
+            var model = AcademicYearSemester.Instance;
+            model.ProgramCode = "J13-P";
+            model.Year = "2026";
+            model.No = 1;
+            model.Type = "S1";
+            TMC.deletetype = ManagerType.Type1;
+            try { AcademicYearSemesterController.Instance.Delete(); }
+            finally { TMC.deletetype = ManagerType.None; }
+            CMD.Execute();
+            CMD.Cleardatalist();
+            Assert.Equal(new[] { "S2" }, Col("SELECT Type FROM tblAcademicYearSemester WHERE ProgramCode = ?", "J13-P"));
+            VerifyUserTests.Sql("DELETE FROM tblAcademicYearSemester WHERE ProgramCode = ?", "J13-P");
+        }
+    }
+}
