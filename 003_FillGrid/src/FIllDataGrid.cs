@@ -49,6 +49,8 @@ namespace FillGrid
                             // The result table is named "Data1", and DataMember below must use the
                             // same name.
                             sda.Fill(ds, "Data1");
+                            // Unbound first: Mono's grid fails to rebind a grid that has rows.
+                            dgv.DataSource = null;
                             dgv.DataSource = ds;
                             dgv.DataMember = "Data1";
                         }
