@@ -67,6 +67,8 @@ namespace SolneNex.CustomControl
             cboRegNo.Items.Clear();
             foreach (StudentMaster st in StudentMasterController.Instance.GetList())
                 cboRegNo.Items.Add(st.RegNo);
+            // A student set before the list was loaded is shown now.
+            objStudent = _objStudent;
         }
 
         private void cboRegNo_SelectionChangeCommitted(object sender, EventArgs e)

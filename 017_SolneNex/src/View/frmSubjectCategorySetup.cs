@@ -14,6 +14,7 @@ namespace SolneNex.View
         public frmSubjectCategorySetup()
         {
             InitializeComponent();
+            new SubjectCategorySetupController(this);
             HeaderText = "Subject Category Setup";
             // The list is cleared first so only txtOrder gets the numeric setting.
             MC.ctrl.Clear();
@@ -400,6 +401,7 @@ namespace SolneNex.View
         #region Event Handlers
         private void frmSubjectCategorySetup_Load(object sender, EventArgs e)
         {
+            LoadCom();
 
         }
         /// <summary>

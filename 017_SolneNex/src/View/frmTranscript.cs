@@ -26,6 +26,8 @@ namespace SolneNex.View
         public frmTranscript()
         {
             InitializeComponent();
+            new TranscriptController(this);
+            new TranscriptAdditionalController(this);
             this.HeaderText = "Transcript";
             ucStudent1.studentselev += ucStudent1_studentselev;
         }
@@ -397,6 +399,7 @@ namespace SolneNex.View
         #endregion
         private void frmTranscript_Load(object sender, EventArgs e)
         {
+            LoadCom();
         }
 
         /// <summary>
