@@ -61,6 +61,8 @@ namespace SolneNex.Sys
             {
 
 
+                // The shared model keeps the loaded record's ID, which Update's WHERE reads.
+                _Company.ID = Convert.ToInt32(CMD.dr.Rread()["ID"]);
                 _view.CompanyName = CMD.dr.Rread()["CompanyName"].ToString();
                 _view.Address1 = CMD.dr.Rread()["Address"].ToString();
                 _view.Address2 = CMD.dr.Rread()["Address2"].ToString();
