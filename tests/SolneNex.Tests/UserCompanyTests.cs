@@ -1,0 +1,143 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Obnodex;
+using Xunit;
+
+namespace SolneNex.Tests
+{
+    /// <summary>J4-J5: UserMng (users, rights, sections) and Company (the company record).</summary>
+    public class UserCompanyTests
+    {
+        static void ClearUsers()
+        {
+            foreach (string t in new[] { "tblUser", "tblUserPrivilege", "tblUserSections" })
+                foreach (string u in new[] { "usmuser", "usmother" })
+                    VerifyUserTests.Sql("DELETE FROM " + t + " WHERE Username = ?", u);
+        }
+
+        static string Rights()
+        {
+            Assert.Empty(Ui.Answer(VerifyUser.GetAllAuth, "OK"));
+            return string.Join("-", UserInfo.UserAuthLevel.Split(new[] { '-' }, StringSplitOptions.RemoveEmptyEntries).OrderBy(x => x));
+        }
+
+        static int Count(string sql, string value)
+        {
+            var dr = new SQLdr.Datareader();
+            dr.Readerdata(sql, new System.Collections.Generic.List<System.Data.Odbc.OdbcParameter> { new System.Data.Odbc.OdbcParameter("?", value) });
+            dr.Rread().Read();
+            int n = Convert.ToInt32(dr.Rread()[0]);
+            dr.Conreaderclose();
+            return n;
+        }
+
+        [Fact]
+        public void UserMng_AddsAUserWithRightsChangesPasswordPinAndRightsAndDeletes()
+        {
+            ClearUsers();
+            VerifyUserTests.Sql("INSERT INTO tblUserPrivilege(Username,Module,[Save],[Update],[Delete]) VALUES(?,?,?,?,?)", "usmother", "Lecture", 1, 1, 1);
+            Assert.Empty(Ui.Answer(VerifyUser.GetAllAuth, "OK"));
+            UserMng f = MC.usm;
+            f.Show();
+            try
+            {
+                var grid = Ui.Get<DataGridView>(f, "dgvModule");
+                Func<string, DataGridViewRow> row = m => grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == m);
+                var sections = Ui.Get<CheckedListBox>(f, "clbSections");
+                Assert.Equal(new[] { "Enter User Name" }, Ui.Answer(Ui.Get<Button>(f, "btnAdd").PerformClick, "OK"));
+
+                Ui.Get<TextBox>(f, "txtUsername").Text = "usmuser";
+                Ui.Get<TextBox>(f, "txtPassword").Text = "pw1";
+                Ui.Get<NumericUpDown>(f, "nudAuthority").Value = 2;
+                Ui.Get<TextBox>(f, "txtPIN").Text = "1111";
+                row("Lecture").Cells[1].Value = true;
+                row("Lecture").Cells[3].Value = true;
+                row("Company").Cells[2].Value = true;
+                sections.SetItemChecked(sections.Items.IndexOf("Students"), true);
+                Assert.Equal(new[] { "User Added" }, Ui.Answer(Ui.Get<Button>(f, "btnAdd").PerformClick, "OK"));
+                Assert.True(VerifyUser.IsExist("usmuser", "pw1"));
+                Assert.Equal(2, UserInfo.Authority);
+                Assert.Equal("1111", UserInfo.PIN);
+                Assert.Equal("Company|0|1|0-Lecture|1|0|1", Rights());
+                Assert.Equal("Students-", UserInfo.UserAuthSectionLevel);
+
+                // Unticked modules gain no row; the other user's rights on the same module stay.
+                Ui.Get<TextBox>(f, "txtPassword").Text = "pw2";
+                Ui.Get<TextBox>(f, "txtPIN").Text = "2222";
+                row("Lecture").Cells[3].Value = false;
+                row("Company").Cells[1].Value = true;
+                Assert.Equal(new[] { "User Updated" }, Ui.Answer(Ui.Get<Button>(f, "btnUpdate").PerformClick, "OK"));
+                Assert.False(VerifyUser.IsExist("usmuser", "pw1"));
+                Assert.True(VerifyUser.IsExist("usmuser", "pw2"));
+                Assert.Equal("2222", UserInfo.PIN);
+                Assert.Equal("Company|1|1|0-Lecture|1|0|0", Rights());
+
+                Assert.Equal(new[] { "Delete the user usmuser?" }, Ui.Answer(Ui.Get<Button>(f, "btnDelete").PerformClick, "No"));
+                Assert.True(VerifyUser.IsExist("usmuser", "pw2"));
+                Assert.Equal(new[] { "Delete the user usmuser?", "User Deleted" }, Ui.Answer(Ui.Get<Button>(f, "btnDelete").PerformClick, "Yes", "OK"));
+                Assert.False(VerifyUser.IsExist("usmuser", "pw2"));
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM tblUserPrivilege WHERE Username = ? AND [Save] = 1 AND [Update] = 1 AND [Delete] = 1", "usmother"));
+            }
+            finally
+            {
+                f.Hide();
+                ClearUsers();
+            }
+        }
+
+        [Fact]
+        public void Company_SavesWithALogoLoadsBackAndUpdates()
+        {
+            VerifyUserTests.Sql("DELETE FROM tblCompany WHERE CompanyName LIKE ?", "usmco%");
+            string png = Path.Combine(Path.GetTempPath(), "usmlogo.png");
+            using (var b = new Bitmap(8, 6))
+            {
+                b.SetPixel(1, 1, Color.Red);
+                b.Save(png, ImageFormat.Png);
+            }
+            SolneNex.Forms.Company f = MC.comp;
+            f.Show();
+            try
+            {
+                f.CompanyName = "usmco One";
+                f.Address1 = "1 Road";
+                f.Address2 = "Town";
+                f.TP = "0111";
+                f.Email = "a@usmco.test";
+                f.Web = "usmco.test";
+                Ui.Dialogs(Ui.Get<Button>(f, "btnLogo").PerformClick, d =>
+                {
+                    Ui.Find<ComboBox>(d, c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = png;
+                    Ui.Find<Button>(d, b => b.Text.Replace("&", "") == "Open").PerformClick();
+                });
+                Assert.Equal(new[] { "Company Details Saved" }, Ui.Answer(Ui.Get<Button>(f, "btnSave").PerformClick, "OK"));
+
+                f.Hide();
+                f.CompanyName = f.Address1 = f.TP = "";
+                f.Logo = null;
+                f.Show();
+                Assert.Equal(new[] { "usmco One", "1 Road", "Town", "0111", "a@usmco.test", "usmco.test" }, new[] { f.CompanyName, f.Address1, f.Address2, f.TP, f.Email, f.Web });
+                Assert.Equal(Color.Red.ToArgb(), ((Bitmap)f.Logo).GetPixel(1, 1).ToArgb());
+
+                f.Address1 = "2 Road";
+                Assert.Equal(new[] { "Company Details Updated" }, Ui.Answer(Ui.Get<Button>(f, "btnUpdate").PerformClick, "OK"));
+                f.Hide();
+                f.Address1 = "";
+                f.Logo = null;
+                f.Show();
+                Assert.Equal("2 Road", f.Address1);
+                Assert.Equal(new Size(8, 6), f.Logo.Size);
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM tblCompany WHERE CompanyName LIKE ?", "usmco%"));
+            }
+            finally
+            {
+                f.Hide();
+                VerifyUserTests.Sql("DELETE FROM tblCompany WHERE CompanyName LIKE ?", "usmco%");
+            }
+        }
+    }
+}
