@@ -1227,7 +1227,7 @@ namespace SolneNex.Forms
                 _para.Add(new MySqlParameter("@p8", _Dateleft));
                 _para.Add(new MySqlParameter("@p9", _Date));
                 _para.Add(new MySqlParameter("@p10", _Teller));
-                exq.InsertUpdate("INSERT INTO tbllec_employment(RegNo,Type,Organization,Department,Designation,JoinDate,Terminated Date,Date,Teller) VALUES(@p1,@p2,@p3,@p4,@p5,@p7,@p8,@p9,@p10)", _para);
+                exq.InsertUpdate("INSERT INTO tbllec_employment(RegNo,Type,Organization,Department,Designation,JoinDate,TerminatedDate,Date,Teller) VALUES(@p1,@p2,@p3,@p4,@p5,@p7,@p8,@p9,@p10)", _para);
             }
             public static void tbllec_employmentDelete(string _ID)
             {
