@@ -428,7 +428,9 @@ namespace SolneNex.Forms
             // 
             // cboTitle
             // 
+            this.cboTitle.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cboTitle.FormattingEnabled = true;
+            this.cboTitle.Items.AddRange(new object[] { "Rev.", "Rev. Fr.", "Rev. Sr.", "Dr.", "Prof.", "Mr.", "Mrs.", "Ms." });
             this.cboTitle.Location = new Point(120, 42);
             this.cboTitle.Name = "cboTitle";
             this.cboTitle.Size = new Size(220, 21);
@@ -477,7 +479,8 @@ namespace SolneNex.Forms
             // 
             // dateTime_DOB
             // 
-            this.dateTime_DOB.Format = DateTimePickerFormat.Short;
+            this.dateTime_DOB.CustomFormat = "yyyy-MM-dd";
+            this.dateTime_DOB.Format = DateTimePickerFormat.Custom;
             this.dateTime_DOB.Location = new Point(120, 132);
             this.dateTime_DOB.Name = "dateTime_DOB";
             this.dateTime_DOB.Size = new Size(120, 20);
@@ -560,7 +563,9 @@ namespace SolneNex.Forms
             // 
             // cboCivil
             // 
+            this.cboCivil.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cboCivil.FormattingEnabled = true;
+            this.cboCivil.Items.AddRange(new object[] { "Single", "Married", "Religious" });
             this.cboCivil.Location = new Point(120, 282);
             this.cboCivil.Name = "cboCivil";
             this.cboCivil.Size = new Size(220, 21);
@@ -756,7 +761,9 @@ namespace SolneNex.Forms
             // 
             // cboDepartment
             // 
+            this.cboDepartment.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cboDepartment.FormattingEnabled = true;
+            this.cboDepartment.Items.AddRange(new object[] { "Theology", "Philosophy", "Languages", "Administration" });
             this.cboDepartment.Location = new Point(468, 282);
             this.cboDepartment.Name = "cboDepartment";
             this.cboDepartment.Size = new Size(220, 21);
@@ -968,7 +975,6 @@ namespace SolneNex.Forms
             // 
             this.dataGrid_Academic.AllowUserToAddRows = false;
             this.dataGrid_Academic.AllowUserToDeleteRows = false;
-            this.dataGrid_Academic.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             this.dataGrid_Academic.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGrid_Academic.Location = new Point(8, 170);
             this.dataGrid_Academic.Name = "dataGrid_Academic";
@@ -1081,7 +1087,6 @@ namespace SolneNex.Forms
             // 
             this.dataGrid_Professional.AllowUserToAddRows = false;
             this.dataGrid_Professional.AllowUserToDeleteRows = false;
-            this.dataGrid_Professional.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             this.dataGrid_Professional.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGrid_Professional.Location = new Point(8, 140);
             this.dataGrid_Professional.Name = "dataGrid_Professional";
@@ -1231,7 +1236,6 @@ namespace SolneNex.Forms
             // 
             this.dataGrid_Carrier.AllowUserToAddRows = false;
             this.dataGrid_Carrier.AllowUserToDeleteRows = false;
-            this.dataGrid_Carrier.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             this.dataGrid_Carrier.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGrid_Carrier.Location = new Point(8, 170);
             this.dataGrid_Carrier.Name = "dataGrid_Carrier";
@@ -1398,7 +1402,6 @@ namespace SolneNex.Forms
             // 
             this.dataGrid_Employment.AllowUserToAddRows = false;
             this.dataGrid_Employment.AllowUserToDeleteRows = false;
-            this.dataGrid_Employment.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             this.dataGrid_Employment.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGrid_Employment.Location = new Point(8, 170);
             this.dataGrid_Employment.Name = "dataGrid_Employment";
@@ -1530,7 +1533,6 @@ namespace SolneNex.Forms
             // 
             this.dataGrid_EXPERTISE.AllowUserToAddRows = false;
             this.dataGrid_EXPERTISE.AllowUserToDeleteRows = false;
-            this.dataGrid_EXPERTISE.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             this.dataGrid_EXPERTISE.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGrid_EXPERTISE.Location = new Point(8, 170);
             this.dataGrid_EXPERTISE.Name = "dataGrid_EXPERTISE";
@@ -1722,7 +1724,6 @@ namespace SolneNex.Forms
             // 
             this.dataGrid_Research.AllowUserToAddRows = false;
             this.dataGrid_Research.AllowUserToDeleteRows = false;
-            this.dataGrid_Research.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             this.dataGrid_Research.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGrid_Research.Location = new Point(8, 256);
             this.dataGrid_Research.Name = "dataGrid_Research";
@@ -1853,7 +1854,6 @@ namespace SolneNex.Forms
             // 
             this.dataGrid_Consultancy.AllowUserToAddRows = false;
             this.dataGrid_Consultancy.AllowUserToDeleteRows = false;
-            this.dataGrid_Consultancy.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             this.dataGrid_Consultancy.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGrid_Consultancy.Location = new Point(8, 140);
             this.dataGrid_Consultancy.Name = "dataGrid_Consultancy";
@@ -1966,7 +1966,6 @@ namespace SolneNex.Forms
             // 
             this.dataGrid_Publications.AllowUserToAddRows = false;
             this.dataGrid_Publications.AllowUserToDeleteRows = false;
-            this.dataGrid_Publications.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             this.dataGrid_Publications.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGrid_Publications.Location = new Point(8, 140);
             this.dataGrid_Publications.Name = "dataGrid_Publications";
@@ -2012,7 +2011,8 @@ namespace SolneNex.Forms
             // 
             // dateTime_IntewDate
             // 
-            this.dateTime_IntewDate.Format = DateTimePickerFormat.Short;
+            this.dateTime_IntewDate.CustomFormat = "yyyy-MM-dd";
+            this.dateTime_IntewDate.Format = DateTimePickerFormat.Custom;
             this.dateTime_IntewDate.Location = new Point(152, 12);
             this.dateTime_IntewDate.Name = "dateTime_IntewDate";
             this.dateTime_IntewDate.Size = new Size(120, 20);
@@ -2045,7 +2045,8 @@ namespace SolneNex.Forms
             // 
             // dateTime_CommencementDate
             // 
-            this.dateTime_CommencementDate.Format = DateTimePickerFormat.Short;
+            this.dateTime_CommencementDate.CustomFormat = "yyyy-MM-dd";
+            this.dateTime_CommencementDate.Format = DateTimePickerFormat.Custom;
             this.dateTime_CommencementDate.Location = new Point(152, 72);
             this.dateTime_CommencementDate.Name = "dateTime_CommencementDate";
             this.dateTime_CommencementDate.Size = new Size(120, 20);
@@ -2337,7 +2338,6 @@ namespace SolneNex.Forms
             // 
             this.dataGrid_ResAbstraction.AllowUserToAddRows = false;
             this.dataGrid_ResAbstraction.AllowUserToDeleteRows = false;
-            this.dataGrid_ResAbstraction.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             this.dataGrid_ResAbstraction.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGrid_ResAbstraction.Location = new Point(8, 140);
             this.dataGrid_ResAbstraction.Name = "dataGrid_ResAbstraction";
@@ -2388,7 +2388,6 @@ namespace SolneNex.Forms
             // 
             this.dataGrid_Lecture.AllowUserToAddRows = false;
             this.dataGrid_Lecture.AllowUserToDeleteRows = false;
-            this.dataGrid_Lecture.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             this.dataGrid_Lecture.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGrid_Lecture.Location = new Point(10, 92);
             this.dataGrid_Lecture.Name = "dataGrid_Lecture";
