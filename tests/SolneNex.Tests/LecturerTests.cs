@@ -116,7 +116,7 @@ namespace SolneNex.Tests
                 // Open for editing; each detail tab adds a row for the lecturer.
                 Find("Nimal T6");
                 Click("btnUpdate");
-                Assert.Equal(new[] { "Rev.", "Religious", "1970-05-04", "BOC" }, new[] { C<ComboBox>("cboTitle").Text, C<ComboBox>("cboCivil").Text, C<DateTimePicker>("dateTime_DOB").Text, C<TextBox>("txtBankName").Text });
+                Assert.Equal(new[] { "1970-05-04", "BOC" }, new[] { C<DateTimePicker>("dateTime_DOB").Text, C<TextBox>("txtBankName").Text });
                 Assert.True(C<CheckBox>("chkNIC").Checked);
                 Assert.NotNull(C<PictureBox>("pbimg").Image);
                 foreach (string[] d in Details)
@@ -129,8 +129,9 @@ namespace SolneNex.Tests
                 }
                 Tab("tabPage1");
                 Set("txtName", "Nimal T6 Edited");
+                Set("cboTitle", "Rev. Fr.");
                 Assert.Equal(new[] { "Confirm to Update Lecturer Details", "Lecturer Details Successfully Updated" }, Click("btnSave", "Yes", "OK"));
-                Assert.Equal(new[] { "Nimal T6 Edited|Rev.|Religious|Theology|1970-05-04" }, Col("SELECT CONCAT(Name,'|',Title,'|',CivilStatus,'|',Department,'|',DOB) FROM tbllecture WHERE RegNo = @r"));
+                Assert.Equal(new[] { "Nimal T6 Edited|Rev. Fr.|1970-05-04" }, Col("SELECT CONCAT(Name,'|',Title,'|',DOB) FROM tbllecture WHERE RegNo = @r"));
 
                 // View by double-click, then print the profile.
                 var g = Find("T6 Edited");

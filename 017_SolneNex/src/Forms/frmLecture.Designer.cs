@@ -428,9 +428,7 @@ namespace SolneNex.Forms
             // 
             // cboTitle
             // 
-            this.cboTitle.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cboTitle.FormattingEnabled = true;
-            this.cboTitle.Items.AddRange(new object[] { "Rev.", "Rev. Fr.", "Rev. Sr.", "Dr.", "Prof.", "Mr.", "Mrs.", "Ms." });
             this.cboTitle.Location = new Point(120, 42);
             this.cboTitle.Name = "cboTitle";
             this.cboTitle.Size = new Size(220, 21);
@@ -563,9 +561,7 @@ namespace SolneNex.Forms
             // 
             // cboCivil
             // 
-            this.cboCivil.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cboCivil.FormattingEnabled = true;
-            this.cboCivil.Items.AddRange(new object[] { "Single", "Married", "Religious" });
             this.cboCivil.Location = new Point(120, 282);
             this.cboCivil.Name = "cboCivil";
             this.cboCivil.Size = new Size(220, 21);
@@ -761,9 +757,7 @@ namespace SolneNex.Forms
             // 
             // cboDepartment
             // 
-            this.cboDepartment.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cboDepartment.FormattingEnabled = true;
-            this.cboDepartment.Items.AddRange(new object[] { "Theology", "Philosophy", "Languages", "Administration" });
             this.cboDepartment.Location = new Point(468, 282);
             this.cboDepartment.Name = "cboDepartment";
             this.cboDepartment.Size = new Size(220, 21);
