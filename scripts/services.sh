@@ -3,14 +3,15 @@
 #  - the "MySQL server" of the older layer: MariaDB on port 3306;
 #  - the "SQL Server" of the newer layer: MariaDB on port 3307 behind the stand-in's proxy on port
 #    1433 (stubs/sqlserver), reached through unixODBC (DSN from data/config.ini, section ODBC);
-#  - each server gets its schema file from 017_SolneNex/data.
+#  - each server gets its schema file from 017_SolneNex/data;
+#  - the mail server of frmChangePW (smtp.gmail.com): the stand-in in stubs/smtp on this machine.
 set -e
 ROOT=$(cd "$(dirname "$0")/.." && pwd)
 RUN=${SOLNENEX_RUN:-/var/tmp/solnenex}
 INI="$ROOT/017_SolneNex/data/config.ini"
 ini() { sed -n "/^\[$1\]/,/^\[/s/^value=//p" "$INI" | head -1; }
 DBN=$(ini DBN); DSN=$(ini ODBC)
-PKGS="python3 mono-devel mariadb-server mariadb-client odbc-mariadb unixodbc xvfb xauth"
+PKGS="python3 mono-devel ca-certificates-mono openssl mariadb-server mariadb-client odbc-mariadb unixodbc xvfb xauth"
 if ! dpkg -s $PKGS >/dev/null 2>&1; then
   apt-get update
   DEBIAN_FRONTEND=noninteractive apt-get install -y $PKGS
@@ -57,3 +58,21 @@ User=YOUR_DB_USER
 Password=YOUR_DB_PASSWORD
 InitStmt=SET sql_mode='MSSQL'
 ODBC
+
+# The mail server of frmChangePW (smtp.gmail.com, port 25, STARTTLS): that name points at this
+# machine, where stubs/smtp answers with a certificate made for it and trusted by the system and by
+# Mono; each message it takes is kept in $RUN/smtp/mail.
+SMTP="$RUN/smtp"; mkdir -p "$SMTP/mail"
+grep -q "[[:space:]]smtp.gmail.com\$" /etc/hosts || echo "127.0.0.1 smtp.gmail.com" >>/etc/hosts
+[ -f "$SMTP/cert.pem" ] || openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj /CN=smtp.gmail.com \
+  -addext subjectAltName=DNS:smtp.gmail.com -keyout "$SMTP/key.pem" -out "$SMTP/cert.pem" 2>/dev/null
+if ! cmp -s "$SMTP/cert.pem" /usr/local/share/ca-certificates/solnenex-smtp.crt; then
+  cp "$SMTP/cert.pem" /usr/local/share/ca-certificates/solnenex-smtp.crt
+  update-ca-certificates >/dev/null 2>&1
+  cert-sync --quiet /etc/ssl/certs/ca-certificates.crt
+fi
+up() { python3 -c "import socket; socket.create_connection(('127.0.0.1', 25), 1)" 2>/dev/null; }
+if ! up; then
+  python3 "$ROOT/stubs/smtp/smtp.py" "$SMTP/cert.pem" "$SMTP/key.pem" "$SMTP/mail" >>"$SMTP/smtp.log" 2>&1 &
+  for i in $(seq 30); do up && break; sleep 1; done
+fi
