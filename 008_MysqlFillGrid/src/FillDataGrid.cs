@@ -20,6 +20,9 @@ namespace MysqlFillGrid
                     adp.Fill(ds, "Data1");
 
                     // The grid keeps the DataSet as its source after the using block disposes it.
+                    // Unbound first: Mono's grid fails to move a filled, auto-sized grid straight
+                    // to another source.
+                    dgv.DataSource = null;
                     dgv.DataSource = ds;
                     dgv.DataMember = "Data1";
                 }

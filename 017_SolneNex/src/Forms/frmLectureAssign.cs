@@ -699,6 +699,7 @@ namespace SolneNex.Forms
             DataTable table = new DataTable();
             table.Load(CMD.dr.Rread());
             CMD.dr.Conreaderclose();
+            dataGrid_LecAssign.DataSource = null; // see MysqlFillGrid: Mono rebinds a filled grid only from no source
             dataGrid_LecAssign.DataSource = table;
         }
     }
