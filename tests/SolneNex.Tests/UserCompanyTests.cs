@@ -84,7 +84,7 @@ namespace SolneNex.Tests
             }
             finally
             {
-                f.Hide();
+                ShownScreen.Put(f);
                 ClearUsers();
             }
         }
@@ -135,7 +135,7 @@ namespace SolneNex.Tests
             }
             finally
             {
-                f.Hide();
+                ShownScreen.Put(f);
                 VerifyUserTests.Sql("DELETE FROM tblCompany WHERE CompanyName LIKE ?", "usmco%");
             }
         }
