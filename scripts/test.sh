@@ -5,6 +5,6 @@ cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 dotnet build SolneNex.slnx
 if [ -z "$DISPLAY" ]; then
-  exec xvfb-run -a -s "-screen 0 1280x1024x24" dotnet test tests/SolneNex.Tests --no-build
+  exec xvfb-run -a -s "-screen 0 1280x1024x24" dotnet test tests/SolneNex.Tests --no-build --blame-hang-timeout 5m
 fi
-exec dotnet test tests/SolneNex.Tests --no-build
+exec dotnet test tests/SolneNex.Tests --no-build --blame-hang-timeout 5m

@@ -93,14 +93,10 @@ namespace SolneNex.Tests
         {
             Open(() =>
             {
-                string photo = Path.Combine(Path.GetTempPath(), "t6-photo.jpg");
+                string photo = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "t6-photo.jpg");
                 using (var b = new Bitmap(40, 50)) b.Save(photo, System.Drawing.Imaging.ImageFormat.Jpeg);
                 Click("btnAddNew");
-                Assert.Equal(new[] { "Open" }, Dialogs(C<Button>("btnBrows").PerformClick, f =>
-                {
-                    Ui.Find<ComboBox>(f, c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList).Text = photo;
-                    Ui.Find<Button>(f, b => b.Text == "Open").PerformClick();
-                }));
+                Assert.Equal(new[] { "Open" }, Dialogs(C<Button>("btnBrows").PerformClick, f => Ui.PickFile(f, photo)));
                 Assert.Equal(photo, C<TextBox>("txtPath").Text);
                 FillPersonal("Rev.");
                 Tab("tabPage10");

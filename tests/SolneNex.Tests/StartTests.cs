@@ -71,7 +71,9 @@ namespace SolneNex.Tests
             var opened = items.Select(i =>
             {
                 Form shown = null;
-                Ui.Dialogs(i.PerformClick, f => { if (shown == null) shown = f; f.Close(); });
+                // Each screen closes with its own close button, as a user closes it.
+                Ui.Dialogs(i.PerformClick, f => { if (shown == null) shown = f; Ui.Get<Button>(f, "btnclose").PerformClick(); });
+                Assert.True(MC.Mainf.Enabled);
                 return shown;
             }).ToArray();
             Assert.Equal(new Form[] { MC.lec, MC.lecasgn, MC.appform, MC.appapr, MC.cpw, MC.usm, MC.comp }, opened);

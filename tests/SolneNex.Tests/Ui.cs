@@ -54,6 +54,18 @@ namespace SolneNex.Tests
             });
         }
 
+        /// <summary>
+        /// Picks path in a file dialog and presses Open. Messages are pumped first: Mono's dialog
+        /// makes thumbnails of the folder's images on a thread that waits for the UI thread, and
+        /// pressing Open before that ends deadlocks.
+        /// </summary>
+        public static void PickFile(Form dialog, string path)
+        {
+            for (int i = 0; i < 40; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(25); }
+            Find<ComboBox>(dialog, c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            Find<Button>(dialog, b => b.Text.Replace("&", "") == "Open").PerformClick();
+        }
+
         /// <summary>The message of a message box, or the caption of any other dialog.</summary>
         public static string Text(Form f)
         {

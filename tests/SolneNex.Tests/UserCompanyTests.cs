@@ -93,7 +93,7 @@ namespace SolneNex.Tests
         public void Company_SavesWithALogoLoadsBackAndUpdates()
         {
             VerifyUserTests.Sql("DELETE FROM tblCompany WHERE CompanyName LIKE ?", "usmco%");
-            string png = Path.Combine(Path.GetTempPath(), "usmlogo.png");
+            string png = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "usmlogo.png");
             using (var b = new Bitmap(8, 6))
             {
                 b.SetPixel(1, 1, Color.Red);
@@ -109,11 +109,7 @@ namespace SolneNex.Tests
                 f.TP = "0111";
                 f.Email = "a@usmco.test";
                 f.Web = "usmco.test";
-                Ui.Dialogs(Ui.Get<Button>(f, "btnLogo").PerformClick, d =>
-                {
-                    Ui.Find<ComboBox>(d, c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = png;
-                    Ui.Find<Button>(d, b => b.Text.Replace("&", "") == "Open").PerformClick();
-                });
+                Ui.Dialogs(Ui.Get<Button>(f, "btnLogo").PerformClick, d => Ui.PickFile(d, png));
                 Assert.Equal(new[] { "Company Details Saved" }, Ui.Answer(Ui.Get<Button>(f, "btnSave").PerformClick, "OK"));
 
                 f.Hide();

@@ -17,11 +17,12 @@ namespace SolneNex.Forms
 
         /// <summary>
         /// The screen is read from MC when the item is clicked: Main is created first of MC's
-        /// screens, before the others exist.
+        /// screens, before the others exist. The screens close by hiding, after which Mono leaves
+        /// the main window disabled, so it is enabled again.
         /// </summary>
         private void AddItem(ToolStripMenuItem section, string text, Func<Form> screen)
         {
-            section.DropDownItems.Add(text, null, (s, e) => screen().ShowDialog());
+            section.DropDownItems.Add(text, null, (s, e) => { screen().ShowDialog(); base.Enabled = true; });
         }
 
         private void InitializeComponent()

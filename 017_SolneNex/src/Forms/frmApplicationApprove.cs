@@ -34,8 +34,6 @@ namespace SolneNex.Forms
         /// </summary>
         public void LGApplication(string sql)
         {
-            // Unbound first: Mono's grid throws when it rebinds while autosizing the old rows.
-            dataGridApplication.DataSource = null;
             CMD.fg.FillGrid(sql, dataGridApplication);
             dataGridApplication.Columns["AppNo"].HeaderText = "Application Number";
             dataGridApplication.Columns["AcdYear"].HeaderText = "Academic Year";
