@@ -11,17 +11,6 @@ using Xunit;
 
 namespace SolneNex.Tests
 {
-    static class ShownScreen
-    {
-        /// <summary>Hides a screen the test showed and lets its window go: under Mono a form shown
-        /// modeless keeps a window that a later ShowDialog (the main menu's) opens disabled.</summary>
-        public static void Put(Form f)
-        {
-            f.Hide();
-            Ui.Call(f, "DestroyHandle");
-        }
-    }
-
     /// <summary>Statements on the MySQL server of the older layer, values as @p0, @p1, ...</summary>
     static class OlderDb
     {
@@ -70,7 +59,7 @@ namespace SolneNex.Tests
 
         public void Dispose()
         {
-            ShownScreen.Put(f);
+            Ui.Put(f);
             OlderDb.Run("DELETE FROM tbldegree WHERE Degree = 'J7 Degree'");
             OlderDb.Run("DELETE FROM tbllecture WHERE RegNo LIKE 'J7L_'");
             OlderDb.Run("DELETE FROM tblsubjectsetup WHERE Academic_Year = 'J7Y'");
@@ -174,7 +163,7 @@ namespace SolneNex.Tests
 
         public void Dispose()
         {
-            ShownScreen.Put(f);
+            Ui.Put(f);
             OlderDb.Run("DELETE FROM tblwebuser WHERE Username LIKE 'j8%'");
             OlderDb.Run("DELETE FROM tblstudentregstration WHERE RegNo = 'J8S1'");
             OlderDb.Run("DELETE FROM tbllecture WHERE RegNo = 'J8L1'");

@@ -66,6 +66,16 @@ namespace SolneNex.Tests
             Find<Button>(dialog, b => b.Text.Replace("&", "") == "Open").PerformClick();
         }
 
+        /// <summary>
+        /// Hides a screen the test showed and lets its window go: under Mono a form shown modeless
+        /// keeps a window that a later ShowDialog (the main menu's) opens disabled.
+        /// </summary>
+        public static void Put(Form f)
+        {
+            f.Hide();
+            Call(f, "DestroyHandle");
+        }
+
         /// <summary>The message of a message box, or the caption of any other dialog.</summary>
         public static string Text(Form f)
         {

@@ -84,7 +84,7 @@ namespace SolneNex.Tests
             }
             finally
             {
-                ShownScreen.Put(f);
+                Ui.Put(f);
                 ClearUsers();
             }
         }
@@ -131,7 +131,7 @@ namespace SolneNex.Tests
             }
             finally
             {
-                ShownScreen.Put(f);
+                Ui.Put(f);
                 VerifyUserTests.Sql("DELETE FROM tblCompany WHERE CompanyName LIKE ?", "usmco%");
             }
         }
