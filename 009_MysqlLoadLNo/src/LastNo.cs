@@ -19,8 +19,8 @@ namespace MysqlLoadLNo
                         // Only the first row's first column is used.
                         while (dt.Read())  
                         {
-                            // A DBNull value converts to 0, so it gives 1.
-                            return (Convert.ToInt32(dt[0])) + 1;  
+                            // A DBNull value (MAX of an empty table) counts as 0, so it gives 1.
+                            return (dt.IsDBNull(0) ? 0 : Convert.ToInt32(dt[0])) + 1;  
                         }
                         return 1;
                     }

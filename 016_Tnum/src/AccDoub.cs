@@ -118,8 +118,8 @@ namespace Tnum
                 ((TextBox)sender).Text += "00";
         }
         /// <summary>
-        /// Same steps as the two-decimal handler, with the empty value and the missing-dot suffix
-        /// using three places. For example, "" becomes "0.000" and "7" becomes "7.000".
+        /// Pads to three decimal places on leave. For example, "" becomes "0.000", "7" becomes
+        /// "7.000", "7.5" becomes "7.500" and "7.25" becomes "7.250".
         /// </summary>
         private void txtkeyleave3(object sender, EventArgs e)
         {
@@ -127,6 +127,8 @@ namespace Tnum
                 ((TextBox)sender).Text = "0.000";
 
             else if (Regex.IsMatch(((TextBox)sender).Text, "\\.\\d") && !Regex.IsMatch(((TextBox)sender).Text, "\\.\\d\\d"))
+                ((TextBox)sender).Text += "00";
+            else if (Regex.IsMatch(((TextBox)sender).Text, "\\.\\d\\d") && !Regex.IsMatch(((TextBox)sender).Text, "\\.\\d\\d\\d"))
                 ((TextBox)sender).Text += "0";
             else if (!Regex.IsMatch(((TextBox)sender).Text, "\\."))
                 ((TextBox)sender).Text += ".000";

@@ -71,6 +71,10 @@ namespace SolneNex.Tests
             Assert.Equal(42, ln.LLNo("SELECT '0041X'", "X", 3));
             Assert.Throws<FormatException>(() => ln.LLNo("SELECT 'X0041X'", "X", 2));
             Assert.Equal(1, ln.LLNo("SELECT 'X0041X'", "X", 4));
+            ex.InsertUpdate("UPDATE tbllibtest SET id = 41 WHERE id = 2");
+            Assert.Equal(42, ln.LLNo("SELECT MAX(id) FROM tbllibtest"));
+            ex.InsertUpdate("DELETE FROM tbllibtest");
+            Assert.Equal(1, ln.LLNo("SELECT MAX(id) FROM tbllibtest"));
         }
     }
 
@@ -238,6 +242,8 @@ namespace SolneNex.Tests
             Assert.Equal("12.50", leave(t2, "12.5"));
             Assert.Equal("12.00", leave(t2, "12."));
             Assert.Equal("7.000", leave(t3, "7"));
+            Assert.Equal("7.500", leave(t3, "7.5"));
+            Assert.Equal("7.250", leave(t3, "7.25"));
             Assert.Equal("7.0", leave(t1, "7"));
             Assert.Equal("7.0", leave(t1, "7."));
 
