@@ -38,7 +38,7 @@ namespace SolneNex.Tests
         public void Dispose()
         {
             foreach (string t in Tables)
-                new MysqlExecute.EXecute().InsertUpdate("DELETE FROM " + t + " WHERE RegNo = @r", new List<MySqlParameter> { new MySqlParameter("@r", Reg) });
+                new MysqlExecute.EXecute().InsertUpdate("DELETE FROM " + t + " WHERE RegNo IN (@r, 'T6-L2')", new List<MySqlParameter> { new MySqlParameter("@r", Reg) });
         }
 
         /// <summary>Opens the screen as the main window does (ShowDialog) and runs body on it; its close button ends it.</summary>
@@ -75,7 +75,7 @@ namespace SolneNex.Tests
         {
             Set("txtLecID", Reg); Set("cboTitle", title); Set("txtSurName", "Perera"); Set("txtName", "Nimal T6");
             C<DateTimePicker>("dateTime_DOB").Value = new DateTime(1970, 5, 4);
-            Set("txtEmail", "nimal@t6.lk"); Set("txtMobileTp", "0771234567"); Set("cboCivil", "Religious"); Set("cboDepartment", "Theology");
+            Set("txtEmail", "nimal@t6.lk"); Set("txtMobileTp", "0771234567"); Set("cboCivil", "Religious"); Set("cboDepartment", "Theology"); Set("cboReligion", "Catholic");
         }
 
         DataGridView Find(string name)
@@ -109,6 +109,10 @@ namespace SolneNex.Tests
                 foreach (string key in new[] { "IMGPATH", "IMGPATH2" })
                     Assert.True(File.Exists(MC.INI.Read(key, "value") + "/LecturePhoto/" + Reg + ".jpg"), key);
 
+                // Another lecturer's ID is the ID that the research abstraction row will get.
+                OlderDb.Run("INSERT INTO tbllecture (RegNo, Surname) VALUES ('T6-L2', 'Other')");
+                OlderDb.Run("ALTER TABLE tbllec_resabstraction AUTO_INCREMENT = " + OlderDb.Rows("SELECT ID FROM tbllecture WHERE RegNo = 'T6-L2'")[0]);
+
                 // Open for editing; each detail tab adds a row for the lecturer.
                 Find("Nimal T6");
                 Click("btnUpdate");
@@ -124,33 +128,38 @@ namespace SolneNex.Tests
                     Assert.Single(Col("SELECT ID FROM " + d[4] + " WHERE RegNo = @r"));
                 }
                 Tab("tabPage1");
-                Set("txtName", "Nimal T6 Edited");
-                Set("cboTitle", "Rev. Fr.");
+                Set("txtSurName", "Silva");
                 Assert.Equal(new[] { "Confirm to Update Lecturer Details", "Lecturer Details Successfully Updated" }, Click("btnSave", "Yes", "OK"));
-                Assert.Equal(new[] { "Nimal T6 Edited|Rev. Fr.|1970-05-04" }, Col("SELECT CONCAT(Name,'|',Title,'|',DOB) FROM tbllecture WHERE RegNo = @r"));
+                Assert.Equal(new[] { "Silva|Rev.|Religious|Theology|Catholic|1970-05-04" }, Col("SELECT CONCAT_WS('|',Surname,Title,CivilStatus,Department,Religion,DOB) FROM tbllecture WHERE RegNo = @r"));
 
                 // View by double-click, then print the profile.
-                var g = Find("T6 Edited");
+                var g = Find("T6");
                 Ui.Call(lec, "dataGrid_Lecture_CellDoubleClick", g, new DataGridViewCellEventArgs(1, 0));
                 Assert.True(C<Button>("btnPrint").Visible);
                 Assert.Equal(new[] { "Report Viewer" }, Dialogs(C<Button>("btnPrint").PerformClick, f => f.Close()));
                 DataRow r = MC.ds.Tables["rptLecturer"].Rows.Cast<DataRow>().Single();
-                Assert.Equal(new object[] { Reg, "Nimal T6 Edited", "Yes" }, new[] { r["LecID"], r["Name"], MC.ds.Tables["rptOfzUse2"].Rows[0]["ID"] });
+                Assert.Equal(new object[] { Reg, "Nimal T6", "Rev.", "Catholic", "Yes" }, new[] { r["LecID"], r["Name"], r["Title"], r["Religion"], MC.ds.Tables["rptOfzUse2"].Rows[0]["ID"] });
                 Assert.True(File.Exists(r["img"].ToString().Substring("file:///".Length)));
                 Assert.Equal("Permanent|Seminary", string.Join("|", MC.ds.Tables["rptEmployment"].Rows[0].ItemArray.Take(2)));
                 foreach (string[] d in Details)
                     Assert.Equal(1, MC.ds.Tables[d[5]].Rows.Count);
 
-                // Each detail tab removes its row.
+                // Each detail tab removes its row; Save then updates the loaded lecturer, not the one
+                // whose ID the last removed row had.
+                Find("Nimal T6");
+                Click("btnUpdate");
                 foreach (string[] d in Details)
                 {
                     Tab(d[0]);
                     Assert.Equal("Data Deleted", Click(d[2], "Yes", "OK").Last());
                     Assert.Equal(0, C<DataGridView>(d[3]).Rows.Count);
                 }
+                Set("txtSurName", "Fernando");
+                Assert.Equal("Lecturer Details Successfully Updated", Click("btnSave", "Yes", "OK").Last());
+                Assert.Equal(new[] { "Fernando", "Other" }, Col("SELECT Surname FROM tbllecture WHERE RegNo IN (@r, 'T6-L2') ORDER BY RegNo"));
 
                 // Deactivate.
-                Find("T6 Edited");
+                Find("T6");
                 Click("btnDelete", "Yes");
                 Assert.Equal(new[] { "Inactive" }, Col("SELECT Status FROM tbllecture WHERE RegNo = @r"));
             });

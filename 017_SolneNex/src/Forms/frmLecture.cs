@@ -464,6 +464,12 @@ namespace SolneNex.Forms
 
 		private string _Award = "";
 
+		/// <summary>
+		/// ID of the lecturer that LoadData loaded, which the update acts on. MC._av is shared and
+		/// each detail Delete overwrites it with the detail row's ID through GetDGID.
+		/// </summary>
+		private string _LecID;
+
 		private System.ComponentModel.IContainer components = null;
 
 		/// <summary>
@@ -484,7 +490,7 @@ namespace SolneNex.Forms
 		/// <summary>
 		/// Resets the screen to a blank add state. It reloads the lecturer grid, clears every tab,
 		/// and refills the designation, type, nationality and religion combos from the values
-		/// already stored. Every save, add and delete path calls it, so any state added here is
+		/// already stored, along with the title, civil status and department combos. Every save, add and delete path calls it, so any state added here is
 		/// reset after each of those actions.
 		/// </summary>
 		public void LoadCom()
@@ -499,6 +505,9 @@ namespace SolneNex.Forms
 			CMD.Lc.Lcbo("SELECT DISTINCT Type FROM tblLecture", this.cboType);
 			CMD.Lc.Lcbo("SELECT DISTINCT Nationality FROM tblLecture", this.cboNationality);
 			CMD.Lc.Lcbo("SELECT DISTINCT Religion FROM tblLecture", this.cboReligion);
+			CMD.Lc.Lcbo("SELECT DISTINCT Title FROM tblLecture", this.cboTitle);
+			CMD.Lc.Lcbo("SELECT DISTINCT CivilStatus FROM tblLecture", this.cboCivil);
+			CMD.Lc.Lcbo("SELECT DISTINCT Department FROM tblLecture", this.cboDepartment);
 			MC.CMM.DisableEnable(this.btnBrows, false);
 			MC.CMM.DisableEnable(this.groupBox3, false);
 			MC.CMM.ClearControls(this.tabControl1);
@@ -510,7 +519,7 @@ namespace SolneNex.Forms
 
 		/// <summary>
 		/// The button caption chooses the mode. "Save" inserts a new lecturer with office info and
-		/// a web login. Any other caption updates the row whose ID is held in MC._av.
+		/// a web login. Any other caption updates the row whose ID is held in _LecID.
 		/// </summary>
 		private void btnSave_Click(object sender, System.EventArgs e)
 		{
@@ -605,11 +614,11 @@ namespace SolneNex.Forms
 					this.LoadCom();
 				}
 			}
-			else if (MC._av != null)
+			else if (this._LecID != null)
 			{
 				if (MC.CMM.UMessageBoxC("Confirm to Update Lecturer Details"))
 				{
-					CMD.tbllectureUpdate(this.cboTitle.Text, this.txtSurName.Text, this.txtName.Text, this.txtAddress.Text, this.cboADesignation.Text, this.txtMobileTp.Text, this.txtResidanceNo.Text, this.txtFax.Text, this.txtEmail.Text, this.cboType.Text, this.txtLecID.Text, this.txtDID.Text, this.cboNationality.Text, this.dateTime_DOB.Value.ToString("yyyy-MM-dd"), this.txtWeb.Text, this.txtNIC.Text, this.txtPassport.Text, this.cboCivil.Text, this.cboDepartment.Text, this.txtCongregation.Text, this.txtProvince.Text, this.txtDiocese.Text, this.cboReligion.Text, "0", "Active", MC._un, System.DateTime.Now.ToString("yyyy-MM-dd"), MC._av);
+					CMD.tbllectureUpdate(this.cboTitle.Text, this.txtSurName.Text, this.txtName.Text, this.txtAddress.Text, this.cboADesignation.Text, this.txtMobileTp.Text, this.txtResidanceNo.Text, this.txtFax.Text, this.txtEmail.Text, this.cboType.Text, this.txtLecID.Text, this.txtDID.Text, this.cboNationality.Text, this.dateTime_DOB.Value.ToString("yyyy-MM-dd"), this.txtWeb.Text, this.txtNIC.Text, this.txtPassport.Text, this.cboCivil.Text, this.cboDepartment.Text, this.txtCongregation.Text, this.txtProvince.Text, this.txtDiocese.Text, this.cboReligion.Text, "0", "Active", MC._un, System.DateTime.Now.ToString("yyyy-MM-dd"), this._LecID);
 					// The update path also calls the office info insert, not an update, with the
 					// same RegNo as the insert path.
 					CMD.tbllec_officeinfoInsert(this.txtLecID.Text, this.txtIntewPannel.Text, this.dateTime_IntewDate.Value.ToString("yyyy-MM-dd"), this.dateTime_CommencementDate.Value.ToString("yyyy-MM-dd"), this.txtRemuneration.Text, this.txtRemunerationComment.Text, System.DateTime.Now.ToString("yyyy-MM-dd"), MC._un, this._IDCopy, this._Photo, this._Certificate, this._Tor, this._Award, this.txtAccName.Text, this.txtAccCode.Text, this.txtBranch.Text, this.txtBankName.Text);
@@ -655,16 +664,17 @@ namespace SolneNex.Forms
 
 		/// <summary>
 		/// Copies the selected lecturer row into the form and fills every detail grid by RegNo.
-		/// With several rows selected each one overwrites the last, so the form and MC._av end up
+		/// With several rows selected each one overwrites the last, so the form and _LecID end up
 		/// with the last row visited. With no selection nothing changes.
 		/// </summary>
 		public void LoadData()
 		{
 			foreach (System.Windows.Forms.DataGridViewRow dataGridViewRow in this.dataGrid_Lecture.SelectedRows)
 			{
-				// MC._av is the shared lecturer ID that the update and delete calls use. It is set
-				// here and never cleared on this screen.
+				// The loaded lecturer's ID is kept in _LecID for the update; MC._av is shared and
+				// the detail deletes overwrite it.
 				MC._av = dataGridViewRow.Cells["ID"].Value.ToString();
+				this._LecID = MC._av;
 				this.txtLecID.Text = dataGridViewRow.Cells["RegNo"].Value.ToString();
 				this.txtDID.Text = dataGridViewRow.Cells["DID"].Value.ToString();
 				this.txtAddress.Text = dataGridViewRow.Cells["Address"].Value.ToString();
@@ -688,6 +698,7 @@ namespace SolneNex.Forms
 				MC.CMM.SetComboText(dataGridViewRow.Cells["Type"].Value.ToString(), this.cboType);
 				MC.CMM.SetComboText(dataGridViewRow.Cells["CivilStatus"].Value.ToString(), this.cboCivil);
 				MC.CMM.SetComboText(dataGridViewRow.Cells["Department"].Value.ToString(), this.cboDepartment);
+				MC.CMM.SetComboText(dataGridViewRow.Cells["Religion"].Value.ToString(), this.cboReligion);
 				this.dateTime_DOB.Text = dataGridViewRow.Cells["DOB"].Value.ToString();
 				try
 				{
@@ -789,8 +800,8 @@ namespace SolneNex.Forms
 		}
 
 		/// <summary>
-		/// Soft delete: the lecturer is marked "Inactive" using MC._av, the ID from the last
-		/// LoadData. Selecting a grid row without loading it leaves the earlier ID in place.
+		/// Soft delete: the lecturer is marked "Inactive" using MC._av, the ID that GetDGID has just
+		/// taken from the current row of the lecturer grid.
 		/// </summary>
 		private void btnDelete_Click(object sender, System.EventArgs e)
 		{
