@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Data.Odbc;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -32,12 +34,17 @@ namespace Obnodex
         }
 
         /// <summary>
-        /// Modules and sections are read at each opening, since the login registers them.
+        /// The screen opens empty. Modules and sections are read at each opening, since the login
+        /// registers them.
         /// </summary>
         private void UserMng_VisibleChanged(object sender, EventArgs e)
         {
             if (!this.Visible)
                 return;
+            this.txtUsername.Clear();
+            this.txtPassword.Clear();
+            this.nudAuthority.Value = 0;
+            this.txtPIN.Clear();
             this.dgvModule.Rows.Clear();
             dr.Readerdata("SELECT Module FROM tblModule");
             while (dr.Rread().Read())
@@ -48,6 +55,82 @@ namespace Obnodex
             while (dr.Rread().Read())
                 this.clbSections.Items.Add(dr.Rread()["Sections"].ToString());
             dr.Conreaderclose();
+        }
+
+        /// <summary>
+        /// Enter in the user name box loads that user: password, PIN, authority, the ticks of the
+        /// modules it holds and its sections.
+        /// </summary>
+        private void txtUsername_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode != Keys.Return)
+                return;
+            dr.Readerdata("SELECT * FROM tblUser WHERE Username = ?", this.UserPara());
+            while (dr.Rread().Read())
+            {
+                this.txtPassword.Text = dr.Rread()["Password"].ToString();
+                this.txtPIN.Text = dr.Rread()["PIN"].ToString();
+                this.nudAuthority.Value = Convert.ToDecimal(dr.Rread()["Authority"]);
+            }
+            dr.Conreaderclose();
+            foreach (DataGridViewRow row in this.dgvModule.Rows)
+            {
+                row.Cells[1].Value = row.Cells[2].Value = row.Cells[3].Value = false;
+                dr.Readerdata("SELECT * FROM tblUserPrivilege WHERE Username = ? AND Module = ?", this.UserPara(row.Cells[0].Value));
+                while (dr.Rread().Read())
+                {
+                    row.Cells[1].Value = Convert.ToBoolean(dr.Rread()["Save"]);
+                    row.Cells[2].Value = Convert.ToBoolean(dr.Rread()["Update"]);
+                    row.Cells[3].Value = Convert.ToBoolean(dr.Rread()["Delete"]);
+                }
+                dr.Conreaderclose();
+            }
+            List<string> sections = this.Held("SELECT Sections FROM tblUserSections WHERE Username = ?");
+            for (int i = 0; i < this.clbSections.Items.Count; i++)
+                this.clbSections.SetItemChecked(i, sections.Contains(this.clbSections.Items[i].ToString()));
+        }
+
+        /// <summary>
+        /// The user name box as the first parameter, then any other values.
+        /// </summary>
+        private List<OdbcParameter> UserPara(params object[] values)
+        {
+            List<OdbcParameter> para = new List<OdbcParameter> { new OdbcParameter("?", this.txtUsername.Text) };
+            foreach (object value in values)
+                para.Add(new OdbcParameter("?", value));
+            return para;
+        }
+
+        /// <summary>
+        /// The first column of the user's rows that sql reads.
+        /// </summary>
+        private List<string> Held(string sql)
+        {
+            List<string> held = new List<string>();
+            dr.Readerdata(sql, this.UserPara());
+            while (dr.Rread().Read())
+                held.Add(dr.Rread()[0].ToString());
+            dr.Conreaderclose();
+            return held;
+        }
+
+        /// <summary>
+        /// Queues the grid's ticks and the checked sections: a module row the user holds is
+        /// updated; a module it does not hold gets a row when at least one of its ticks is set, and
+        /// a checked section the user does not hold gets a row.
+        /// </summary>
+        private void Rights()
+        {
+            List<string> modules = this.Held("SELECT Module FROM tblUserPrivilege WHERE Username = ?");
+            List<string> sections = this.Held("SELECT Sections FROM tblUserSections WHERE Username = ?");
+            foreach (DataGridViewRow row in this.dgvModule.Rows)
+                if (modules.Contains(row.Cells[0].Value.ToString()))
+                    CMD.tblUserPrivilegeUpdate(Tick(row, 1), Tick(row, 2), Tick(row, 3), row.Cells[0].Value.ToString(), this.txtUsername.Text);
+                else if (Tick(row, 1) + Tick(row, 2) + Tick(row, 3) > 0)
+                    CMD.tblUserPrivilegeInsert(this.txtUsername.Text, row.Cells[0].Value.ToString(), Tick(row, 1), Tick(row, 2), Tick(row, 3));
+            foreach (object item in this.clbSections.CheckedItems)
+                if (!sections.Contains(item.ToString()))
+                    CMD.tblUserSectionsInsert(this.txtUsername.Text, item.ToString());
         }
 
         private static byte Tick(DataGridViewRow row, int col)
@@ -81,32 +164,24 @@ namespace Obnodex
             return false;
         }
 
-        /// <summary>
-        /// A module gets a privilege row when at least one of its ticks is set.
-        /// </summary>
         private void btnAdd_Click(object sender, EventArgs e)
         {
             if (!this.Ready())
                 return;
             CMD.tblUserInsert(this.txtUsername.Text, this.txtPassword.Text, (int)this.nudAuthority.Value, this.txtPIN.Text);
-            foreach (DataGridViewRow row in this.dgvModule.Rows)
-                if (Tick(row, 1) + Tick(row, 2) + Tick(row, 3) > 0)
-                    CMD.tblUserPrivilegeInsert(this.txtUsername.Text, row.Cells[0].Value.ToString(), Tick(row, 1), Tick(row, 2), Tick(row, 3));
-            foreach (object item in this.clbSections.CheckedItems)
-                CMD.tblUserSectionsInsert(this.txtUsername.Text, item.ToString());
+            this.Rights();
             this.Run("User Added");
         }
 
         /// <summary>
-        /// Writes the password, the PIN and the grid's ticks onto the modules the user holds.
+        /// Writes the password, the PIN, the grid's ticks and the checked sections.
         /// </summary>
         private void btnUpdate_Click(object sender, EventArgs e)
         {
             if (!this.Ready())
                 return;
             CMD.tblUserUpdate(this.txtPassword.Text, this.txtPIN.Text, this.txtUsername.Text);
-            foreach (DataGridViewRow row in this.dgvModule.Rows)
-                CMD.tblUserPrivilegeUpdate(Tick(row, 1), Tick(row, 2), Tick(row, 3), row.Cells[0].Value.ToString(), this.txtUsername.Text);
+            this.Rights();
             this.Run("User Updated");
         }
 
@@ -155,6 +230,7 @@ namespace Obnodex
             this.txtUsername.Location = new Point(90, 12);
             this.txtUsername.Name = "txtUsername";
             this.txtUsername.Size = new Size(180, 20);
+            this.txtUsername.KeyDown += new KeyEventHandler(this.txtUsername_KeyDown);
             this.txtPassword.Location = new Point(90, 40);
             this.txtPassword.Name = "txtPassword";
             this.txtPassword.Size = new Size(180, 20);

@@ -65,16 +65,35 @@ namespace SolneNex.Tests
                 Assert.Equal("Company|0|1|0-Lecture|1|0|1", Rights());
                 Assert.Equal("Students-", UserInfo.UserAuthSectionLevel);
 
-                // Unticked modules gain no row; the other user's rights on the same module stay.
-                Ui.Get<TextBox>(f, "txtPassword").Text = "pw2";
+                // Reopened, the screen is empty; Enter in the user name box loads the user.
+                f.Hide();
+                f.Show();
+                Assert.Equal(new object[] { "", "", 0m, false }, new object[] { Ui.Get<TextBox>(f, "txtUsername").Text, Ui.Get<TextBox>(f, "txtPIN").Text, Ui.Get<NumericUpDown>(f, "nudAuthority").Value, row("Lecture").Cells[1].Value });
+                Ui.Get<TextBox>(f, "txtUsername").Text = "usmuser";
+                Ui.Call(Ui.Get<TextBox>(f, "txtUsername"), "OnKeyDown", new KeyEventArgs(Keys.Return));
+                Assert.Equal(new object[] { "pw1", "1111", 2m, "Students" }, new object[] { Ui.Get<TextBox>(f, "txtPassword").Text, Ui.Get<TextBox>(f, "txtPIN").Text, Ui.Get<NumericUpDown>(f, "nudAuthority").Value, string.Join(",", sections.CheckedItems.Cast<string>()) });
+                Assert.Equal("True|False|True|False|True|False", string.Join("|", new[] { "Lecture", "Company" }.SelectMany(m => row(m).Cells.Cast<DataGridViewCell>().Skip(1).Select(c => c.Value))));
+
+                // Changing only the PIN leaves the rights and sections as they were.
                 Ui.Get<TextBox>(f, "txtPIN").Text = "2222";
+                Assert.Equal(new[] { "User Updated" }, Ui.Answer(Ui.Get<Button>(f, "btnUpdate").PerformClick, "OK"));
+                Assert.True(VerifyUser.IsExist("usmuser", "pw1"));
+                Assert.Equal("2222", UserInfo.PIN);
+                Assert.Equal("Company|0|1|0-Lecture|1|0|1", Rights());
+                Assert.Equal("Students-", UserInfo.UserAuthSectionLevel);
+
+                // Changed ticks are written, a newly ticked module and a newly checked section gain
+                // a row, and the other user's rights on the same module stay.
+                Ui.Get<TextBox>(f, "txtPassword").Text = "pw2";
                 row("Lecture").Cells[3].Value = false;
                 row("Company").Cells[1].Value = true;
+                row("ChangePW").Cells[2].Value = true;
+                sections.SetItemChecked(sections.Items.IndexOf("Administration"), true);
                 Assert.Equal(new[] { "User Updated" }, Ui.Answer(Ui.Get<Button>(f, "btnUpdate").PerformClick, "OK"));
                 Assert.False(VerifyUser.IsExist("usmuser", "pw1"));
                 Assert.True(VerifyUser.IsExist("usmuser", "pw2"));
-                Assert.Equal("2222", UserInfo.PIN);
-                Assert.Equal("Company|1|1|0-Lecture|1|0|0", Rights());
+                Assert.Equal("ChangePW|0|1|0-Company|1|1|0-Lecture|1|0|0", Rights());
+                Assert.Equal("Administration-Students", string.Join("-", UserInfo.UserAuthSectionLevel.Split(new[] { '-' }, StringSplitOptions.RemoveEmptyEntries).OrderBy(x => x)));
 
                 Assert.Equal(new[] { "Delete the user usmuser?" }, Ui.Answer(Ui.Get<Button>(f, "btnDelete").PerformClick, "No"));
                 Assert.True(VerifyUser.IsExist("usmuser", "pw2"));
