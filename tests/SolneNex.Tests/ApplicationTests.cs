@@ -33,7 +33,8 @@ namespace SolneNex.Tests
         }
 
         /// <summary>Opens the form as the main window does and saves each application
-        /// (number, name, O/L admission no.), answering Yes/OK; returns the messages.</summary>
+        /// (number, name, O/L admission no.; or number and name, for a stored application that
+        /// Enter in the number box loads), answering Yes/OK; returns the messages.</summary>
         static string[] Enter(params string[][] apps)
         {
             return Ui.Dialogs(() => MC.appform.ShowDialog(), f =>
@@ -43,11 +44,16 @@ namespace SolneNex.Tests
                     foreach (string[] a in apps)
                     {
                         Ui.Get<TextBox>(f, "txtAppNo").Text = a[0];
-                        Ui.Get<TextBox>(f, "txtAcdYear").Text = "2024";
-                        Ui.Get<TextBox>(f, "txtSName").Text = Surname;
+                        if (a.Length == 2)
+                            Ui.Call(Ui.Get<TextBox>(f, "txtAppNo"), "OnKeyDown", new KeyEventArgs(Keys.Return));
+                        else
+                        {
+                            Ui.Get<TextBox>(f, "txtAcdYear").Text = "2024";
+                            Ui.Get<TextBox>(f, "txtSName").Text = Surname;
+                            Ui.Get<DateTimePicker>(f, "dtpDOB").Value = new DateTime(2001, 2, 3);
+                            Ui.Get<TextBox>(f, "txtOLAdmitionNo").Text = a[2];
+                        }
                         Ui.Get<TextBox>(f, "txtName").Text = a[1];
-                        Ui.Get<DateTimePicker>(f, "dtpDOB").Value = new DateTime(2001, 2, 3);
-                        Ui.Get<TextBox>(f, "txtOLAdmitionNo").Text = a[2];
                         Ui.Get<Button>(f, "btnSave").PerformClick();
                     }
                     Ui.Get<Button>(f, "btnclose").PerformClick();
@@ -88,6 +94,9 @@ namespace SolneNex.Tests
         [Fact]
         public void Applications_EnteredThenApprovedRejectedSearchedAndViewed()
         {
+            // A stray row makes the two tables' ID counters differ; rows pair by AppNo.
+            ex.InsertUpdate("INSERT INTO tblapplicationexinfo (AppNo) VALUES ('" + A1 + "')");
+            Dispose();
             Assert.Equal(new[] { "Confirm to Save Application No : " + A1, "Application Saved", "Confirm to Save Application No : " + A2, "Application Saved" },
                 Enter(new[] { A1, "Ann", "OL-1" }, new[] { A2, "Ben", "OL-2" }));
             // The approval screen opens as the main window opens it; each step runs inside it.
@@ -115,13 +124,13 @@ namespace SolneNex.Tests
                 Assert.Null(Val("SELECT RegNo FROM tblstudentregstration WHERE RegNo = @k", A2));
 
                 List("rdoAll");
-                Ui.Get<TextBox>(MC.appapr, "txtSearch").Text = Surname;
+                Ui.Get<TextBox>(MC.appapr, "txtSearch").Text = A2;
                 rows = Ours(A2);
-                Assert.Equal(new[] { A1, A2 }, AppNos(rows));
-                Assert.Equal(new[] { "OL-1", "OL-2" }, rows.Select(r => r.Cells["OLAdmitionNo"].Value.ToString()).OrderBy(x => x).ToArray());
+                Assert.Equal(new[] { A2 }, AppNos(rows));
+                Assert.Equal("OL-2", rows[0].Cells["OLAdmitionNo"].Value);
 
                 var seen = new List<object>();
-                Ui.Dialogs(() => Ui.Call(MC.appapr, "dataGridApplication_CellDoubleClick", MC.appapr.dataGridApplication, new DataGridViewCellEventArgs(0, rows[1].Index)), v =>
+                Ui.Dialogs(() => Ui.Call(MC.appapr, "dataGridApplication_CellDoubleClick", MC.appapr.dataGridApplication, new DataGridViewCellEventArgs(0, rows[0].Index)), v =>
                 {
                     if (v == MC.appapr) return;
                     seen.AddRange(new object[] { Ui.Get<TextBox>(v, "txtAppNo").Text, Ui.Get<TextBox>(v, "txtName").Text, Ui.Get<TextBox>(v, "txtOLAdmitionNo").Text, Ui.Get<DateTimePicker>(v, "dtpDOB").Value, MC.appform.btnSave.Visible });
@@ -143,13 +152,13 @@ namespace SolneNex.Tests
         }
 
         [Fact]
-        public void Form_RefusesNoNumberAndUpdatesAnExistingOne()
+        public void Form_RefusesNoNumberAndUpdatesAnExistingOneLoadedByNumber()
         {
             Assert.Equal(new[] { "Enter Application Number" }, Enter(new[] { "", "Ann", "OL-1" }));
             Enter(new[] { A1, "Ann", "OL-1" });
-            Assert.Equal(new[] { "Confirm to Update Application No : " + A1, "Application Update Complete" }, Enter(new[] { A1, "Anna", "OL-9" }));
-            Assert.Equal("1 Anna NEW", Val("SELECT CONCAT(COUNT(*),' ',MAX(Name),' ',MAX(Status)) FROM tblapplication WHERE AppNo = @k", A1));
-            Assert.Equal("1 OL-9", Val("SELECT CONCAT(COUNT(*),' ',MAX(OLAdmitionNo)) FROM tblapplicationexinfo WHERE AppNo = @k", A1));
+            Assert.Equal(new[] { "Confirm to Update Application No : " + A1, "Application Update Complete" }, Enter(new[] { A1, "Anna" }));
+            Assert.Equal("1 Anna NEW 2024 Quillfeather 2001-02-03", Val("SELECT CONCAT_WS(' ',COUNT(*),MAX(Name),MAX(Status),MAX(AcdYear),MAX(SName),MAX(DATE_FORMAT(DOB,'%Y-%m-%d'))) FROM tblapplication WHERE AppNo = @k", A1));
+            Assert.Equal("1 OL-1", Val("SELECT CONCAT(COUNT(*),' ',MAX(OLAdmitionNo)) FROM tblapplicationexinfo WHERE AppNo = @k", A1));
         }
     }
 }

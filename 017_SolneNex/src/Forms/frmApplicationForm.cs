@@ -107,6 +107,16 @@ namespace SolneNex.Forms
         }
 
         /// <summary>
+        /// Enter in the application number box loads that application when it is stored, so that
+        /// Save's update changes only what the user changes.
+        /// </summary>
+        private void txtAppNo_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return && MC.CMM.IsExist("tblapplication", "AppNo", this.txtAppNo.Text))
+                this.LoadData(this.txtAppNo.Text);
+        }
+
+        /// <summary>
         /// Opened with Save showing (from the main window) the screen starts a new entry. The
         /// approval screen loads an application and hides Save before showing it; Save comes back
         /// when the screen closes.
@@ -181,6 +191,7 @@ namespace SolneNex.Forms
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Size = new Size(992, 400);
             this.txtAppNo = this.AddField(new TextBox(), "Application Number");
+            this.txtAppNo.KeyDown += new KeyEventHandler(this.txtAppNo_KeyDown);
             this.txtRefID = this.AddField(new TextBox(), "Reference ID");
             this.txtAcdYear = this.AddField(new TextBox(), "Academic Year");
             this.cboDegree = this.AddField(new ComboBox(), "Degree");
