@@ -173,5 +173,44 @@ namespace SolneNex.Tests
             Assert.Contains("IELTS was held at the British Council on 06.05.2024 (Ref. no. R-7; Certificate no. C-9;", head[6]);
             f.Close();
         }
+
+        /// <summary>
+        /// After DBC...99 the codes go on to 100 and 101; each Delete button removes the selected
+        /// transcript or additional exam and no other.
+        /// </summary>
+        [Fact]
+        public void Transcript_ProtocolNumbersPass99AndDeleteButtonsRemoveTheSelectedRow()
+        {
+            string y = DateTime.Now.ToString("yyyy");
+            Seed(y);
+            Sql("INSERT INTO tblTranscript(ProtocolNo,RegNo,ConferredDate,IssueDate,IssueTime,FinalResult) VALUES(?,?,?,?,?,?)",
+                "DBC" + y + "99", "J12/000", DateTime.Today, DateTime.Today, DateTime.Now, "Fail");
+            foreach (string r in new[] { "R-1", "R-2" })
+                Sql("INSERT INTO tblTranscriptAdditional(RegNo,ExamName,ExamHeldOn,RefNo,IssueDate) VALUES(?,?,?,?,?)",
+                    "J12/001", "IELTS", DateTime.Today, r, DateTime.Today);
+            var f = new frmTranscript();
+            f.Show();
+            var uc = Ui.Get<Control>(f, "ucStudent1");
+            var reg = Ui.Get<ComboBox>(uc, "cboRegNo");
+            for (int i = 0; i < 2; i++)
+            {
+                Ui.Get<Button>(f, "btnAddNew").PerformClick();
+                reg.SelectedItem = "J12/001";
+                Ui.Call(uc, "cboRegNo_SelectionChangeCommitted", reg, EventArgs.Empty);
+                Assert.Equal(new[] { "Confirm to Save", "New Transcript Created" }, Click(f, "btnSave"));
+            }
+            Func<string[]> codes = () => Column(f.dataGrid_Degree, "ProtocolNo").Select(c => c.Replace("DBC" + y, "")).ToArray();
+            Assert.Equal(new[] { "97", "99", "100", "101" }, codes());
+            Select(f.dataGrid_Degree, "ProtocolNo", "DBC" + y + "100");
+            Assert.Equal(new[] { "Confirm to  Delete", "Transcript Deleted" }, Click(f, "btnDelete"));
+            Assert.Equal(new[] { "97", "99", "101" }, codes());
+
+            Select(f.dataGrid_Degree, "ProtocolNo", "DBC" + y + "101");
+            Ui.Get<Button>(f, "btnAditional").PerformClick();
+            Select(f.dataGridView1, "RefNo", "R-2");
+            Assert.Equal(new[] { "Confirm to  Delete", "Data Deleted" }, Click(f, "buttonDelete1"));
+            Assert.Equal(new[] { "R-1" }, Column(f.dataGridView1, "RefNo"));
+            f.Close();
+        }
     }
 }

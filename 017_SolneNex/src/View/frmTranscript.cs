@@ -33,8 +33,8 @@ namespace SolneNex.View
         }
         private int bx;
         /// <summary>
-        /// ID holds whichever record was picked last in either grid. Both the transcript grid on
-        /// Update and the additional-exam grid on cell click write it.
+        /// ID holds whichever record was picked last in either grid. The transcript grid on Update
+        /// or Delete and the additional-exam grid on cell click or Delete write it.
         /// </summary>
         public int ID { get { return bx; } set { bx = value; } }
 
@@ -451,6 +451,20 @@ namespace SolneNex.View
                 btnSave.Text = "Update";
                 ucStudent1.Enabled = false;
             }
+        }
+
+        private void btnDelete_Click(object sender, EventArgs e)
+        {
+            foreach (DataGridViewRow dgv in dataGrid_Degree.SelectedRows)
+            {
+                ID = Convert.ToInt32(dgv.Cells["ID"].Value.ToString());
+                _controller.UpdateView();
+            }
+            CMD.Cleardatalist();
+            _controller.Delete();
+            CMD.Execute();
+            CMM.UMessageBox("Transcript Deleted");
+            LoadCom();
         }
 
         private void btnPrint_Click(object sender, EventArgs e)
@@ -954,6 +968,20 @@ namespace SolneNex.View
             }
         }
 
+        private void buttonDelete1_Click(object sender, EventArgs e)
+        {
+            foreach (DataGridViewRow dgv in dataGridView1.SelectedRows)
+            {
+                ID = Convert.ToInt32(dgv.Cells["ID"].Value.ToString());
+                _controller2.UpdateView();
+            }
+            CMD.Cleardatalist();
+            _controller2.Delete();
+            CMD.Execute();
+            CMM.UMessageBox("Data Deleted");
+            LGAdditonal();
+        }
+
         private void label12_Click(object sender, EventArgs e)
         {
 
@@ -1182,6 +1210,7 @@ namespace SolneNex.View
             this.btnDelete.Text = " Delete";
             this.btnDelete.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnDelete.UseVisualStyleBackColor = false;
+            this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
             // 
             // btnPrint
             // 
@@ -1548,6 +1577,7 @@ namespace SolneNex.View
             this.buttonDelete1.Text = " Delete";
             this.buttonDelete1.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.buttonDelete1.UseVisualStyleBackColor = false;
+            this.buttonDelete1.Click += new System.EventHandler(this.buttonDelete1_Click);
             // 
             // buttonSave1
             // 
