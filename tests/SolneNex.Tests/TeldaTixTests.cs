@@ -11,6 +11,7 @@ using TeldaTix;
 using TeldaTix.Controller;
 using Xunit;
 using CMD = SolneNex.Common.CMD;
+using ExamType = SolneNex.Common.ExamType;
 using TMC = TeldaTix.Common.MC;
 using ManagerType = TeldaTix.Common.ManagerType;
 
@@ -180,6 +181,41 @@ namespace SolneNex.Tests
             CMD.Cleardatalist();
             Assert.Equal(new[] { "S2" }, Col("SELECT Type FROM tblAcademicYearSemester WHERE ProgramCode = ?", "J13-P"));
             VerifyUserTests.Sql("DELETE FROM tblAcademicYearSemester WHERE ProgramCode = ?", "J13-P");
+        }
+
+        [Fact]
+        public void ExamSetupBodyUpdate_StatusByExamCodeAndBodyWithItsTypeName()
+        {
+            CMD.Cleardatalist();
+            VerifyUserTests.Sql("DELETE FROM tblExamSetupBody WHERE ExamCode IN (?,?)", "J13-ST", "J13-UP");
+            foreach (string c in new[] { "J13-ST", "J13-UP" })
+                VerifyUserTests.Sql("INSERT INTO tblExamSetupBody(ExamCode,ProgramCode,AcademicYear,Semester,Type,Status,Sync) VALUES(?,?,?,?,?,?,?)",
+                    c, "P", "2026", "1", "FirstAttempt", "1", "1");
+            int id = int.Parse(Col("SELECT ID FROM tblExamSetupBody WHERE ExamCode = ?", "J13-UP")[0]);
+            ExamSetupBodyController.Instance.SetModel(new ExamSetupBody(1) { ExamCode = "J13-ST", Status = "0", Sync = "0" });
+            TMC.updatetype = ManagerType.Type2;
+            try { ExamSetupBodyController.Instance.Update(); }
+            finally { TMC.updatetype = ManagerType.None; }
+            ExamSetupBodyController.Instance.SetModel(new ExamSetupBody(1)
+                { ID = id, ExamCode = "J13-UP", ProgramCode = "P", AcademicYear = "2026", Semester = "2", Type = ExamType.Repeat, Sync = "0" });
+            ExamSetupBodyController.Instance.Update();
+            CMD.Execute();
+            CMD.Cleardatalist();
+            Assert.Equal(new[] { "J13-ST 1 FirstAttempt 0 0", "J13-UP 2 Repeat 1 0" },
+                Col("SELECT CONCAT_WS(' ',ExamCode,Semester,Type,Status,Sync) FROM tblExamSetupBody WHERE ExamCode IN (?,?) ORDER BY ExamCode", "J13-ST", "J13-UP"));
+            VerifyUserTests.Sql("DELETE FROM tblExamSetupBody WHERE ExamCode IN (?,?)", "J13-ST", "J13-UP");
+        }
+
+        [Fact]
+        public void TblToJson_UploadsAnExamSetupsDateFrom()
+        {
+            VerifyUserTests.Sql("DELETE FROM tblExamSetup WHERE ExamCode = ?", "J13-EX");
+            VerifyUserTests.Sql("INSERT INTO tblExamSetup(ExamYear,ExamCode,ExamName,DateFrom,DateTo,Sync) VALUES(?,?,?,?,?,?)",
+                "2026", "J13-EX", "Finals", new DateTime(2026, 5, 4), new DateTime(2026, 5, 8), "0");
+            var row = new SolneNex.Controller.tblToJSON().ToJSON("tblExamSetup").Single(r => (string)r["ExamCode"] == "J13-EX");
+            object from;
+            Assert.Equal("2026-05-04 00:00:00", row.TryGetValue("DateFrom", out from) ? from : null);
+            VerifyUserTests.Sql("DELETE FROM tblExamSetup WHERE ExamCode = ?", "J13-EX");
         }
     }
 }

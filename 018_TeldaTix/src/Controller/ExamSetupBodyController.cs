@@ -275,8 +275,8 @@ namespace TeldaTix.Controller
             _lop.Add(new OdbcParameter("?", obj.ProgramCode));
             _lop.Add(new OdbcParameter("?", obj.AcademicYear));
             _lop.Add(new OdbcParameter("?", obj.Semester));
-            // Here Type is passed as the enum value itself, not its name as in the insert.
-            _lop.Add(new OdbcParameter("?", obj.Type));
+            // Type is stored as its enum name, as in the insert.
+            _lop.Add(new OdbcParameter("?", obj.Type.ToString()));
             _lop.Add(new OdbcParameter("?", obj.Sync));
             // ID is bound last because it fills the final placeholder in the WHERE clause.
             _lop.Add(new OdbcParameter("?", obj.ID));
@@ -319,11 +319,10 @@ namespace TeldaTix.Controller
         private void tblExamSetupBodyUpdateStatus(ExamSetupBody obj)
         {
             List<OdbcParameter> _lop = new List<OdbcParameter>();
-            // Parameters bind by position: Sync, then Status, then the value matched against
-            // ExamCode.
+            // Parameters bind by position: Sync, then Status, then the ExamCode matched.
             _lop.Add(new OdbcParameter("?", obj.Sync));
             _lop.Add(new OdbcParameter("?", obj.Status));
-            _lop.Add(new OdbcParameter("?", obj.ID));
+            _lop.Add(new OdbcParameter("?", obj.ExamCode));
 
             CMD.datalist.Add(
                 new datalist()
