@@ -490,7 +490,8 @@ namespace SolneNex.Forms
 		/// <summary>
 		/// Resets the screen to a blank add state. It reloads the lecturer grid, clears every tab,
 		/// and refills the designation, type, nationality and religion combos from the values
-		/// already stored, along with the title, civil status and department combos. Every save, add and delete path calls it, so any state added here is
+		/// already stored, and the title, civil status and department combos too. Every save, add
+		/// and delete path calls it, so any state added here is
 		/// reset after each of those actions.
 		/// </summary>
 		public void LoadCom()
