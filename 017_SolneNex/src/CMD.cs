@@ -1393,8 +1393,8 @@ namespace SolneNex.Forms
                 }
                 else
                 {
-                    _para.Add(new MySqlParameter("@7", _Logo));
-                    exq.InsertUpdate("INSERT INTO tblCompany(CompanyName,Address,Address2,Tel,Web,Email,Logo) VALUES(?,?,?,?,?,?,?)",_para);
+                    _para.Add(new MySqlParameter("@p7", _Logo));
+                    exq.InsertUpdate("INSERT INTO tblCompany(CompanyName,Address,Tel,Address2,Web,Email,Logo) VALUES(@p1,@p2,@p3,@p4,@p5,@p6,@p7)",_para);
                 }
             }
             #region License

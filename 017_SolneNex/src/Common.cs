@@ -47,6 +47,7 @@ namespace SolneNex.Forms
             CMD.dr3.Readerdata(sql,null);
             while (CMD.dr3.Rread().Read())
             {
+                CMD.dr3.Conreaderclose();
                 return true;
             }
             CMD.dr3.Conreaderclose();
@@ -78,6 +79,7 @@ namespace SolneNex.Forms
             while (CMD.dr3.Rread().Read())
             {
                 _code = CMD.dr3.Rread()[rfeild].ToString();
+                CMD.dr3.Conreaderclose();
                 return _code;
             }
             CMD.dr3.Conreaderclose();
@@ -96,6 +98,7 @@ namespace SolneNex.Forms
                 // The two columns are joined with no separator, so "AB" and "12" come back as
                 // "AB12" and cannot be split again.
                 _code = CMD.dr3.Rread()[rfeild].ToString() + CMD.dr3.Rread()[rfeild2].ToString();
+                CMD.dr3.Conreaderclose();
                 return _code;
             }
             CMD.dr3.Conreaderclose();
@@ -107,6 +110,7 @@ namespace SolneNex.Forms
             while (CMD.dr3.Rread().Read())
             {
                 _code = CMD.dr3.Rread()[0].ToString();
+                CMD.dr3.Conreaderclose();
                 return _code;
             }
             CMD.dr3.Conreaderclose();
@@ -123,6 +127,7 @@ namespace SolneNex.Forms
                 v2.Text = CMD.dr3.Rread()["Specimen"].ToString();
                 v3.Text = CMD.dr3.Rread()["Tube"].ToString();
                 v4.Text = string.Format("{0:0.00}", CMD.dr3.Rread()["Price"]);
+                CMD.dr3.Conreaderclose();
                 return true;
             }
             CMD.dr3.Conreaderclose();
@@ -162,7 +167,9 @@ namespace SolneNex.Forms
             CMD.dr3.Readerdata("SELECT " + rfield + " FROM " + tbl + " WHERE " + field + " LIKE @p1 ORDER BY " + rfield + " DESC ",CMD._para);
             while (CMD.dr3.Rread().Read())
             {
-                return CMD.dr3.Rread()[rfield].ToString();
+                _code = CMD.dr3.Rread()[rfield].ToString();
+                CMD.dr3.Conreaderclose();
+                return _code;
             }
             CMD.dr3.Conreaderclose();
             return "";
@@ -188,7 +195,7 @@ namespace SolneNex.Forms
             {
                 // The match is an exact, case-sensitive string comparison; the red highlight stays
                 // on the row until ResetDGVColor repaints it.
-                if (dgv.Rows[i].Cells[field].Value.ToString() == txt.Text)
+                if (dgv.Rows[i].Cells[field].Value?.ToString() == txt.Text)
                 {
                     dgv.FirstDisplayedScrollingRowIndex = i;
                     dgv.Rows[i].DefaultCellStyle.BackColor = Color.Red;
@@ -320,7 +327,7 @@ namespace SolneNex.Forms
                     else if (c is ComboBox || c is ListBox || c is Button || c is DateTimePicker || c is Label)
                         c.Enabled = !val;
                     else if (c.HasChildren)
-                        DisableEnable(c, !val);
+                        DisableEnable(c, val);
                 }
         }
 

@@ -35,22 +35,23 @@ namespace SolneNex.Tests
             var f = new frmSubjectCategorySetup();
             f.Show();
             Func<string[]> mine = () => Column(f.dataGrid_Degree, "Category").Where(c => c.StartsWith("J11 ")).ToArray();
-            foreach (var c in new[] { new[] { "J11 Ethics", "42" }, new[] { "J11 Logic", "41" } })
+            // An empty order counts as 0; an order past 32767 is kept.
+            foreach (var c in new[] { new[] { "J11 Ethics", "" }, new[] { "J11 Logic", "40041" } })
             {
                 Ui.Get<Button>(f, "btnAddNew").PerformClick();
                 Ui.Get<TextBox>(f, "txtCategory").Text = c[0];
                 Ui.Get<TextBox>(f, "txtOrder").Text = c[1];
                 Assert.Equal(new[] { "Confirm to Save", "New Category Added" }, Click(f, "btnSave"));
             }
-            Assert.Equal(new[] { "J11 Logic", "J11 Ethics" }, mine());
-            // Update: the selected row loads into the form; the new order moves it up.
+            Assert.Equal(new[] { "J11 Ethics", "J11 Logic" }, mine());
+            // Update: the selected row loads into the form; the new order moves it down.
             Select(f.dataGrid_Degree, "Category", "J11 Ethics");
             Ui.Get<Button>(f, "btnUpdate").PerformClick();
-            Assert.Equal(new[] { "J11 Ethics", "42" }, new[] { Ui.Get<TextBox>(f, "txtCategory").Text, Ui.Get<TextBox>(f, "txtOrder").Text });
+            Assert.Equal(new[] { "J11 Ethics", "0" }, new[] { Ui.Get<TextBox>(f, "txtCategory").Text, Ui.Get<TextBox>(f, "txtOrder").Text });
             Ui.Get<TextBox>(f, "txtCategory").Text = "J11 Metaphysics";
-            Ui.Get<TextBox>(f, "txtOrder").Text = "40";
+            Ui.Get<TextBox>(f, "txtOrder").Text = "40042";
             Assert.Equal(new[] { "Confirm to Update", "Category Updated" }, Click(f, "btnSave"));
-            Assert.Equal(new[] { "J11 Metaphysics", "J11 Logic" }, mine());
+            Assert.Equal(new[] { "J11 Logic", "J11 Metaphysics" }, mine());
             Select(f.dataGrid_Degree, "Category", "J11 Logic");
             Assert.Equal(new[] { "Confirm to  Delete", "Subject Deleted" }, Click(f, "btnDelete"));
             Assert.Equal(new[] { "J11 Metaphysics" }, mine());
@@ -171,6 +172,29 @@ namespace SolneNex.Tests
                 "OVERALL SUMMARY: Successful Completion with <b>Best / MAGNA CUM LAUDE (USA B-VERY GOOD / THREE GRADE POINTS)</b>",
                 "<ul><li>" + Ui.Get<CheckBox>(f, "chkq1").Text + "</li></ul>" }, head.Take(6).ToArray());
             Assert.Contains("IELTS was held at the British Council on 06.05.2024 (Ref. no. R-7; Certificate no. C-9;", head[6]);
+            f.Close();
+        }
+
+        /// <summary>
+        /// A section whose only mark is no whole number (Ethics "Pass", Logic unsat) averages 0;
+        /// an afternoon issue time prints on the 12-hour clock.
+        /// </summary>
+        [Fact]
+        public void Transcript_PrintsASectionWithoutWholeMarksAsZeroAndAnAfternoonTime()
+        {
+            string y = DateTime.Now.ToString("yyyy");
+            Seed(y);
+            Sql("DELETE FROM tblExamMarks WHERE RegNo = ? AND SubjectCode = ?", "J12/001", "J12A1");
+            Sql("UPDATE tblExamMarks SET Marks = ? WHERE RegNo = ? AND SubjectCode = ?", "Pass", "J12/001", "J12A2");
+            Sql("INSERT INTO tblTranscript(ProtocolNo,RegNo,ConferredDate,IssueDate,IssueTime,FinalResult) VALUES(?,?,?,?,?,?)",
+                "DBC" + y + "98", "J12/001", DateTime.Today, DateTime.Today, DateTime.Today.AddHours(14.5), "Fail");
+            var f = new frmTranscript();
+            f.Show();
+            Select(f.dataGrid_Degree, "RegNo", "J12/001");
+            Ui.Dialogs(Ui.Get<Button>(f, "btnPrint").PerformClick, d => d.Close());
+            Assert.Equal(new[] { "ETH-100", "Pass", "4", "0" }, Rows("rptTranscriptBody", "SubjectCode", "Marks", "TotECTS", "AvMarks")[0]);
+            Assert.Equal(new[] { "J12 Fundamental", "0" }, Rows("rptTranscriptFooter", "Section", "Average")[0]);
+            Assert.Equal("02:30 PM", Rows("rptTranscript", "Time").Single()[0]);
             f.Close();
         }
 

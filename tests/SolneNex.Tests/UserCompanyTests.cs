@@ -154,5 +154,70 @@ namespace SolneNex.Tests
                 VerifyUserTests.Sql("DELETE FROM tblCompany WHERE CompanyName LIKE ?", "usmco%");
             }
         }
+
+        /// <summary>
+        /// The older layer's company insert with a logo puts each field in its column; the lookups
+        /// of Common and CMM close the shared reader when they find a row.
+        /// </summary>
+        [Fact]
+        public void OlderCompanyInsertStoresEachFieldAndLookupsCloseTheReader()
+        {
+            var ex = new MysqlExecute.EXecute();
+            ex.InsertUpdate("DELETE FROM tblcompany WHERE CompanyName = 'usmold'", null);
+            ex.InsertUpdate("DELETE FROM tbltest WHERE TestCode = 'usmT'", null);
+            ex.InsertUpdate("INSERT INTO tbltest(TestCode,TestName,Specimen,Tube,Price) VALUES('usmT','Sugar','Blood','Red',5)", null);
+            VerifyUserTests.Sql("DELETE FROM tblCompany WHERE CompanyName = ?", "usmold");
+            VerifyUserTests.Sql("INSERT INTO tblCompany(CompanyName) VALUES(?)", "usmold");
+            SolneNex.Forms.CMD.tblCompanyInsert("usmold", "1 Road", "Town", "0111", "usm.test", "a@usm.test", new byte[] { 1, 2, 3 });
+            var dr = new Mysqldr.Datareader();
+            dr.Readerdata("SELECT Tel, Address2, Logo FROM tblcompany WHERE CompanyName = 'usmold'");
+            Assert.True(dr.Rread().Read());
+            Assert.Equal(new[] { "0111", "Town" }, new[] { dr.Rread()["Tel"].ToString(), dr.Rread()["Address2"].ToString() });
+            Assert.Equal(new byte[] { 1, 2, 3 }, (byte[])dr.Rread()["Logo"]);
+            dr.Conreaderclose();
+
+            var t = new[] { new TextBox(), new TextBox(), new TextBox(), new TextBox() };
+            var lookups = new Func<object>[]
+            {
+                () => MC.CMM.IsNotExist("SELECT Tel FROM tblcompany WHERE CompanyName = 'usmold'"),
+                () => MC.CMM.Getvalue("tblcompany", "Tel", "CompanyName", "usmold"),
+                () => MC.CMM.Getvalue("tblcompany", "Tel", "Web", "CompanyName", "usmold", "Email", "a@usm.test"),
+                () => MC.CMM.Getvalue("SELECT Tel FROM tblcompany WHERE CompanyName = 'usmold'"),
+                () => MC.CMM.GetTestvalues(t[0], t[1], t[2], t[3], "usmT") + t[0].Text,
+                () => MC.CMM.ReturnField("tblcompany", "Tel", "CompanyName", "usmold"),
+            };
+            Assert.Equal(new[] { "True:True", "0111:True", "0111usm.test:True", "0111:True", "TrueSugar:True", "0111:True" },
+                lookups.Select(l => l() + ":" + SolneNex.Forms.CMD.dr3.Rread().IsClosed).ToArray());
+            Assert.True(SolneNex.Common.CMM.IsExist("tblCompany", "CompanyName", "usmold", 0));
+            Assert.True(SolneNex.Common.CMD.dr3.Rread().IsClosed);
+            ex.InsertUpdate("DELETE FROM tblcompany WHERE CompanyName = 'usmold'", null);
+            ex.InsertUpdate("DELETE FROM tbltest WHERE TestCode = 'usmT'", null);
+            VerifyUserTests.Sql("DELETE FROM tblCompany WHERE CompanyName = ?", "usmold");
+        }
+
+        /// <summary>
+        /// DisableEnable disables the controls of a nested box too; DGSearch passes over the
+        /// grid's empty new row and says "Not Found".
+        /// </summary>
+        [Fact]
+        public void CommonDisablesNestedControlsAndSearchesPastTheNewRow()
+        {
+            var b = new Button();
+            var inner = new GroupBox();
+            var outer = new Panel();
+            inner.Controls.Add(b);
+            outer.Controls.Add(inner);
+            MC.CMM.DisableEnable(outer, true);
+            Assert.False(b.Enabled);
+            MC.CMM.DisableEnable(outer, false);
+            Assert.True(b.Enabled);
+
+            var g = new DataGridView();
+            g.Columns.Add("RegNo", "RegNo");
+            g.Rows.Add("A1");
+            bool found = true;
+            Assert.Equal(new[] { "Not Found" }, Ui.Answer(() => found = MC.CMM.DGSearch(g, new TextBox { Text = "B2" }, "RegNo"), "OK"));
+            Assert.False(found);
+        }
     }
 }

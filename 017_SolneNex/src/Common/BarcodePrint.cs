@@ -101,8 +101,9 @@ namespace SolneNex.Common
             {
                 g.DrawString(qq, f2, BlueBrush, CurrentX + ((barwidth - (int)g.MeasureString(qq, f2).Width) / 2), CurrentY);
                 // The image path is resolved against the working directory, and a missing file
-                // throws.
-                g.DrawImage(Image.FromFile("../Barcode/" + SysCode + ".jpeg"), CurrentX, CurrentY + (int)g.MeasureString(qq, f4).Height, barwidth, 30);
+                // throws. The image is released once drawn.
+                using (Image barcode = Image.FromFile("../Barcode/" + SysCode + ".jpeg"))
+                    g.DrawImage(barcode, CurrentX, CurrentY + (int)g.MeasureString(qq, f4).Height, barwidth, 30);
                 g.DrawString(ItemCode, f2, BlueBrush, CurrentX + ((barwidth - (int)g.MeasureString(ItemCode, f2).Width) / 2), CurrentY + (int)g.MeasureString(qq, f1).Height + 30);
                 g.DrawString("(" + Brand + ")", f2, BlueBrush, CurrentX + ((barwidth - (int)g.MeasureString("(" + Brand + ")", f2).Width) / 2), CurrentY + (int)g.MeasureString(qq, f1).Height + 40);
                 g.DrawString(CostCode + " - OK", f3, BlueBrush, CurrentX + 20, CurrentY + (int)g.MeasureString(CostCode + " - OK", f1).Height + 50);

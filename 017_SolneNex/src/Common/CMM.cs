@@ -55,7 +55,7 @@ namespace SolneNex.Common
                 CMD.dr3.Readerdata("SELECT " + feild + " FROM " + tbl + " WHERE " + feild + " LIKE ?", CMD._para, c);
             while (CMD.dr3.Rread().Read())
             {
-                // Returns on the first row found, so the reader is left open on this path.
+                CMD.dr3.Conreaderclose();
                 return true;
             }
             CMD.dr3.Conreaderclose();
@@ -172,12 +172,8 @@ namespace SolneNex.Common
             {
                 if (arr != null)
                 {
-                    using (var ms = new MemoryStream(arr))
-                    {
-                        // The stream is disposed right after FromStream, yet GDI+ expects that
-                        // stream to stay open for the image's lifetime.
-                        result = Image.FromStream(ms);
-                    }
+                    // The stream is left open: GDI+ reads from it for the image's lifetime.
+                    result = Image.FromStream(new MemoryStream(arr));
                 }
             }
             catch

@@ -39,7 +39,7 @@ namespace SolneNex.Common
         /// Return number for the return section. Nothing in this file assigns it, so callers must
         /// set it before printing a RETURN invoice.
         /// </summary>
-        static string _data3 = "";
+        public static string _data3 = "";
 
         static Font ComHeadfont = new Font("Calibri", 24, FontStyle.Bold);
         static Font InvTitleFont = new Font("Calibri", 14, FontStyle.Bold);
@@ -435,8 +435,10 @@ namespace SolneNex.Common
             g.DrawLine(BlackPen, CurrentX, CurrentY, rightMargin, CurrentY); CurrentY += 5;
 
             // The barcode is loaded from a JPEG named after BillNo, relative to the working
-            // directory. Image.FromFile throws if the file is missing, which stops the footer.
-            g.DrawImage(Image.FromFile("../Barcode/" + BillNo + ".jpeg"), CurrentX, CurrentY, InvoiceWidth-20, 40);
+            // directory, and released once drawn. Image.FromFile throws if the file is missing,
+            // which stops the footer.
+            using (Image barcode = Image.FromFile("../Barcode/" + BillNo + ".jpeg"))
+                g.DrawImage(barcode, CurrentX, CurrentY, InvoiceWidth-20, 40);
             // The barcode is drawn 40 high, and the extra 5 is the gap to the next divider.
             CurrentY += 45;
             g.DrawLine(BlackPen, CurrentX, CurrentY, rightMargin, CurrentY);
@@ -476,9 +478,8 @@ namespace SolneNex.Common
                 measure = g.MeasureString(Footer, InvoiceFont);
 
                 RectangleF rect = new RectangleF(CurrentX, CurrentY, InvoiceWidth, (measure.Width / InvoiceWidth + 1) * measure.Height);
-                // CurrentY is not advanced here, so the divider below is drawn at the top of the
-                // footer text.
                 g.DrawString(Footer, InvoiceFont, Brushes.Black, rect, sf);
+                CurrentY += (int)((measure.Width / InvoiceWidth + 1) * measure.Height);
             
             }
             g.DrawLine(BlackPen, CurrentX, CurrentY, rightMargin, CurrentY);

@@ -386,9 +386,8 @@ namespace SolneNex.View
 
         public int Order
         {
-            // Parsed as a 16-bit integer, so empty or non-numeric text throws, and text outside
-            // -32768 to 32767, such as "40000", throws too.
-            get { return Convert.ToInt16(txtOrder.Text); }
+            // An empty box counts as 0, the value the cleared box shows.
+            get { return txtOrder.Text == "" ? 0 : Convert.ToInt32(txtOrder.Text); }
             set { txtOrder.Text = value.ToString(); }
         }
         #endregion

@@ -545,16 +545,16 @@ namespace SolneNex.View
                             }
                             // The section average rounds away from zero. Example: gradesum 155
                             // over gradetot 2 gives 77.5, stored as 78. Only marks that parse as
-                            // whole numbers enter gradesum and gradetot.
+                            // whole numbers enter gradesum and gradetot; with none, it is 0.
                             trsum.Add(new TranscriptSummary()
                             {
                                 Section = cate,
-                                Average = (int)Math.Round((double)gradesum / (double)gradetot, MidpointRounding.AwayFromZero),
+                                Average = (gradetot == 0 ? 0 : (int)Math.Round((double)gradesum / (double)gradetot, MidpointRounding.AwayFromZero)),
                                 ECTS = ectssum
                             });
                             MC.ds.Tables["rptTranscriptBody"].Rows[MC.ds.Tables["rptTranscriptBody"].Rows.Count - line]["TotECTS"] = ectssum;
                             MC.ds.Tables["rptTranscriptBody"].Rows[MC.ds.Tables["rptTranscriptBody"].Rows.Count - line]["AvMarks"] =
-                                Math.Round((double)gradesum / (double)gradetot, MidpointRounding.AwayFromZero);
+                                (gradetot == 0 ? 0 : Math.Round((double)gradesum / (double)gradetot, MidpointRounding.AwayFromZero));
                             gradetot = 0;
                             gradesum = 0;
                             ectssum = 0;
@@ -726,7 +726,7 @@ namespace SolneNex.View
                             ECTS = ectssum
                         });
                         rw1["TotECTS"] = ectssum;
-                        rw1["AvMarks"] = (Math.Round((((double)(gradesum == 0 ? 0 : gradesum)) / (double)gradetot), MidpointRounding.AwayFromZero));
+                        rw1["AvMarks"] = (gradetot == 0 ? 0 : Math.Round((((double)(gradesum == 0 ? 0 : gradesum)) / (double)gradetot), MidpointRounding.AwayFromZero));
                         gradetot = 0;
                         gradesum = 0;
                         ectssum = 0;
@@ -782,8 +782,8 @@ namespace SolneNex.View
                 row["DOB"] = model.DOB.ToString("dd.MM.yyyy");
                 row["DateConferred"] = trans.ConferredDate.ToString("dd.MM.yyyy");
                 row["DateofIssue"] = trans.IssueDate.ToString("dd.MM.yyyy");
-                // HH is the 24-hour clock, so tt appends AM or PM to a 24-hour time.
-                row["Time"] = trans.IssueTime.ToString("HH:mm tt");
+                // The 12-hour clock with AM or PM, as the issue time picker shows it.
+                row["Time"] = trans.IssueTime.ToString("hh:mm tt");
                 row["FinalGrade"] = "";
                 // The result is compared with the literal "Fail", which matches rdoFail's text.
                 // Any other stored result prints as a successful completion, with the result
