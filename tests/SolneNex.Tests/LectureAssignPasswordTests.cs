@@ -60,23 +60,23 @@ namespace SolneNex.Tests
         public void Dispose()
         {
             Ui.Put(f);
-            OlderDb.Run("DELETE FROM tbldegree WHERE Degree = 'J7 Degree'");
+            OlderDb.Run("DELETE FROM tbldegree WHERE Degree LIKE 'J7 %'");
             OlderDb.Run("DELETE FROM tbllecture WHERE RegNo LIKE 'J7L_'");
             OlderDb.Run("DELETE FROM tblsubjectsetup WHERE Academic_Year = 'J7Y'");
             OlderDb.Run("DELETE FROM tblstudentregstration WHERE RegNo = 'J7R'");
-            OlderDb.Run("DELETE FROM tblperiodschedule WHERE DegreeCode = 'J7D'");
-            OlderDb.Run("DELETE FROM tblsubjectassign WHERE DegreeCode = 'J7D'");
+            OlderDb.Run("DELETE FROM tblperiodschedule WHERE DegreeCode LIKE 'J7_'");
+            OlderDb.Run("DELETE FROM tblsubjectassign WHERE DegreeCode LIKE 'J7_'");
             OlderDb.Run("DELETE FROM tbllectureassign WHERE LecName LIKE 'J7 %'");
         }
 
         T C<T>(string name) { return Ui.Get<T>(f, name); }
 
-        void Pick(string lecturer, string subject)
+        void Pick(string lecturer, string subject, string degree = "J7 Degree", string semester = "J7S")
         {
             C<ComboBox>("cboLecName").SelectedItem = lecturer;
-            C<ComboBox>("cboDegree").SelectedItem = "J7 Degree";
+            C<ComboBox>("cboDegree").SelectedItem = degree;
             C<ComboBox>("cboYear").SelectedItem = "J7Y";
-            C<ComboBox>("cboSemester").SelectedItem = "J7S";
+            C<ComboBox>("cboSemester").SelectedItem = semester;
             C<ComboBox>("cboSubject").SelectedItem = subject;
         }
 
@@ -142,6 +142,24 @@ namespace SolneNex.Tests
             Assert.Equal("09:00 - 10:00", g.Rows[1].Cells[1].Value);
             Assert.Equal("J7 Logic", g.Rows[1].Cells[monday].Value);
             Assert.Single(g.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>().Skip(2)), c => (string)c.Value != "");
+        }
+
+        [Fact]
+        public void AddAndLoad_TakeNamesWithAQuote()
+        {
+            OlderDb.Run("INSERT INTO tbllecture(RegNo,Name) VALUES('J7L3',@p0)", "J7 O'Neil");
+            OlderDb.Run("INSERT INTO tbldegree(Degree,DegreeCode) VALUES(@p0,'J7M')", "J7 Master's");
+            OlderDb.Run("INSERT INTO tblsubjectsetup(Academic_Year,Semester,Subject,Subject_Code,Degree) VALUES('J7Y',@p0,@p1,'J7-201',@p2)", "J7 Lent's", "J7 Paul's Letters", "J7 Master's");
+            OlderDb.Run("INSERT INTO tblperiodschedule(DegreeCode,Semester,Day,Period,TimeFrom,TimeTo) VALUES('J7M',@p0,@p1,'1','08:00','09:00')", "J7 Lent's", monday);
+            OlderDb.Run("INSERT INTO tblsubjectassign(DegreeCode,Semester,Subject,Day,Period) VALUES('J7M',@p0,@p1,@p2,'1')", "J7 Lent's", "J7 Paul's Letters", monday);
+            f.LoadCom();
+            C<Button>("btnAddnew").PerformClick();
+            Pick("J7 O'Neil", "J7 Paul's Letters", "J7 Master's", "J7 Lent's");
+            Assert.Equal(new[] { "J7M", "J7-201" }, new[] { C<TextBox>("txtDegreeCode").Text, C<TextBox>("txtSbjtCode").Text });
+            C<Button>("btnLoad").PerformClick();
+            Assert.Equal("J7 Paul's Letters", f.dataGridLecTimeTable.Rows[0].Cells[monday].Value);
+            Assert.Equal(new[] { "Confirm to add New Lecture Assign", "New Lecture Assign Complete" }, Ui.Answer(f.btnSave.PerformClick, "Yes", "OK"));
+            Assert.Equal(new[] { "1|J7 O'Neil|J7 Master's|J7 Lent's|J7 Paul's Letters|J7-201" }, Saved());
         }
     }
 

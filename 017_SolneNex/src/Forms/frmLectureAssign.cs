@@ -106,7 +106,15 @@ namespace SolneNex.Forms
             {
                 for (int k = 2; k < this.dataGridLecTimeTable.ColumnCount; k++)
                 {
-                    this.dataGridLecTimeTable.Rows[j].Cells[k].Value = MC.CMM.Getvalue("SELECT Subject FROM tblsubjectassign WHERE DegreeCode LIKE '" + this.txtDegreeCode.Text + "' AND Semester LIKE '" + this.cboSemester.Text + "' AND Day LIKE '" + this.dataGridLecTimeTable.Columns[k].HeaderText + "' AND Period LIKE '" + this.dataGridLecTimeTable.Rows[j].Cells["Period"].Value.ToString() + "' AND Subject LIKE '" + this.cboSubject.Text + "' ");
+                    List<MySqlParameter> subjectParams = new List<MySqlParameter>();
+                    subjectParams.Add(new MySqlParameter("@DegreeCode", this.txtDegreeCode.Text));
+                    subjectParams.Add(new MySqlParameter("@Semester", this.cboSemester.Text));
+                    subjectParams.Add(new MySqlParameter("@Day", this.dataGridLecTimeTable.Columns[k].HeaderText));
+                    subjectParams.Add(new MySqlParameter("@Period", this.dataGridLecTimeTable.Rows[j].Cells["Period"].Value.ToString()));
+                    subjectParams.Add(new MySqlParameter("@Subject", this.cboSubject.Text));
+                    CMD.dr.Readerdata("SELECT Subject FROM tblsubjectassign WHERE DegreeCode LIKE @DegreeCode AND Semester LIKE @Semester AND Day LIKE @Day AND Period LIKE @Period AND Subject LIKE @Subject ", subjectParams);
+                    this.dataGridLecTimeTable.Rows[j].Cells[k].Value = CMD.dr.Rread().Read() ? CMD.dr.Rread()["Subject"].ToString() : "";
+                    CMD.dr.Conreaderclose();
                 }
             }
         }
@@ -147,12 +155,12 @@ namespace SolneNex.Forms
 
         private void cboDegree_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.txtDegreeCode.Text = MC.CMM.Getvalue("SELECT DegreeCode FROM tbldegree WHERE Degree LIKE '" + this.cboDegree.Text + "'");
+            this.txtDegreeCode.Text = MC.CMM.Getvalue("tbldegree", "DegreeCode", "Degree", this.cboDegree.Text);
         }
 
         private void cboLecName_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.txtLecID.Text = MC.CMM.Getvalue("SELECT ID FROM tbllecture WHERE Name LIKE '" + this.cboLecName.Text + "'");
+            this.txtLecID.Text = MC.CMM.Getvalue("tbllecture", "ID", "Name", this.cboLecName.Text);
         }
 
         private void cboPeriod_SelectedIndexChanged(object sender, EventArgs e)
@@ -170,12 +178,22 @@ namespace SolneNex.Forms
 
         private void cboSemester_SelectedIndexChanged(object sender, EventArgs e)
         {
-            CMD.Lc.Lcbo("SELECT DISTINCT Subject FROM tblsubjectSetup WHERE Degree LIKE '" + cboDegree.Text + "' AND Semester LIKE '" + cboSemester.Text + "' AND Academic_Year LIKE '" + cboYear.Text + "'", cboSubject);
+            List<MySqlParameter> subjectParams = new List<MySqlParameter>();
+            subjectParams.Add(new MySqlParameter("@Degree", cboDegree.Text));
+            subjectParams.Add(new MySqlParameter("@Semester", cboSemester.Text));
+            subjectParams.Add(new MySqlParameter("@Year", cboYear.Text));
+            cboSubject.Items.Clear();
+            CMD.dr.Readerdata("SELECT DISTINCT Subject FROM tblsubjectSetup WHERE Degree LIKE @Degree AND Semester LIKE @Semester AND Academic_Year LIKE @Year", subjectParams);
+            while (CMD.dr.Rread().Read())
+            {
+                cboSubject.Items.Add(CMD.dr.Rread()["Subject"].ToString());
+            }
+            CMD.dr.Conreaderclose();
         }
 
         private void cboSubject_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.txtSbjtCode.Text = MC.CMM.Getvalue("SELECT Subject_Code FROM tblsubjectsetup WHERE Subject LIKE '" + this.cboSubject.Text + "'");
+            this.txtSbjtCode.Text = MC.CMM.Getvalue("tblsubjectsetup", "Subject_Code", "Subject", this.cboSubject.Text);
         }
 
         protected override void Dispose(bool disposing)
