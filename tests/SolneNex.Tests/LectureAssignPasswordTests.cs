@@ -226,7 +226,19 @@ namespace SolneNex.Tests
             Assert.Equal(new[] { "Enter Password to Change" }, Ui.Answer(f.btnSave.PerformClick, "OK"));
             C<TextBox>("txtpw").Text = "secret";
             Assert.Equal(new[] { "Are You Sure To Change Password" }, Ui.Answer(f.btnSave.PerformClick, "No"));
+            C<TextBox>("txtID").Text = "j8none";
+            Assert.Equal(new[] { "User ID Not Found" }, Ui.Answer(f.btnSave.PerformClick, "OK"));
             Assert.Equal(new[] { "old", "old" }, OlderDb.Rows("SELECT Password FROM tblwebuser WHERE Username LIKE 'j8%'"));
+        }
+
+        [Fact]
+        public void Save_ChangesTheUserTypedWithoutEnter()
+        {
+            Assert.Empty(LookUp("j8lec"));
+            C<TextBox>("txtID").Text = "j8stu";
+            C<TextBox>("txtpw").Text = "new8";
+            Assert.Equal(new[] { "Are You Sure To Change Password", "Password Changed" }, Ui.Answer(f.btnSave.PerformClick, "Yes", "OK"));
+            Assert.Equal(new[] { "j8lec|old", "j8stu|new8" }, OlderDb.Rows("SELECT Username, Password FROM tblwebuser WHERE Username LIKE 'j8%' ORDER BY Username"));
         }
     }
 }

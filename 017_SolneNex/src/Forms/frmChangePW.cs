@@ -54,8 +54,13 @@ namespace SolneNex.Forms
             {
                 MC.CMM.UMessageBox("Enter Password to Change", 2);
             }
+            else if (!MC.CMM.IsExist("tblwebuser", "Username", this.txtID.Text))
+            {
+                MC.CMM.UMessageBox("User ID Not Found", 2);
+            }
             else if (MC.CMM.UMessageBoxC("Are You Sure To Change Password"))
             {
+                this.txtRegno.Text = MC.CMM.Getvalue("tblwebuser", "RegNo", "Username", this.txtID.Text);
                 CMD.tblwebuserUpdate(this.txtpw.Text, "0", this.txtRegno.Text);
                 MailMessage message = new MailMessage("service@mail.example", "admin@mail.example");
                 SmtpClient client = new SmtpClient {
@@ -67,7 +72,14 @@ namespace SolneNex.Forms
                 };
                 message.Subject = "New Password ";
                 message.Body = "This Is Your New Login Password For Vellevio Online Service: '" + this.txtpw.Text + "'.";
-                client.Send(message);
+                try
+                {
+                    client.Send(message);
+                }
+                catch (Exception exception)
+                {
+                    MC.Errd.setmsg(exception.Message, this.Name, sender as Control, MC._client);
+                }
                 MC.CMM.UMessageBox("Password Changed", 1);
                 this.LoadCom();
             }
