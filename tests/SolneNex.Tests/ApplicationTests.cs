@@ -152,6 +152,24 @@ namespace SolneNex.Tests
         }
 
         [Fact]
+        public void ApproveAndReject_ActOnEverySelectedRow()
+        {
+            Enter(new[] { A1, "Ann", "OL-1" }, new[] { A2, "Ben", "OL-2" });
+            Ui.Dialogs(() => MC.appapr.ShowDialog(), f =>
+            {
+                if (f != MC.appapr) return;
+                List("rdoNew").ForEach(r => r.Selected = true);
+                string[] said = Press(MC.appapr.btnApprove.PerformClick, "Yes", "OK");
+                Assert.Equal(new[] { A1, A2 }, said.Where(m => m.EndsWith(" Successfully Registered")).Select(m => m.Split(' ')[3]).OrderBy(x => x));
+                Assert.Equal("2 2", Val("SELECT CONCAT((SELECT COUNT(*) FROM tblstudentregstration WHERE RegNo LIKE @k), ' ', (SELECT COUNT(*) FROM tblwebuser WHERE RegNo LIKE @k))", "T7-APP-_"));
+                List("rdoApproved").ForEach(r => r.Selected = true);
+                Assert.Equal(2, Press(MC.appapr.btReject.PerformClick, "OK").Length);
+                Assert.Equal(new[] { A1, A2 }, AppNos(List("rdoRejected")));
+                f.Hide();
+            });
+        }
+
+        [Fact]
         public void Form_RefusesNoNumberAndUpdatesAnExistingOneLoadedByNumber()
         {
             Assert.Equal(new[] { "Enter Application Number" }, Enter(new[] { "", "Ann", "OL-1" }));

@@ -78,8 +78,8 @@ namespace SolneNex.Forms
 
         /// <summary>
         /// Approves each selected row in turn. It confirms, checks for a duplicate, copies the
-        /// application into registration records, creates the web login, marks the application
-        /// APPROVED and reloads.
+        /// application into registration records, creates the web login and marks the application
+        /// APPROVED; the list reloads after the last row.
         /// </summary>
         private void btnApprove_Click(object sender, EventArgs e)
         {
@@ -128,12 +128,13 @@ namespace SolneNex.Forms
                             // rows already inserted stay and the application keeps its old status.
                             CMD.tblApplicationUpdate("APPROVED", item.Cells["AppNo"].Value.ToString());
                             MC.CMM.UMessageBox("Registration No : " + txtRegNo.Text + " Successfully Registered");
-                            // Reloads so the Status column shows the change.
-                            btnLoad.PerformClick();
                         }
                     }
                 }
             }
+            // Reloads once all selected rows are done, so the Status column shows the change; a
+            // reload inside the loop would detach the rows still to be read.
+            btnLoad.PerformClick();
         }
 
         private void btReject_Click(object sender, EventArgs e)
@@ -144,8 +145,8 @@ namespace SolneNex.Forms
             {
                 CMD.tblApplicationUpdate("REJECTED", item.Cells["AppNo"].Value.ToString());
                 MC.CMM.UMessageBox("Application No : " + item.Cells["AppNo"].Value.ToString() + " Rejected");
-                btnLoad.PerformClick();
             }
+            btnLoad.PerformClick();
         }
 
         private void txtSearch_TextChanged(object sender, EventArgs e)
