@@ -177,10 +177,16 @@ namespace SolneNex.Tests
                 Assert.Empty(Col("SELECT ID FROM tbllecture WHERE RegNo = @r"));
                 Set("txtEmail", "nimal@t6.lk");
                 Assert.Equal(new[] { "New Lecturer Registration Complete" }, Click("btnSave"));
+                // A photo chosen for the taken number does not replace the stored lecturer's photo.
+                string stored = MC.INI.Read("IMGPATH", "value") + "/LecturePhoto/" + Reg + ".jpg";
+                File.Delete(stored);
                 FillPersonal("Dr.");
+                C<TextBox>("txtPath").Text = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "t6-photo.jpg");
+                using (var b = new Bitmap(40, 50)) b.Save(C<TextBox>("txtPath").Text, System.Drawing.Imaging.ImageFormat.Jpeg);
                 Assert.Equal(new[] { "Lecturer ID is Already Exist" }, Click("btnSave"));
                 Assert.Equal("", C<TextBox>("txtLecID").Text);
                 Assert.Single(Col("SELECT ID FROM tbllecture WHERE RegNo = @r"));
+                Assert.False(File.Exists(stored));
                 // A detail row needs its own required fields.
                 Set("txtLecID", Reg);
                 Tab("tabPage5");

@@ -319,8 +319,7 @@ namespace SolneNex.Forms
                 _TextBrush = new SolidBrush(e.ForeColor);
                 e.DrawBackground();
             }
-            // A new font and brush are made on every paint, so their cost grows with how often the
-            // tabs are redrawn.
+            // A new font and brush are made on every paint and released once the text is drawn.
             Font _TabFont = new Font("Arial", (float)10.0, FontStyle.Bold);
             StringFormat _StringFlags = new StringFormat();
 
@@ -328,7 +327,10 @@ namespace SolneNex.Forms
             _StringFlags.LineAlignment = StringAlignment.Center;
             // The text is centred in the tab rectangle from GetTabRect, while the fill above
             // covers e.Bounds.
-            g.DrawString(_TabPage.Text, _TabFont, _TextBrush, _TabBounds, new StringFormat(_StringFlags));
+            g.DrawString(_TabPage.Text, _TabFont, _TextBrush, _TabBounds, _StringFlags);
+            _StringFlags.Dispose();
+            _TabFont.Dispose();
+            _TextBrush.Dispose();
 
         }
 

@@ -524,12 +524,6 @@ namespace SolneNex.Forms
 		/// </summary>
 		private void btnSave_Click(object sender, System.EventArgs e)
 		{
-			// The photo is copied before validation and before the mode check. It is stored as
-			// <RegNo>.jpg, so a blank or rejected RegNo still gets a copy, named ".jpg".
-			if (this.txtPath.Text != "")
-			{
-				this.CopyPhoto(this.txtLecID.Text);
-			}
 			if (this.chkNIC.Checked)
 			{
 				this._IDCopy = "True";
@@ -601,6 +595,11 @@ namespace SolneNex.Forms
 				}
 				else
 				{
+					// The photo is stored as <RegNo>.jpg, only once the checks have passed.
+					if (this.txtPath.Text != "")
+					{
+						this.CopyPhoto(this.txtLecID.Text);
+					}
 					// RegNo is passed twice, as the registration number and again in the position
 					// where the update passes it after Type. The status is always "Active", with
 					// the current user and today's date as yyyy-MM-dd.
@@ -619,6 +618,10 @@ namespace SolneNex.Forms
 			{
 				if (MC.CMM.UMessageBoxC("Confirm to Update Lecturer Details"))
 				{
+					if (this.txtPath.Text != "")
+					{
+						this.CopyPhoto(this.txtLecID.Text);
+					}
 					CMD.tbllectureUpdate(this.cboTitle.Text, this.txtSurName.Text, this.txtName.Text, this.txtAddress.Text, this.cboADesignation.Text, this.txtMobileTp.Text, this.txtResidanceNo.Text, this.txtFax.Text, this.txtEmail.Text, this.cboType.Text, this.txtLecID.Text, this.txtDID.Text, this.cboNationality.Text, this.dateTime_DOB.Value.ToString("yyyy-MM-dd"), this.txtWeb.Text, this.txtNIC.Text, this.txtPassport.Text, this.cboCivil.Text, this.cboDepartment.Text, this.txtCongregation.Text, this.txtProvince.Text, this.txtDiocese.Text, this.cboReligion.Text, "0", "Active", MC._un, System.DateTime.Now.ToString("yyyy-MM-dd"), this._LecID);
 					// The update path also calls the office info insert, not an update, with the
 					// same RegNo as the insert path.
@@ -704,10 +707,11 @@ namespace SolneNex.Forms
 				try
 				{
 					// Image load failures, such as a missing file or a bad path, are swallowed so
-					// the rest of the record still loads.
+					// the rest of the record still loads. The photo is read into memory, so its file
+					// is not held open and a newly chosen photo can replace it on save.
 					if (dataGridViewRow.Cells["Image"].ToString() != "")
 					{
-						this.pbimg.Image = System.Drawing.Image.FromFile(MC.INI.Read("IMGPATH", "value") + "/LecturePhoto/" + dataGridViewRow.Cells["Image"].Value.ToString() + ".jpg");
+						this.pbimg.Image = System.Drawing.Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(MC.INI.Read("IMGPATH", "value") + "/LecturePhoto/" + dataGridViewRow.Cells["Image"].Value.ToString() + ".jpg")));
 					}
 				}
 				catch
