@@ -132,6 +132,42 @@ namespace SolneNex.Tests
         }
 
         [Fact]
+        public void SolneNexSetListUpdate_OnAControllerOfItsOwnMarksTheListedRowsSynced()
+        {
+            CMD.Cleardatalist();
+            VerifyUserTests.Sql("DELETE FROM tblProgramSetup WHERE Code = ?", "J13-OWN");
+            VerifyUserTests.Sql("DELETE FROM tblAcademicYearSemester WHERE ProgramCode = ?", "J13-OWN");
+            VerifyUserTests.Sql("DELETE FROM tblStudentMaster WHERE RegNo = ?", "J13-OWN");
+            VerifyUserTests.Sql("DELETE FROM tblExamSetupBody WHERE ExamCode = ?", "J13-OWN");
+            VerifyUserTests.Sql("INSERT INTO tblProgramSetup(Code,Name,Sync) VALUES(?,?,?)", "J13-OWN", "Own", "0");
+            VerifyUserTests.Sql("INSERT INTO tblAcademicYearSemester(ProgramCode,Year,No,Type,Status,Sync) VALUES(?,?,?,?,?,?)", "J13-OWN", "2026", 1, "S1", "1", "0");
+            VerifyUserTests.Sql("INSERT INTO tblStudentMaster(RegDate,RegNo,DOB,Status,Sync) VALUES(?,?,?,?,?)",
+                new DateTime(2026, 1, 2), "J13-OWN", new DateTime(2001, 3, 4), "ACTIVE", "0");
+            VerifyUserTests.Sql("INSERT INTO tblExamSetupBody(ExamCode,ProgramCode,AcademicYear,Semester,Type,Status,Sync) VALUES(?,?,?,?,?,?,?)",
+                "J13-OWN", "P", "2026", "1", "FirstAttempt", "1", "0");
+            Func<string, string, string> id = (t, c) => Col("SELECT ID FROM " + t + " WHERE " + c + " = ?", "J13-OWN")[0];
+            // Each controller is one of its own, as a screen builds it, not the shared Instance.
+            MC.updatetype = SolneNex.Common.ManagerType.Type3;
+            TMC.updatetype = ManagerType.Type3;
+            try
+            {
+                new SolneNex.Controller.ProgramSetupController(null).SetList(Rows(id("tblProgramSetup", "Code"))).Update();
+                new SolneNex.Controller.AcademicYearSemesterController(null).SetList(Rows(id("tblAcademicYearSemester", "ProgramCode"))).Update();
+                new SolneNex.Controller.StudentMasterController(null).SetList(Rows(id("tblStudentMaster", "RegNo"))).Update();
+                new SolneNex.Controller.ExamSetupBodyController(null).SetList(Rows(id("tblExamSetupBody", "ExamCode"))).Update();
+            }
+            finally { MC.updatetype = SolneNex.Common.ManagerType.None; TMC.updatetype = ManagerType.None; }
+            CMD.Execute();
+            CMD.Cleardatalist();
+            Assert.Equal(new[] { "1", "1", "1", "1" }, Col("SELECT Sync FROM tblProgramSetup WHERE Code = ? UNION ALL SELECT Sync FROM tblAcademicYearSemester WHERE ProgramCode = ?"
+                + " UNION ALL SELECT Sync FROM tblStudentMaster WHERE RegNo = ? UNION ALL SELECT Sync FROM tblExamSetupBody WHERE ExamCode = ?", "J13-OWN", "J13-OWN", "J13-OWN", "J13-OWN"));
+            VerifyUserTests.Sql("DELETE FROM tblProgramSetup WHERE Code = ?", "J13-OWN");
+            VerifyUserTests.Sql("DELETE FROM tblAcademicYearSemester WHERE ProgramCode = ?", "J13-OWN");
+            VerifyUserTests.Sql("DELETE FROM tblStudentMaster WHERE RegNo = ?", "J13-OWN");
+            VerifyUserTests.Sql("DELETE FROM tblExamSetupBody WHERE ExamCode = ?", "J13-OWN");
+        }
+
+        [Fact]
         public void ExamApplyAndExamMarksSave_InsertAMissingRowAndUpdateAnExistingOne()
         {
             CMD.Cleardatalist();
@@ -187,8 +223,8 @@ namespace SolneNex.Tests
         public void ExamSetupBodyUpdate_StatusByExamCodeAndBodyWithItsTypeName()
         {
             CMD.Cleardatalist();
-            VerifyUserTests.Sql("DELETE FROM tblExamSetupBody WHERE ExamCode IN (?,?)", "J13-ST", "J13-UP");
-            foreach (string c in new[] { "J13-ST", "J13-UP" })
+            VerifyUserTests.Sql("DELETE FROM tblExamSetupBody WHERE ExamCode IN (?,?,?)", "J13-ST", "J13-UP", "J13-S17");
+            foreach (string c in new[] { "J13-ST", "J13-UP", "J13-S17" })
                 VerifyUserTests.Sql("INSERT INTO tblExamSetupBody(ExamCode,ProgramCode,AcademicYear,Semester,Type,Status,Sync) VALUES(?,?,?,?,?,?,?)",
                     c, "P", "2026", "1", "FirstAttempt", "1", "1");
             int id = int.Parse(Col("SELECT ID FROM tblExamSetupBody WHERE ExamCode = ?", "J13-UP")[0]);
@@ -199,11 +235,16 @@ namespace SolneNex.Tests
             ExamSetupBodyController.Instance.SetModel(new ExamSetupBody(1)
                 { ID = id, ExamCode = "J13-UP", ProgramCode = "P", AcademicYear = "2026", Semester = "2", Type = ExamType.Repeat, Sync = "0" });
             ExamSetupBodyController.Instance.Update();
+            // The program's own twin of the controller updates the status the same way.
+            SolneNex.Controller.ExamSetupBodyController.Instance.SetModel(new ExamSetupBody(1) { ExamCode = "J13-S17", Status = "0", Sync = "0" });
+            MC.updatetype = SolneNex.Common.ManagerType.Type2;
+            try { SolneNex.Controller.ExamSetupBodyController.Instance.Update(); }
+            finally { MC.updatetype = SolneNex.Common.ManagerType.None; }
             CMD.Execute();
             CMD.Cleardatalist();
-            Assert.Equal(new[] { "J13-ST 1 FirstAttempt 0 0", "J13-UP 2 Repeat 1 0" },
-                Col("SELECT CONCAT_WS(' ',ExamCode,Semester,Type,Status,Sync) FROM tblExamSetupBody WHERE ExamCode IN (?,?) ORDER BY ExamCode", "J13-ST", "J13-UP"));
-            VerifyUserTests.Sql("DELETE FROM tblExamSetupBody WHERE ExamCode IN (?,?)", "J13-ST", "J13-UP");
+            Assert.Equal(new[] { "J13-S17 1 FirstAttempt 0 0", "J13-ST 1 FirstAttempt 0 0", "J13-UP 2 Repeat 1 0" },
+                Col("SELECT CONCAT_WS(' ',ExamCode,Semester,Type,Status,Sync) FROM tblExamSetupBody WHERE ExamCode IN (?,?,?) ORDER BY ExamCode", "J13-ST", "J13-UP", "J13-S17"));
+            VerifyUserTests.Sql("DELETE FROM tblExamSetupBody WHERE ExamCode IN (?,?,?)", "J13-ST", "J13-UP", "J13-S17");
         }
 
         [Fact]

@@ -125,9 +125,8 @@ namespace SolneNex.Controller
                 _AcademicYearSemester.ID = Convert.ToInt32(item["ID"]);
                 _AcademicYearSemesterlist.Add(_AcademicYearSemester);
             }
-            // Returns the singleton, not this, so chained calls go to Instance even when this is
-            // another controller.
-            return Instance;
+            // Returns this controller, so a chained Update marks the rows listed here.
+            return this;
         }
         public  void Save()
         {

@@ -174,8 +174,8 @@ namespace SolneNex.Controller
         }
         /// <summary>
         /// Only ID is taken from each dictionary, so this list is enough for the sync update but
-        /// not for anything that reads the other fields. The singleton is returned, not this
-        /// instance.
+        /// not for anything that reads the other fields. This controller is returned, so a chained
+        /// Update marks the rows listed here.
         /// </summary>
         public ExamSetupBodyController SetList(List<Dictionary<string, object>> obj)
         {
@@ -185,7 +185,7 @@ namespace SolneNex.Controller
             {
                 _ExamSetupBodylist.Add(new ExamSetupBody(1) { ID = System.Convert.ToInt32(dict["ID"]) });
             }
-            return Instance;
+            return this;
         }
 
         /// <summary>
@@ -280,7 +280,7 @@ namespace SolneNex.Controller
             List<OdbcParameter> paral = new List<OdbcParameter>();
             paral.Add(new OdbcParameter("?", obj.Sync));
             paral.Add(new OdbcParameter("?", obj.Status));
-            paral.Add(new OdbcParameter("?", obj.ID));
+            paral.Add(new OdbcParameter("?", obj.ExamCode));
             CMD.datalist.Add(new SQLexecute.datalist
             {
                 sql = "UPDATE tblExamSetupBody SET Sync=?,Status=? WHERE ExamCode LIKE ? ",

@@ -154,9 +154,8 @@ namespace SolneNex.Controller
                     ID = Convert.ToInt32(ld["ID"])
                 });
             }
-            // This returns the shared Instance, which is a different object from this one whenever
-            // the controller was built with a view.
-            return SolneNex.Controller.ProgramSetupController.Instance;
+            // This controller is returned, so a chained Update marks the rows listed here.
+            return this;
         }
 
         public void Save()

@@ -296,9 +296,8 @@ namespace SolneNex.Controller
                     ID = Convert.ToInt32(a["ID"]),
                 });
             }
-            // Returns the shared Instance, not necessarily this object. Callers on a view-bound
-            // controller should keep that in mind.
-            return Instance;
+            // Returns this controller, so a chained Update marks the rows listed here.
+            return this;
         }
 
         public void Save()
