@@ -168,6 +168,34 @@ namespace SolneNex.Tests
         }
 
         [Fact]
+        public void StaffAndStudentLoad_ANullDateOrStatusKeepsTheDefault()
+        {
+            VerifyUserTests.Sql("DELETE FROM tblStaff WHERE RegNo = ?", "J13-NUL");
+            VerifyUserTests.Sql("DELETE FROM tblStudentMaster WHERE RegNo = ?", "J13-NUL");
+            VerifyUserTests.Sql("INSERT INTO tblStaff(RegNo,Title,Name,Status,Sync) VALUES(?,?,?,?,?)", "J13-NUL", "Fr", "Paul", "ACTIVE", "0");
+            VerifyUserTests.Sql("INSERT INTO tblStudentMaster(RegNo,Name,Sync) VALUES(?,?,?)", "J13-NUL", "Anna", "0");
+            try
+            {
+                var staff = SolneNex.Controller.StaffController.Instance.GetModelByRegNo("J13-NUL");
+                Assert.Equal("Paul " + default(DateTime), staff.Name + " " + staff.DOB);
+                Assert.Equal(default(DateTime), SolneNex.Controller.StaffController.Instance.GetList().Single(s => s.RegNo == "J13-NUL").DOB);
+                var student = SolneNex.Controller.StudentMasterController.Instance.GetModelByRegNo("J13-NUL");
+                Assert.Equal("Anna " + default(DateTime) + " " + default(DateTime) + " ACTIVE", student.Name + " " + student.RegDate + " " + student.DOB + " " + student.Status);
+                var listed = SolneNex.Controller.StudentMasterController.Instance.GetList().Single(s => s.RegNo == "J13-NUL");
+                Assert.Equal(default(DateTime) + " " + default(DateTime) + " ACTIVE", listed.RegDate + " " + listed.DOB + " " + listed.Status);
+            }
+            finally
+            {
+                VerifyUserTests.Sql("DELETE FROM tblStaff WHERE RegNo = ?", "J13-NUL");
+                VerifyUserTests.Sql("DELETE FROM tblStudentMaster WHERE RegNo = ?", "J13-NUL");
+            }
+            // A reset of the shared staff record leaves no title of the last person behind.
+            Staff.Instance.Title = "Fr";
+            Staff.Instance.Reset();
+            Assert.Equal("", Staff.Instance.Title);
+        }
+
+        [Fact]
         public void ExamApplyAndExamMarksSave_InsertAMissingRowAndUpdateAnExistingOne()
         {
             CMD.Cleardatalist();
@@ -248,7 +276,7 @@ namespace SolneNex.Tests
         }
 
         [Fact]
-        public void TblToJson_UploadsAnExamSetupsDateFrom()
+        public void TblToJson_UploadsAnExamSetupsDateFromAndANullNumber()
         {
             VerifyUserTests.Sql("DELETE FROM tblExamSetup WHERE ExamCode = ?", "J13-EX");
             VerifyUserTests.Sql("INSERT INTO tblExamSetup(ExamYear,ExamCode,ExamName,DateFrom,DateTo,Sync) VALUES(?,?,?,?,?,?)",
@@ -257,6 +285,16 @@ namespace SolneNex.Tests
             object from;
             Assert.Equal("2026-05-04 00:00:00", row.TryGetValue("DateFrom", out from) ? from : null);
             VerifyUserTests.Sql("DELETE FROM tblExamSetup WHERE ExamCode = ?", "J13-EX");
+            // A semester whose number is not set yet goes up with its number empty.
+            VerifyUserTests.Sql("DELETE FROM tblAcademicYearSemester WHERE ProgramCode = ?", "J13-JS");
+            VerifyUserTests.Sql("INSERT INTO tblAcademicYearSemester(ProgramCode,Year,Type,Sync) VALUES(?,?,?,?)", "J13-JS", "2026", "S1", "0");
+            try
+            {
+                var sem = new SolneNex.Controller.tblToJSON().ToJSON("tblAcademicYearSemester").Single(r => (string)r["ProgramCode"] == "J13-JS");
+                Assert.True(sem.ContainsKey("No"));
+                Assert.Null(sem["No"]);
+            }
+            finally { VerifyUserTests.Sql("DELETE FROM tblAcademicYearSemester WHERE ProgramCode = ?", "J13-JS"); }
         }
     }
 }

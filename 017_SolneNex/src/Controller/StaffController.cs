@@ -158,10 +158,9 @@ namespace SolneNex.Controller
                 _Staff.Email = CMD.dr.Rread()["Email"].ToString();
                 _Staff.DeviceID = CMD.dr.Rread()["DeviceID"].ToString();
                 _Staff.Nationality = CMD.dr.Rread()["Nationality"].ToString();
-                // DOB is parsed from its string form, so a null or unparsable value throws and the
-                // reader is not closed. The same holds for Status, which must match a Status
-                // member name.
-                _Staff.DOB = DateTime.Parse(CMD.dr.Rread()["DOB"].ToString());
+                // A null DOB reads as an empty string and keeps the default. Status must match a
+                // Status member name, or Enum.Parse throws and the reader is not closed.
+                if (CMD.dr.Rread()["DOB"].ToString() != "") _Staff.DOB = DateTime.Parse(CMD.dr.Rread()["DOB"].ToString());
                 _Staff.Web = CMD.dr.Rread()["Web"].ToString();
                 _Staff.NIC = CMD.dr.Rread()["NIC"].ToString();
                 _Staff.Passport = CMD.dr.Rread()["Passport"].ToString();
@@ -218,7 +217,7 @@ namespace SolneNex.Controller
                     Email = CMD.dr.Rread()["Email"].ToString(),
                     DeviceID = CMD.dr.Rread()["DeviceID"].ToString(),
                     Nationality = CMD.dr.Rread()["Nationality"].ToString(),
-                    DOB = DateTime.Parse(CMD.dr.Rread()["DOB"].ToString()),
+                    DOB = CMD.dr.Rread()["DOB"].ToString() == "" ? default(DateTime) : DateTime.Parse(CMD.dr.Rread()["DOB"].ToString()),
                     Web = CMD.dr.Rread()["Web"].ToString(),
                     NIC = CMD.dr.Rread()["NIC"].ToString(),
                     Passport = CMD.dr.Rread()["Passport"].ToString(),

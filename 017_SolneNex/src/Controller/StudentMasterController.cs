@@ -90,16 +90,16 @@ namespace SolneNex.Controller
             while (CMD.dr.Rread().Read())
             {
                 rs.ID = Convert.ToInt32(CMD.dr.Rread()["ID"]);
-                // A DBNull value turns into an empty string, and DateTime.Parse throws on that.
-                // Parsing also follows the current culture's date format.
-                rs.RegDate = DateTime.Parse(CMD.dr.Rread()["RegDate"].ToString());
+                // A NULL date reads as an empty string and keeps the default. Parsing follows the
+                // current culture's date format.
+                if (CMD.dr.Rread()["RegDate"].ToString() != "") rs.RegDate = DateTime.Parse(CMD.dr.Rread()["RegDate"].ToString());
                 rs.AppNo = CMD.dr.Rread()["AppNo"].ToString();
                 rs.RegNo = CMD.dr.Rread()["RegNo"].ToString();
                 rs.AcademicYear = CMD.dr.Rread()["AcademicYear"].ToString();
                 rs.ProgarmCode = CMD.dr.Rread()["ProgarmCode"].ToString();
                 rs.SureName = CMD.dr.Rread()["SureName"].ToString();
                 rs.Name = CMD.dr.Rread()["Name"].ToString();
-                rs.DOB = DateTime.Parse(CMD.dr.Rread()["DOB"].ToString());
+                if (CMD.dr.Rread()["DOB"].ToString() != "") rs.DOB = DateTime.Parse(CMD.dr.Rread()["DOB"].ToString());
                 rs.Country = CMD.dr.Rread()["Country"].ToString();
                 rs.NIC = CMD.dr.Rread()["NIC"].ToString();
                 rs.Address = CMD.dr.Rread()["Address"].ToString();
@@ -135,9 +135,9 @@ namespace SolneNex.Controller
                 rs.Month = CMD.dr.Rread()["Month"].ToString();
                 rs.Total = CMD.dr.Rread()["Total"].ToString();
                 rs.RefID = CMD.dr.Rread()["RefID"].ToString();
-                // Status must hold a PersonStatus name or number, or Enum.Parse throws. Either way
-                // the reader is not closed on the next step.
-                rs.Status = (PersonStatus)Enum.Parse(typeof(PersonStatus), CMD.dr.Rread()["Status"].ToString());
+                // An empty Status keeps the default. Any other value must be a PersonStatus name or
+                // number, or Enum.Parse throws and the reader is not closed on the next step.
+                if (CMD.dr.Rread()["Status"].ToString() != "") rs.Status = (PersonStatus)Enum.Parse(typeof(PersonStatus), CMD.dr.Rread()["Status"].ToString());
             }
 
             // Only reached after the loop ends normally. Any parse failure above leaves the reader
@@ -166,14 +166,14 @@ namespace SolneNex.Controller
                 _StudentMasterlist.Add(new SolneNex.Model.StudentMaster(1)
                 {
                     ID = Convert.ToInt32(CMD.dr.Rread()["ID"]),
-                    RegDate = DateTime.Parse(CMD.dr.Rread()["RegDate"].ToString()),
+                    RegDate = CMD.dr.Rread()["RegDate"].ToString() == "" ? default(DateTime) : DateTime.Parse(CMD.dr.Rread()["RegDate"].ToString()),
                     AppNo = CMD.dr.Rread()["AppNo"].ToString(),
                     RegNo = CMD.dr.Rread()["RegNo"].ToString(),
                     AcademicYear = CMD.dr.Rread()["AcademicYear"].ToString(),
                     ProgarmCode = CMD.dr.Rread()["ProgarmCode"].ToString(),
                     SureName = CMD.dr.Rread()["SureName"].ToString(),
                     Name = CMD.dr.Rread()["Name"].ToString(),
-                    DOB = DateTime.Parse(CMD.dr.Rread()["DOB"].ToString()),
+                    DOB = CMD.dr.Rread()["DOB"].ToString() == "" ? default(DateTime) : DateTime.Parse(CMD.dr.Rread()["DOB"].ToString()),
                     Country = CMD.dr.Rread()["Country"].ToString(),
                     NIC = CMD.dr.Rread()["NIC"].ToString(),
                     Address = CMD.dr.Rread()["Address"].ToString(),
@@ -209,7 +209,7 @@ namespace SolneNex.Controller
                     Month = CMD.dr.Rread()["Month"].ToString(),
                     Total = CMD.dr.Rread()["Total"].ToString(),
                     RefID = CMD.dr.Rread()["RefID"].ToString(),
-                    Status = (PersonStatus)Enum.Parse(typeof(PersonStatus), CMD.dr.Rread()["Status"].ToString())
+                    Status = CMD.dr.Rread()["Status"].ToString() == "" ? default(PersonStatus) : (PersonStatus)Enum.Parse(typeof(PersonStatus), CMD.dr.Rread()["Status"].ToString())
                 });
             }
 

@@ -31,12 +31,14 @@ namespace SolneNex.Controller
                 {
                     if (columns.Value == "varchar" || columns.Value == "text")
                         rdict.Add(columns.Key, CMD.dr.Rread()[columns.Key].ToString());
+                    else if (CMD.dr.Rread()[columns.Key] == DBNull.Value)
+                        rdict.Add(columns.Key, null);
                     else if (columns.Value == "real" || columns.Value == "money")
                         rdict.Add(columns.Key, Convert.ToDouble(CMD.dr.Rread()[columns.Key].ToString()));
                     else if (columns.Value == "int")
                         rdict.Add(columns.Key, Convert.ToInt32(CMD.dr.Rread()[columns.Key].ToString()));
                     else if (columns.Value == "bit")
-                        rdict.Add(columns.Key, Convert.ToByte(CMD.dr.Rread()[columns.Key].ToString()));
+                        rdict.Add(columns.Key, Convert.ToByte(CMD.dr.Rread()[columns.Key]));
                     else if (columns.Value == "datetime")
                         rdict.Add(columns.Key, DateTime.Parse(CMD.dr.Rread()[columns.Key].ToString()).ToString("yyyy-MM-dd HH:mm:ss"));
 

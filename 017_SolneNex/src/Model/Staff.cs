@@ -237,6 +237,7 @@ namespace SolneNex.Model
             ID = 0;
             Type = "";
             RegNo = "";
+            Title = "";
             Surname = "";
             Name = "";
             Address = "";
