@@ -66,7 +66,7 @@ namespace Obnodex
 
             datalist.Add(new SQLexecute.datalist
             {
-                sql = @"UPDATE tblUser SET Password=?, PIN=? WHERE Username LIKE ? ",
+                sql = @"UPDATE tblUser SET Password=?, PIN=? WHERE Username = ? ",
                 para = _para
             });
         }
@@ -78,7 +78,7 @@ namespace Obnodex
 
             datalist.Add(new SQLexecute.datalist
             {
-                sql = @"DELETE FROM tblUser WHERE Username LIKE ? ",
+                sql = @"DELETE FROM tblUser WHERE Username = ? ",
                 para = _para
             });
         }
@@ -110,7 +110,7 @@ namespace Obnodex
 
             datalist.Add(new SQLexecute.datalist
             {
-                sql = @"UPDATE tblUserPrivilege SET [Save]=?, [Update]=?, [Delete]=? WHERE Module LIKE ? AND Username LIKE ? ",
+                sql = @"UPDATE tblUserPrivilege SET [Save]=?, [Update]=?, [Delete]=? WHERE Module LIKE ? AND Username = ? ",
                 para = _para
             });
         }

@@ -28,6 +28,7 @@ namespace Obnodex
                     UserInfo.Password = UserMng.dr.Rread()["Password"].ToString();
                     UserInfo.PIN = UserMng.dr.Rread()["PIN"].ToString();
                     
+                    UserMng.dr.Conreaderclose();
                     return true;
                 }
                 UserMng.dr.Conreaderclose();
@@ -59,6 +60,7 @@ namespace Obnodex
                             CMD.tblModuleInsert(_line);
                             CMD.Execute();
                         }
+                        UserMng.dr.Conreaderclose();
                     }
                 }
 
@@ -77,6 +79,7 @@ namespace Obnodex
                             CMD.tblSectionsInsert(_line);
                             CMD.Execute();
                         }
+                        UserMng.dr.Conreaderclose();
                     }
                 }
                 #endregion section
@@ -120,7 +123,7 @@ namespace Obnodex
             if (UserInfo.UserAuthLevel != String.Empty && UserInfo.UserAuthLevel != null)
             {
                 foreach (string auth in UserInfo.UserAuthLevel.Split('-'))
-                    if (auth.Replace(" ", "").ToUpper().Contains(module.Replace("frm", "").Replace(" ", "").ToUpper()))
+                    if (auth.Replace(" ", "").ToUpper().StartsWith(module.Replace("frm", "").Replace(" ", "").ToUpper() + "|"))
                         return true;
                 return false;
             }
@@ -138,7 +141,7 @@ namespace Obnodex
             if (UserInfo.UserAuthLevel != String.Empty && UserInfo.UserAuthLevel != null)
             {
                 foreach (string auth in UserInfo.UserAuthLevel.Split('-'))
-                    if (auth.Replace(" ", "").ToUpper().Contains(module.Replace("frm", "").Replace(" ", "").ToUpper()))
+                    if (auth.Replace(" ", "").ToUpper().StartsWith(module.Replace("frm", "").Replace(" ", "").ToUpper() + "|"))
                     {
                         if (auth.Substring(auth.IndexOf('|') + 1, 1) == "1" && cmd == 1) return true;
                         if (auth.Substring(auth.IndexOf('|') + 3, 1) == "1" && cmd == 2) return true;
@@ -161,7 +164,7 @@ namespace Obnodex
                 {
                     if (ss == Convert.ToByte(1))
                     {
-                        if (!UserInfo.UserAuthSectionLevel.Contains(rgx.Replace(item.Name.Replace(rep, ""), "")))
+                        if (!("-" + UserInfo.UserAuthSectionLevel).Contains("-" + rgx.Replace(item.Name.Replace(rep, ""), "") + "-"))
                         {
                             item.Hide();
                         }
@@ -169,7 +172,7 @@ namespace Obnodex
                     }
                     else
                     {
-                        if (!UserInfo.UserAuthSectionLevel.Contains(rgx.Replace(item.Name.Replace(rep, ""), "")))
+                        if (!("-" + UserInfo.UserAuthSectionLevel).Contains("-" + rgx.Replace(item.Name.Replace(rep, ""), "") + "-"))
                         {
                             item.Hide();
                         }
@@ -191,7 +194,7 @@ namespace Obnodex
                 {
                     if (ss == Convert.ToByte(1))
                     {
-                        if (!UserInfo.UserAuthLevel.Contains(rgx.Replace(item.Name.Replace(rep, ""), "")))
+                        if (!("-" + UserInfo.UserAuthLevel).Contains("-" + rgx.Replace(item.Name.Replace(rep, ""), "") + "|"))
                         {
                             item.Hide();
                         }
@@ -199,7 +202,7 @@ namespace Obnodex
                     }
                     else
                     {
-                        if (!UserInfo.UserAuthLevel.Contains(rgx.Replace(item.Name.Replace(rep, ""), "")))
+                        if (!("-" + UserInfo.UserAuthLevel).Contains("-" + rgx.Replace(item.Name.Replace(rep, ""), "") + "|"))
                         {
                             item.Hide();
                         }

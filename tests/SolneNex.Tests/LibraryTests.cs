@@ -316,6 +316,10 @@ namespace SolneNex.Tests
             bool r = true;
             Assert.Equal(new[] { "You haven't permission to a this operation" }, Ui.Answer(() => r = VerifyUser.GetAuth("frmLecture", 2), "OK"));
             Assert.False(r);
+            // A module whose name holds another's grants only itself.
+            UserInfo.UserAuthLevel = "LectureAssign|1|1|1-";
+            Assert.False(VerifyUser.GetAuth("frmLecture"));
+            Assert.False(VerifyUser.GetAuth("frmLecture", 1));
             UserInfo.UserAuthLevel = "";
             Assert.False(VerifyUser.GetAuth("frmLecture", 1));
         }
@@ -324,16 +328,21 @@ namespace SolneNex.Tests
         public void SectionAuth_ShowsOnlyGrantedChildren()
         {
             var menu = new Panel();
-            Control students = new Button { Name = "mnuStudents" }, lecturers = new Button { Name = "mnuLecturers2" }, lecture = new Button { Name = "mnuLecture" };
-            menu.Controls.AddRange(new[] { students, lecturers, lecture });
+            Control students = new Button { Name = "mnuStudents" }, lecturers = new Button { Name = "mnuLecturers2" }, lecture = new Button { Name = "mnuLecture" }, student = new Button { Name = "mnuStudent" };
+            menu.Controls.AddRange(new[] { students, lecturers, lecture, student });
             UserInfo.UserAuthSectionLevel = "Students-";
             UserInfo.UserAuthLevel = "Lecture|1|0|1-";
             VerifyUser.GetSectionAuth(menu, "mnu", 1);
             Assert.True(students.Visible);
             Assert.False(lecturers.Visible);
+            Assert.False(student.Visible);
             VerifyUser.GetSubSectionAuth(menu, "mnu", 1);
             Assert.True(lecture.Visible);
             Assert.False(students.Visible);
+            // A module whose name holds another's shows only its own control.
+            UserInfo.UserAuthLevel = "LectureAssign|1|0|1-";
+            VerifyUser.GetSubSectionAuth(menu, "mnu", 1);
+            Assert.False(lecture.Visible);
             UserInfo.UserAuthSectionLevel = "";
             VerifyUser.GetSectionAuth(menu, "mnu", 1);
             Assert.False(menu.Visible);

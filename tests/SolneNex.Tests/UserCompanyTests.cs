@@ -15,7 +15,7 @@ namespace SolneNex.Tests
         static void ClearUsers()
         {
             foreach (string t in new[] { "tblUser", "tblUserPrivilege", "tblUserSections" })
-                foreach (string u in new[] { "usmuser", "usmother" })
+                foreach (string u in new[] { "usmuser", "usmother", "usm_1", "usmx1" })
                     VerifyUserTests.Sql("DELETE FROM " + t + " WHERE Username = ?", u);
         }
 
@@ -100,6 +100,40 @@ namespace SolneNex.Tests
                 Assert.Equal(new[] { "Delete the user usmuser?", "User Deleted" }, Ui.Answer(Ui.Get<Button>(f, "btnDelete").PerformClick, "Yes", "OK"));
                 Assert.False(VerifyUser.IsExist("usmuser", "pw2"));
                 Assert.Equal(1, Count("SELECT COUNT(*) FROM tblUserPrivilege WHERE Username = ? AND [Save] = 1 AND [Update] = 1 AND [Delete] = 1", "usmother"));
+            }
+            finally
+            {
+                Ui.Put(f);
+                ClearUsers();
+            }
+        }
+
+        [Fact]
+        public void UserMng_UpdateAndDeleteTouchOnlyTheUserNamed()
+        {
+            ClearUsers();
+            foreach (string u in new[] { "usm_1", "usmx1" })
+            {
+                VerifyUserTests.Sql("INSERT INTO tblUser(Username,Password,Authority,PIN) VALUES(?,?,?,?)", u, "pw", 1, "1111");
+                VerifyUserTests.Sql("INSERT INTO tblUserPrivilege(Username,Module,[Save],[Update],[Delete]) VALUES(?,?,?,?,?)", u, "Lecture", 1, 1, 1);
+            }
+            Assert.Empty(Ui.Answer(VerifyUser.GetAllAuth, "OK"));
+            UserMng f = MC.usm;
+            f.Show();
+            try
+            {
+                // A user name with an underscore changes and deletes that user alone.
+                Ui.Get<TextBox>(f, "txtUsername").Text = "usm_1";
+                Ui.Call(Ui.Get<TextBox>(f, "txtUsername"), "OnKeyDown", new KeyEventArgs(Keys.Return));
+                Ui.Get<TextBox>(f, "txtPassword").Text = "pw2";
+                Ui.Get<DataGridView>(f, "dgvModule").Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "Lecture").Cells[3].Value = false;
+                Assert.Equal(new[] { "User Updated" }, Ui.Answer(Ui.Get<Button>(f, "btnUpdate").PerformClick, "OK"));
+                Assert.True(VerifyUser.IsExist("usm_1", "pw2"));
+                Assert.True(VerifyUser.IsExist("usmx1", "pw"));
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM tblUserPrivilege WHERE Username = ? AND [Delete] = 1", "usmx1"));
+                Assert.Equal(new[] { "Delete the user usm_1?", "User Deleted" }, Ui.Answer(Ui.Get<Button>(f, "btnDelete").PerformClick, "Yes", "OK"));
+                Assert.False(VerifyUser.IsExist("usm_1", "pw2"));
+                Assert.True(VerifyUser.IsExist("usmx1", "pw"));
             }
             finally
             {
