@@ -51,7 +51,9 @@ namespace Mysqldr
                     }
                 }
                 //执行语句的reader启动
-                oddr = SqlCmd.ExecuteReader();
+                // A failing query closes the connection it opened before the error goes on.
+                try { oddr = SqlCmd.ExecuteReader(); }
+                catch { dbc.Dispose(); throw; }
             }
         }
 

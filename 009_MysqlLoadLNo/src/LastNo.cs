@@ -49,7 +49,8 @@ namespace MysqlLoadLNo
                             // TrimBy is a set of characters, not a literal prefix: trimming
                             // "INV0042" by "INV" strips any of I, N or V from the ends, leaving
                             // "0042", which gives 43. Leftover non-digits make Convert.ToInt32
-                            // throw.
+                            // throw. A NULL or empty value (no numbered records yet) gives 1.
+                            if (dt[0].ToString() == "") return 1;
                             if(c == 1) return Convert.ToInt32(dt[0].ToString().TrimStart(TrimBy.ToCharArray()).TrimEnd(TrimBy.ToCharArray())) + 1; 
                             if (c == 2) return Convert.ToInt32(dt[0].ToString().TrimStart(TrimBy.ToCharArray())) + 1;
                             if (c == 3) return Convert.ToInt32(dt[0].ToString().TrimEnd(TrimBy.ToCharArray())) + 1;

@@ -75,6 +75,7 @@ namespace SolneNex.Tests
             Assert.Equal(42, ln.LLNo("SELECT MAX(id) FROM tbllibtest"));
             ex.InsertUpdate("DELETE FROM tbllibtest");
             Assert.Equal(1, ln.LLNo("SELECT MAX(id) FROM tbllibtest"));
+            Assert.Equal(1, ln.LLNo("SELECT MAX(code) FROM tbllibtest", "INV"));
         }
     }
 
