@@ -123,7 +123,7 @@ namespace SolneNex.Tests
             CMD.Execute();
             CMD.Cleardatalist();
 
-            Assert.Equal(new[] { "J13-1:1", "J13-2:0", "J13-3:1" }, WebUserController.Instance.GetList("")
+            Assert.Equal(new[] { "J13-1:1", "J13-2:0", "J13-3:1" }, WebUserController.Instance.GetList("J13-%")
                 .Where(u => u.RegNo.StartsWith("J13-")).OrderBy(u => u.RegNo).Select(u => u.RegNo + ":" + u.Sync).ToArray());
             Assert.Equal(new[] { "P1:0", "P2:1", "P3:0" }, ExamSetupBodyController.Instance.GetListByExamCode("J13-EX")
                 .OrderBy(b => b.ProgramCode).Select(b => b.ProgramCode + ":" + b.Sync).ToArray());
@@ -217,5 +217,18 @@ namespace SolneNex.Tests
             Assert.Equal("2026-05-04 00:00:00", row.TryGetValue("DateFrom", out from) ? from : null);
             VerifyUserTests.Sql("DELETE FROM tblExamSetup WHERE ExamCode = ?", "J13-EX");
         }
+
+        [Fact]
+        public void WebUserGetModelAndGetList_ReturnOnlyTheAskedRows()
+        {
+            VerifyUserTests.Sql("DELETE FROM tblWebUser WHERE RegNo LIKE ?", "J13A-%");
+            foreach (string n in new[] { "1", "2" })
+                VerifyUserTests.Sql("INSERT INTO tblWebUser(RegNo,Password,Type,Sync) VALUES(?,?,?,?)", "J13A-" + n, "pw", "Student", "0");
+            string first = Col("SELECT ID FROM tblWebUser WHERE RegNo = ?", "J13A-1")[0];
+            Assert.Equal("J13A-1", WebUserController.Instance.GetModel(first).RegNo);
+            Assert.Equal(new[] { "J13A-2" }, WebUserController.Instance.GetList("J13A-2").Select(u => u.RegNo).ToArray());
+            VerifyUserTests.Sql("DELETE FROM tblWebUser WHERE RegNo LIKE ?", "J13A-%");
+        }
+
     }
 }

@@ -212,5 +212,19 @@ namespace SolneNex.Tests
             Assert.Equal(new[] { "R-1" }, Column(f.dataGridView1, "RefNo"));
             f.Close();
         }
+
+        [Fact]
+        public void TranscriptGetModelAndGetList_ReturnOnlyTheAskedRows()
+        {
+            Sql("DELETE FROM tblTranscript WHERE RegNo LIKE ?", "J12A/%");
+            foreach (string n in new[] { "1", "2" })
+                Sql("INSERT INTO tblTranscript(ProtocolNo,RegNo,ConferredDate,IssueDate,IssueTime,FinalResult) VALUES(?,?,?,?,?,?)",
+                    "J12A-" + n, "J12A/" + n, DateTime.Today, DateTime.Today, DateTime.Now, "Pass");
+            var c = SolneNex.Controller.TranscriptController.Instance;
+            var listed = c.GetList("J12A/1");
+            Assert.Equal(new[] { "J12A-1" }, listed.Select(t => t.ProtocolNo).ToArray());
+            Assert.Equal("J12A/1", c.GetModel(listed[0].ID.ToString()).RegNo);
+            Sql("DELETE FROM tblTranscript WHERE RegNo LIKE ?", "J12A/%");
+        }
     }
 }

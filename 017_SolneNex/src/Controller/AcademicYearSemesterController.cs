@@ -66,9 +66,7 @@ namespace SolneNex.Controller
         }
 		public AcademicYearSemester GetModel(string p)
         {
-            // The query has no placeholder, so the parameter p is passed but has nothing to bind
-            // to, and the whole table is read.
-            return GetModel("SELECT * FROM tblAcademicYearSemester",
+            return GetModel("SELECT * FROM tblAcademicYearSemester WHERE ID LIKE ?",
             new List<OdbcParameter>() { new OdbcParameter("?", p) }
             );
         }
@@ -91,7 +89,7 @@ namespace SolneNex.Controller
         }
         public List<AcademicYearSemester> GetList(string p)
         {
-            return GetList("SELECT * FROM tblAcademicYearSemester",
+            return GetList("SELECT * FROM tblAcademicYearSemester WHERE ProgramCode LIKE ?",
                 new List<OdbcParameter>() { new OdbcParameter("?", p) }
                 );
         }

@@ -85,7 +85,7 @@ namespace SolneNex.Controller
         }
         public ExamSetupBody GetModel(string p)
         {
-            return GetModel("SELECT * FROM tblExamSetupBody"
+            return GetModel("SELECT * FROM tblExamSetupBody WHERE ID LIKE ?"
                  , new List<OdbcParameter>() { new OdbcParameter("?", p) });
         }
         public ExamSetupBody GetModelBySubjectCode(string p, string p2)
@@ -128,7 +128,7 @@ namespace SolneNex.Controller
         }
         public List<ExamSetupBody> GetList(string p)
         {
-            return GetList("SELECT * FROM tblExamSetupBody"
+            return GetList("SELECT * FROM tblExamSetupBody WHERE ExamCode LIKE ?"
                  , new List<OdbcParameter>() { new OdbcParameter("?", p) });
         }
         public List<ExamSetupBody> GetListByYear(string p)

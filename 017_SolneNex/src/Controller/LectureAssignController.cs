@@ -73,7 +73,7 @@ namespace SolneNex.Controller
         //select --------------- return one (for edit and delete operations)
         public SolneNex.Model.LectureAssign GetModel(string p)
         {
-            return GetModel("SELECT * FROM tblLectureAssign", new List<OdbcParameter>() { new OdbcParameter("?", p) });
+            return GetModel("SELECT * FROM tblLectureAssign WHERE ID LIKE ?", new List<OdbcParameter>() { new OdbcParameter("?", p) });
         }
         private SolneNex.Model.LectureAssign GetModel(string sql, List<OdbcParameter> paral = null, MainSections CurrSection = MainSections.NONE)
         {
@@ -103,7 +103,7 @@ namespace SolneNex.Controller
         //Search Operations ------------------------ list of records
         public List<SolneNex.Model.LectureAssign> GetList(string p)
         {
-            return GetList("SELECT * FROM tblLectureAssign", new List<OdbcParameter>() { new OdbcParameter("?", p) });
+            return GetList("SELECT * FROM tblLectureAssign WHERE LectureRegNo LIKE ?", new List<OdbcParameter>() { new OdbcParameter("?", p) });
         }
         private List<SolneNex.Model.LectureAssign> GetList(string sql, List<OdbcParameter> paral = null, MainSections CurrSection = MainSections.NONE)
         {

@@ -81,9 +81,8 @@ namespace SolneNex.Controller
 
         public ProgramSetup GetModel(string p)
         {
-            // The SQL has no placeholder, so the parameter built from p is not used by the query,
-            // and all rows are read.
-            return GetModel("SELECT * FROM tblProgramSetup", new List<System.Data.Odbc.OdbcParameter>() { new System.Data.Odbc.OdbcParameter("?", p) });
+            // p is the program's ID, the key that UpdateView, Update and Delete use.
+            return GetModel("SELECT * FROM tblProgramSetup WHERE ID LIKE ?", new List<System.Data.Odbc.OdbcParameter>() { new System.Data.Odbc.OdbcParameter("?", p) });
         }
 
 
@@ -113,7 +112,7 @@ namespace SolneNex.Controller
 
         public List<ProgramSetup> GetList(string p)
         {
-            return GetList("SELECT * FROM tblProgramSetup", new List<System.Data.Odbc.OdbcParameter>() { new System.Data.Odbc.OdbcParameter("?", p) });
+            return GetList("SELECT * FROM tblProgramSetup WHERE Code LIKE ?", new List<System.Data.Odbc.OdbcParameter>() { new System.Data.Odbc.OdbcParameter("?", p) });
         }
 
         /// <summary>

@@ -120,12 +120,11 @@ namespace SolneNex.Controller
                                     , new List<OdbcParameter> { new OdbcParameter("?", p) });
         }
         /// <summary>
-        /// The parameter is passed but the statement has no placeholder and no WHERE clause. The
-        /// result is therefore the last row of the whole table.
+        /// Loads the staff member whose ID matches p.
         /// </summary>
         public Staff GetModel(string p)
         {
-            return GetModel("SELECT * FROM tblStaff"
+            return GetModel("SELECT * FROM tblStaff WHERE ID LIKE ?"
                                     , new List<OdbcParameter> { new OdbcParameter("?", p) });
         }
         public Staff GetModelByRegNo(string p)
@@ -184,12 +183,11 @@ namespace SolneNex.Controller
             return GetList("SELECT * FROM tblStaff", null, MainSections.NONE);
         }
         /// <summary>
-        /// The parameter is passed but not used by the statement, so this returns every row, the
-        /// same as GetList().
+        /// Returns the staff whose RegNo matches p, which may hold LIKE wildcards.
         /// </summary>
         public List<Staff> GetList(string p)
         {
-            return GetList("SELECT * FROM tblStaff"
+            return GetList("SELECT * FROM tblStaff WHERE RegNo LIKE ?"
                                     , new List<OdbcParameter> { new OdbcParameter("?", p) });
         }
         /// <summary>

@@ -124,9 +124,8 @@ namespace SolneNex.Controller
         //------------------------------------------------------
         public StudentApplication GetModel(string p)
         {
-            // The query text has no "?" marker, so p does not narrow the result. Every row is
-            // read, and the last one is returned.
-            return GetModel("SELECT * FROM tblApplication", new List<OdbcParameter>() { new OdbcParameter("?", p) }, MainSections.NONE);
+            // p is the application's ID, the key that Update and Delete use.
+            return GetModel("SELECT * FROM tblApplication WHERE ID LIKE ?", new List<OdbcParameter>() { new OdbcParameter("?", p) }, MainSections.NONE);
         }
 
         private StudentApplication GetModel(string sql, List<OdbcParameter> paral, MainSections CurrSection = MainSections.NONE)
@@ -200,9 +199,8 @@ namespace SolneNex.Controller
 
         public List<StudentApplication> GetList(string p)
         {
-            // As with GetModel(string), p has no marker to bind to, so the whole table is
-            // returned.
-            return GetList("SELECT * FROM tblApplication", new List<OdbcParameter>() { new OdbcParameter("?", p) }, MainSections.NONE);
+            // p is matched against AppNo, as in GetModelByAppNo, and may hold LIKE wildcards.
+            return GetList("SELECT * FROM tblApplication WHERE AppNo LIKE ?", new List<OdbcParameter>() { new OdbcParameter("?", p) }, MainSections.NONE);
         }
 
         private List<StudentApplication> GetList(string sql, List<OdbcParameter> paral, MainSections CurrSection = MainSections.NONE)

@@ -64,7 +64,7 @@ namespace SolneNex.Controller
 
         public SolneNex.Model.StudentMaster GetModel(string p)
         {
-            return GetModel("SELECT * FROM tblStudentMaster",
+            return GetModel("SELECT * FROM tblStudentMaster WHERE ID LIKE ?",
                             new List<OdbcParameter>() { new OdbcParameter("?", p) },
                             MainSections.NONE);
         }

@@ -67,7 +67,7 @@ namespace SolneNex.Controller
 
         public SubjectBooksSetup GetModel(string p)
         {
-            return GetModel("SELECT * FROM tblSubjectBooksSetup", new List<System.Data.Odbc.OdbcParameter> { new System.Data.Odbc.OdbcParameter("?", p) });
+            return GetModel("SELECT * FROM tblSubjectBooksSetup WHERE ID LIKE ?", new List<System.Data.Odbc.OdbcParameter> { new System.Data.Odbc.OdbcParameter("?", p) });
         }
         private SubjectBooksSetup GetModel(string sql, List<System.Data.Odbc.OdbcParameter> paral = null, MainSections CurrSection = MainSections.NONE)
         {
@@ -95,7 +95,7 @@ namespace SolneNex.Controller
 
         public List<SubjectBooksSetup> GetList(string p)
         {
-            return GetList("SELECT * FROM tblSubjectBooksSetup", new List<System.Data.Odbc.OdbcParameter> { new System.Data.Odbc.OdbcParameter("?", p) });
+            return GetList("SELECT * FROM tblSubjectBooksSetup WHERE ProgramCode LIKE ?", new List<System.Data.Odbc.OdbcParameter> { new System.Data.Odbc.OdbcParameter("?", p) });
         }
 
         public List<SubjectBooksSetup> GetListProAcaTrans(string p, string p2)

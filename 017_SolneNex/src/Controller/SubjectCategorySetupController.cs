@@ -66,7 +66,7 @@ namespace SolneNex.Controller
         //Model---------------------------
         public Model.SubjectCategorySetup GetModel(String p)
         {
-            return GetModel("SELECT * FROM tblSubjectCategorySetup", new List<OdbcParameter> { new OdbcParameter("?", p) });
+            return GetModel("SELECT * FROM tblSubjectCategorySetup WHERE ID LIKE ?", new List<OdbcParameter> { new OdbcParameter("?", p) });
         }
 
         /// <summary>
@@ -90,12 +90,12 @@ namespace SolneNex.Controller
 
         public List<Model.SubjectCategorySetup> GetListAll()
         {
-            return GetList("SELECT * FROM tblSubjectCategorySetup");
+            return GetList("SELECT * FROM tblSubjectCategorySetup", null);
         }
 
         public List<Model.SubjectCategorySetup> GetList(String p)
         {
-            return GetList("SELECT * FROM tblSubjectCategorySetup", new List<OdbcParameter> { new OdbcParameter("?", p) });
+            return GetList("SELECT * FROM tblSubjectCategorySetup WHERE Category LIKE ?", new List<OdbcParameter> { new OdbcParameter("?", p) });
         }
 
         /// <summary>

@@ -95,7 +95,7 @@ namespace SolneNex.Controller
 
         public Model.TranscriptAdditional GetModel(string p)
         {
-            return GetModel("SELECT * FROM tblTranscriptAdditional", new System.Collections.Generic.List<OdbcParameter> { new OdbcParameter("?", p) });
+            return GetModel("SELECT * FROM tblTranscriptAdditional WHERE ID LIKE ?", new System.Collections.Generic.List<OdbcParameter> { new OdbcParameter("?", p) });
         }
         /// <summary>
         /// When several rows match, each row overwrites the previous one, so the last row read
@@ -138,7 +138,7 @@ namespace SolneNex.Controller
         }
         public System.Collections.Generic.List<Model.TranscriptAdditional> GetList(string p)
         {
-            return GetList("SELECT * FROM tblTranscriptAdditional", new System.Collections.Generic.List<OdbcParameter> { new OdbcParameter("?", p) });
+            return GetList("SELECT * FROM tblTranscriptAdditional WHERE RegNo LIKE ?", new System.Collections.Generic.List<OdbcParameter> { new OdbcParameter("?", p) });
         }
         /// <summary>
         /// Every call clears and refills the same field list and returns it. A list the caller is

@@ -94,7 +94,7 @@ namespace SolneNex.Controller
 
         public Model.Transcript GetModel(String p)
         {
-            return GetModel("SELECT * FROM tblTranscript", new List<OdbcParameter> { new OdbcParameter("?", p) });
+            return GetModel("SELECT * FROM tblTranscript WHERE ID LIKE ?", new List<OdbcParameter> { new OdbcParameter("?", p) });
         }
 
         /// <summary>
@@ -128,7 +128,7 @@ namespace SolneNex.Controller
 
         public List<Model.Transcript> GetList(String p)
         {
-            return GetList("SELECT * FROM tblTranscript", new List<OdbcParameter> { new OdbcParameter("?", p) });
+            return GetList("SELECT * FROM tblTranscript WHERE RegNo LIKE ?", new List<OdbcParameter> { new OdbcParameter("?", p) });
         }
 
         /// <summary>

@@ -55,7 +55,7 @@ namespace SolneNex.Controller
         #region GetModel
         public WebUser GetModel(string p)
         {
-            return GetModel("SELECT * FROM tblWebUser",
+            return GetModel("SELECT * FROM tblWebUser WHERE ID LIKE ?",
                 new List<OdbcParameter>() { new OdbcParameter("?", p) });
         }
 
@@ -83,7 +83,7 @@ namespace SolneNex.Controller
         #region GetList
         public List<WebUser> GetList(string p)
         {
-            return GetList("SELECT * FROM tblWebUser",
+            return GetList("SELECT * FROM tblWebUser WHERE RegNo LIKE ?",
                 new List<OdbcParameter>() { new OdbcParameter("?", p) });
         }
 

@@ -74,7 +74,7 @@ namespace TeldaTix.Controller
         /// <returns></returns>
         public AcademicYearSemester GetModel(string p)
         {
-            string sql = "SELECT * FROM tblAcademicYearSemester";
+            string sql = "SELECT * FROM tblAcademicYearSemester WHERE ID LIKE ?";
             List<OdbcParameter> paral = new List<OdbcParameter>();
 
             paral.Add(new OdbcParameter("?", p));
@@ -117,7 +117,7 @@ namespace TeldaTix.Controller
         /// <returns></returns>
         public List<AcademicYearSemester> GetList(string p)
         {
-            string sql = "SELECT * FROM tblAcademicYearSemester";
+            string sql = "SELECT * FROM tblAcademicYearSemester WHERE ProgramCode LIKE ?";
             List<OdbcParameter> paral = new List<OdbcParameter>();
 
             paral.Add(new OdbcParameter("?", p));

@@ -60,7 +60,7 @@ namespace TeldaTix.Controller
         /// </summary>
         public ExamApply GetModel(string p)
         {
-            string sql = "SELECT * FROM tblExamApply";
+            string sql = "SELECT * FROM tblExamApply WHERE ID LIKE ?";
             List<OdbcParameter> paral = new List<OdbcParameter>();
 
             paral.Add(new OdbcParameter("?", p));
@@ -124,7 +124,7 @@ namespace TeldaTix.Controller
         /// <returns></returns>
         public List<ExamApply> GetList(string p)
         {
-            string sql = "SELECT * FROM tblExamApply";
+            string sql = "SELECT * FROM tblExamApply WHERE ExamCode LIKE ?";
             List<OdbcParameter> paral = new List<OdbcParameter>();
 
             paral.Add(new OdbcParameter("?", p));

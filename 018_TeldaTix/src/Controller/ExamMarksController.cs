@@ -37,9 +37,7 @@ namespace TeldaTix.Controller
         //get  method
         public ExamMarks GetModel(string p)
         {
-            // This SQL has no placeholder, so p does not filter the rows, and the last row read
-            // fills the result.
-            string sql = "SELECT * FROM tblExamMarks";
+            string sql = "SELECT * FROM tblExamMarks WHERE ID LIKE ?";
             List<OdbcParameter> paral = new List<OdbcParameter>();
             paral.Add(new OdbcParameter("?", p));
             return GetModel(sql, paral);
@@ -105,7 +103,7 @@ namespace TeldaTix.Controller
         }
         public List<ExamMarks> GetList(string p)
         {
-            string sql = "SELECT * FROM tblExamMarks";
+            string sql = "SELECT * FROM tblExamMarks WHERE RegNo LIKE ?";
             List<OdbcParameter> paral = new List<OdbcParameter>();
             paral.Add(new OdbcParameter("?", p));
             return GetList(sql, paral);

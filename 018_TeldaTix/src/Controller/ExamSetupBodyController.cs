@@ -48,11 +48,10 @@ namespace TeldaTix.Controller
         #region GetModel
         public ExamSetupBody GetModel(String p)
         {
-            String sql = "SELECT * FROM tblExamSetupBody";
+            String sql = "SELECT * FROM tblExamSetupBody WHERE ID LIKE ?";
 
 
             List<OdbcParameter> _lop = new List<OdbcParameter>();
-            // This parameter has no placeholder in the query text above.
             _lop.Add(new OdbcParameter("?", p));
 
             return GetModel(sql, _lop, MainSections.NONE);
@@ -113,10 +112,9 @@ namespace TeldaTix.Controller
 
         public List<ExamSetupBody> GetList(string p)
         {
-            String sql = "SELECT * FROM tblExamSetupBody";
+            String sql = "SELECT * FROM tblExamSetupBody WHERE ExamCode LIKE ?";
 
 
-            // This parameter has no placeholder in the query text above.
             List<OdbcParameter> _lop = new List<OdbcParameter>();
             _lop.Add(new OdbcParameter("?", p));
 

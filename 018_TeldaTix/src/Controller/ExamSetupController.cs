@@ -56,8 +56,7 @@ namespace TeldaTix.Controller
 
         public ExamSetup GetModel(string p)
         {
-            // This SQL has no placeholder, so p does not filter the rows.
-            string sql = "SELECT * FROM tblExamSetup";
+            string sql = "SELECT * FROM tblExamSetup WHERE ID LIKE ?";
             List<OdbcParameter> paral = new List<OdbcParameter>();
             paral.Add(new OdbcParameter("?", p));
             return GetModel(sql, paral);
@@ -95,7 +94,7 @@ namespace TeldaTix.Controller
         
         public List<ExamSetup> GetList(string p)
         {
-            string sql = "SELECT * FROM tblExamSetup";
+            string sql = "SELECT * FROM tblExamSetup WHERE ExamName LIKE ?";
             List<OdbcParameter> paral = new List<OdbcParameter>();
             paral.Add(new OdbcParameter("?", p));
             return GetList(sql, paral);

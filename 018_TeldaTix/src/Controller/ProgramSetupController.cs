@@ -53,11 +53,9 @@ namespace TeldaTix.Controller
 				
 				public ProgramSetup GetModel (string p)
 				{
-						string strSQL = @"SELECT * FROM tblProgramSetup";
+						string strSQL = @"SELECT * FROM tblProgramSetup WHERE ID LIKE ?";
 			 
 						List<OdbcParameter> parms = new List<OdbcParameter>();
-						// The statement has no placeholder, so this parameter is not bound to any
-						// condition in it.
 						parms.Add (new OdbcParameter ("?", p));
 
 						return GetModel (strSQL, parms);
@@ -94,7 +92,7 @@ namespace TeldaTix.Controller
 				
 				public List<ProgramSetup> GetList (string p)
 				{
-						string strSQL = @"SELECT * FROM tblProgramSetup";
+						string strSQL = @"SELECT * FROM tblProgramSetup WHERE Code LIKE ?";
 			 
 						List<OdbcParameter> parms = new List<OdbcParameter>();
 						parms.Add (new OdbcParameter ("?", p));

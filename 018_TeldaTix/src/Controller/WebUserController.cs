@@ -39,11 +39,9 @@ namespace TeldaTix.Controller
 				
 				public WebUser GetModel (string p)
 				{
-						string strSQL = @"SELECT * FROM tblWebUser";
+						string strSQL = @"SELECT * FROM tblWebUser WHERE ID LIKE ?";
 			 
 						List<OdbcParameter> parms = new List<OdbcParameter>();
-						// The statement has no placeholder, so this parameter is not bound to any
-						// condition in it.
 						parms.Add (new OdbcParameter("?", p));
 
 						return GetModel (strSQL, parms);
@@ -80,7 +78,7 @@ namespace TeldaTix.Controller
 				
 				public List<WebUser> GetList (string p)
 				{
-						string strSQL = @"SELECT * FROM tblWebUser";
+						string strSQL = @"SELECT * FROM tblWebUser WHERE RegNo LIKE ?";
 			 
 						List<OdbcParameter> parms = new List<OdbcParameter>();
 						parms.Add (new OdbcParameter("?", p));
