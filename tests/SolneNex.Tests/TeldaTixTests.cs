@@ -230,5 +230,31 @@ namespace SolneNex.Tests
             VerifyUserTests.Sql("DELETE FROM tblWebUser WHERE RegNo LIKE ?", "J13A-%");
         }
 
+        [Fact]
+        public void ExamMarksAndExamApplySave_UnderscoreInRegNoMatchesOnlyItself()
+        {
+            CMD.Cleardatalist();
+            VerifyUserTests.Sql("DELETE FROM tblExamApply WHERE ExamCode = ?", "J13A-EX");
+            VerifyUserTests.Sql("DELETE FROM tblExamMarks WHERE ExamCode = ?", "J13A-EX");
+            VerifyUserTests.Sql("INSERT INTO tblExamMarks(ExamCode,SubjectCode,RegNo,Marks,Sync) VALUES(?,?,?,?,?)", "J13A-EX", "SUB1", "J13AxS", "40", "0");
+            VerifyUserTests.Sql("INSERT INTO tblExamApply(ExamCode,ExamName,RegNo,SubjectCode,Status,Type) VALUES(?,?,?,?,?,?)",
+                "J13A-EX", "Finals", "J13AxS", "SUB1", "0", "Repeat");
+            ExamMarksController.Instance.SetModel(new ExamMarks { ExamCode = "J13A-EX", SubjectCode = "SUB1", RegNo = "J13A_S", Marks = "72", Sync = "0" });
+            TMC.savetype = ManagerType.Type1;
+            try { ExamMarksController.Instance.Save(); }
+            finally { TMC.savetype = ManagerType.None; }
+            // GetListByExamCode lists Status '1' only, so it starts empty here.
+            var apply = ExamApplyController.Instance.GetListByExamCode("J13A-EX");
+            apply.Add(new ExamApply(1) { ExamCode = "J13A-EX", ExamName = "Finals", RegNo = "J13A_S", SubjectCode = "SUB1", Status = "1", Type = "Repeat" });
+            ExamApplyController.Instance.Save();
+            CMD.Execute();
+            CMD.Cleardatalist();
+            Assert.Equal(new[] { "40", "72" }, new[] { "J13AxS", "J13A_S" }
+                .Select(r => string.Join(",", Col("SELECT Marks FROM tblExamMarks WHERE ExamCode = ? AND RegNo = ?", "J13A-EX", r))).ToArray());
+            Assert.Equal(new[] { "0", "1" }, new[] { "J13AxS", "J13A_S" }
+                .Select(r => string.Join(",", Col("SELECT Status FROM tblExamApply WHERE ExamCode = ? AND RegNo = ?", "J13A-EX", r))).ToArray());
+            VerifyUserTests.Sql("DELETE FROM tblExamApply WHERE ExamCode = ?", "J13A-EX");
+            VerifyUserTests.Sql("DELETE FROM tblExamMarks WHERE ExamCode = ?", "J13A-EX");
+        }
     }
 }

@@ -257,7 +257,7 @@ namespace TeldaTix.Controller
             // batch is run.
             CMD.datalist.Add(new datalist()
             {
-                sql = "Update tblExamApply SET Status=? WHERE ExamCode LIKE ? AND RegNo LIKE ? AND SubjectCode LIKE ? AND Type LIKE ? if @@rowcount=0 INSERT INTO tblExamApply(ExamCode,ExamName,RegNo,SubjectCode,Status,Type) VALUES(?,?,?,?,?,?)",
+                sql = "Update tblExamApply SET Status=? WHERE ExamCode = ? AND RegNo = ? AND SubjectCode = ? AND Type = ? if @@rowcount=0 INSERT INTO tblExamApply(ExamCode,ExamName,RegNo,SubjectCode,Status,Type) VALUES(?,?,?,?,?,?)",
                 para = paral
             });
         }

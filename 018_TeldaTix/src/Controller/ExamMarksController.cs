@@ -203,7 +203,7 @@ namespace TeldaTix.Controller
             paral.Add(new OdbcParameter("?", obj.Sync));
             CMD.datalist.Add(new datalist()
             {
-                sql = "UPDATE tblExamMarks SET Marks = ?, Sync = ? WHERE ExamCode LIKE ? AND SubjectCode LIKE ? AND RegNo LIKE ? " +
+                sql = "UPDATE tblExamMarks SET Marks = ?, Sync = ? WHERE ExamCode = ? AND SubjectCode = ? AND RegNo = ? " +
                       "IF @@ROWCOUNT = 0 " +
                       "INSERT INTO tblExamMarks(ExamCode,SubjectCode,RegNo,Marks,Sync) VALUES(?,?,?,?,?)",
                 para = paral
