@@ -123,7 +123,7 @@ namespace SolneNex.Tests
             CMD.Execute();
             CMD.Cleardatalist();
 
-            Assert.Equal(new[] { "J13-1:1", "J13-2:0", "J13-3:1" }, WebUserController.Instance.GetList("")
+            Assert.Equal(new[] { "J13-1:1", "J13-2:0", "J13-3:1" }, WebUserController.Instance.GetList("J13-%")
                 .Where(u => u.RegNo.StartsWith("J13-")).OrderBy(u => u.RegNo).Select(u => u.RegNo + ":" + u.Sync).ToArray());
             Assert.Equal(new[] { "P1:0", "P2:1", "P3:0" }, ExamSetupBodyController.Instance.GetListByExamCode("J13-EX")
                 .OrderBy(b => b.ProgramCode).Select(b => b.ProgramCode + ":" + b.Sync).ToArray());
@@ -295,6 +295,45 @@ namespace SolneNex.Tests
                 Assert.Null(sem["No"]);
             }
             finally { VerifyUserTests.Sql("DELETE FROM tblAcademicYearSemester WHERE ProgramCode = ?", "J13-JS"); }
+        }
+
+        [Fact]
+        public void WebUserGetModelAndGetList_ReturnOnlyTheAskedRows()
+        {
+            VerifyUserTests.Sql("DELETE FROM tblWebUser WHERE RegNo LIKE ?", "J13A-%");
+            foreach (string n in new[] { "1", "2" })
+                VerifyUserTests.Sql("INSERT INTO tblWebUser(RegNo,Password,Type,Sync) VALUES(?,?,?,?)", "J13A-" + n, "pw", "Student", "0");
+            string first = Col("SELECT ID FROM tblWebUser WHERE RegNo = ?", "J13A-1")[0];
+            Assert.Equal("J13A-1", WebUserController.Instance.GetModel(first).RegNo);
+            Assert.Equal(new[] { "J13A-2" }, WebUserController.Instance.GetList("J13A-2").Select(u => u.RegNo).ToArray());
+            VerifyUserTests.Sql("DELETE FROM tblWebUser WHERE RegNo LIKE ?", "J13A-%");
+        }
+
+        [Fact]
+        public void ExamMarksAndExamApplySave_UnderscoreInRegNoMatchesOnlyItself()
+        {
+            CMD.Cleardatalist();
+            VerifyUserTests.Sql("DELETE FROM tblExamApply WHERE ExamCode = ?", "J13A-EX");
+            VerifyUserTests.Sql("DELETE FROM tblExamMarks WHERE ExamCode = ?", "J13A-EX");
+            VerifyUserTests.Sql("INSERT INTO tblExamMarks(ExamCode,SubjectCode,RegNo,Marks,Sync) VALUES(?,?,?,?,?)", "J13A-EX", "SUB1", "J13AxS", "40", "0");
+            VerifyUserTests.Sql("INSERT INTO tblExamApply(ExamCode,ExamName,RegNo,SubjectCode,Status,Type) VALUES(?,?,?,?,?,?)",
+                "J13A-EX", "Finals", "J13AxS", "SUB1", "0", "Repeat");
+            ExamMarksController.Instance.SetModel(new ExamMarks { ExamCode = "J13A-EX", SubjectCode = "SUB1", RegNo = "J13A_S", Marks = "72", Sync = "0" });
+            TMC.savetype = ManagerType.Type1;
+            try { ExamMarksController.Instance.Save(); }
+            finally { TMC.savetype = ManagerType.None; }
+            // GetListByExamCode lists Status '1' only, so it starts empty here.
+            var apply = ExamApplyController.Instance.GetListByExamCode("J13A-EX");
+            apply.Add(new ExamApply(1) { ExamCode = "J13A-EX", ExamName = "Finals", RegNo = "J13A_S", SubjectCode = "SUB1", Status = "1", Type = "Repeat" });
+            ExamApplyController.Instance.Save();
+            CMD.Execute();
+            CMD.Cleardatalist();
+            Assert.Equal(new[] { "40", "72" }, new[] { "J13AxS", "J13A_S" }
+                .Select(r => string.Join(",", Col("SELECT Marks FROM tblExamMarks WHERE ExamCode = ? AND RegNo = ?", "J13A-EX", r))).ToArray());
+            Assert.Equal(new[] { "0", "1" }, new[] { "J13AxS", "J13A_S" }
+                .Select(r => string.Join(",", Col("SELECT Status FROM tblExamApply WHERE ExamCode = ? AND RegNo = ?", "J13A-EX", r))).ToArray());
+            VerifyUserTests.Sql("DELETE FROM tblExamApply WHERE ExamCode = ?", "J13A-EX");
+            VerifyUserTests.Sql("DELETE FROM tblExamMarks WHERE ExamCode = ?", "J13A-EX");
         }
     }
 }
