@@ -3,12 +3,12 @@
 #  - the "MySQL server" of the older layer: MariaDB on port 3306;
 #  - the "SQL Server" of the newer layer: MariaDB on port 3307 behind the stand-in's proxy on port
 #    1433 (stubs/sqlserver), reached through unixODBC (DSN from data/config.ini, section ODBC);
-#  - each server gets its schema file from 017_SolneNex/data;
+#  - each server gets its schema file from SolneNex/data;
 #  - the mail server of frmChangePW (smtp.gmail.com): the stand-in in stubs/smtp on this machine.
 set -e
 ROOT=$(cd "$(dirname "$0")/.." && pwd)
 RUN=${SOLNENEX_RUN:-/var/tmp/solnenex}
-INI="$ROOT/017_SolneNex/data/config.ini"
+INI="$ROOT/SolneNex/data/config.ini"
 ini() { sed -n "/^\[$1\]/,/^\[/s/^value=//p" "$INI" | head -1; }
 DBN=$(ini DBN); DSN=$(ini ODBC)
 PKGS="python3 mono-devel ca-certificates-mono openssl mariadb-server mariadb-client odbc-mariadb unixodbc xvfb xauth"
@@ -36,8 +36,8 @@ GRANT ALL ON $DBN.* TO 'YOUR_DB_USER'@'%';
 SQL
   { echo "$4"; cat "$3"; } | mariadb --socket="$dir/sock" "$DBN"
 }
-start_db mysql 3306 "$ROOT/017_SolneNex/data/mysql.sql"
-start_db sqlserver 3307 "$ROOT/017_SolneNex/data/sqlserver.sql" "SET sql_mode='MSSQL';"
+start_db mysql 3306 "$ROOT/SolneNex/data/mysql.sql"
+start_db sqlserver 3307 "$ROOT/SolneNex/data/sqlserver.sql" "SET sql_mode='MSSQL';"
 
 # The SQL Server stand-in: a proxy on port 1433 in front of the server on 3307 that rewrites the
 # T-SQL forms MariaDB lacks (SELECT TOP n, IF @@ROWCOUNT = 0).

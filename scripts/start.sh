@@ -4,8 +4,8 @@
 set -e
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
-dotnet build 017_SolneNex/SolneNex.csproj
-cd 017_SolneNex/bin/Debug/net48
+dotnet build SolneNex/SolneNex.csproj
+cd SolneNex/bin/Debug/net48
 if [ -z "$DISPLAY" ]; then
   exec xvfb-run -a -s "-screen 0 1280x1024x24" mono SolneNex.exe
 fi
