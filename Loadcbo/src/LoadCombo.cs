@@ -76,10 +76,10 @@ namespace Loadcbo
         /// <param name="c">SQL connection value index.</param>
         public List<string> LcboFill(string sql, ComboBox cbo, bool twof, string fin, byte c)
         {
-            List<CusCls> cbi = new List<CusCls>();
+            List<ComboItem> cbi = new List<ComboItem>();
             List<string> l = new List<string>();
             // The first entry's key equals its text, so selecting "All" gives the value "All".
-            if (fin.Trim() != "") cbi.Add(new CusCls { Key = fin, Val = fin });
+            if (fin.Trim() != "") cbi.Add(new ComboItem { Key = fin, Val = fin });
             using (DBconnection dbc = new DBconnection(c))
             {
                 // Execute sql statement into the cbo
@@ -92,13 +92,13 @@ namespace Loadcbo
                         {
                             // In this overload column 0 is the key and column 1 is the display
                             // text, with no joining.
-                            if (twof) cbi.Add(new CusCls { Key = odr[0].ToString(), Val = odr[1].ToString() });
-                            else cbi.Add(new CusCls { Key = odr[0].ToString(), Val = odr[0].ToString() });
+                            if (twof) cbi.Add(new ComboItem { Key = odr[0].ToString(), Val = odr[1].ToString() });
+                            else cbi.Add(new ComboItem { Key = odr[0].ToString(), Val = odr[0].ToString() });
                         }
                     }
                 }
             }
-            // The list is fully built before binding. "Val" and "Key" must stay the CusCls
+            // The list is fully built before binding. "Val" and "Key" must stay the ComboItem
             // property names, or the binding fails.
             cbo.DataSource = cbi;
             cbo.DisplayMember = "Val";
@@ -117,9 +117,9 @@ namespace Loadcbo
         /// <param name="c">SQL connection value index.</param>
         public List<string> LcboFill(string sql, ComboBox cbo, bool twof, string key, string fin, byte c)
         {
-            List<CusCls> cbi = new List<CusCls>();
+            List<ComboItem> cbi = new List<ComboItem>();
             List<string> l = new List<string>();
-            if (fin.Trim() != "") cbi.Add(new CusCls { Key = fin, Val = fin } );
+            if (fin.Trim() != "") cbi.Add(new ComboItem { Key = fin, Val = fin } );
             using (DBconnection dbc = new DBconnection(c))
             {
                 // Execute sql statement into the cbo
@@ -133,8 +133,8 @@ namespace Loadcbo
                             // key is a column name looked up on every row, and a name missing from
                             // the result throws. Row ("10", "Cash") shows "10 - Cash", with spaces
                             // around the dash.
-                            if (twof) cbi.Add(new CusCls { Key = odr[key].ToString(), Val = odr[0].ToString() + " - " + odr[1].ToString() } );
-                            else cbi.Add(new CusCls { Key = odr[key].ToString(), Val = odr[0].ToString()});
+                            if (twof) cbi.Add(new ComboItem { Key = odr[key].ToString(), Val = odr[0].ToString() + " - " + odr[1].ToString() } );
+                            else cbi.Add(new ComboItem { Key = odr[key].ToString(), Val = odr[0].ToString()});
                         }
                     }
                 }
