@@ -5,7 +5,7 @@ namespace LoadLNo
     {
       public int LLNo(string sql)
       {
-          return LLNo(sql,Convert.ToByte(1));
+          return LLNo(sql,1);
       }
       public int LLNo(string sql,byte c)
       {
@@ -27,12 +27,12 @@ namespace LoadLNo
       public int LLNo(string sql,string TrimBy)
       {
           // By default both ends are trimmed and connection 1 is used.
-          return LLNo(sql,TrimBy,Convert.ToByte(1),Convert.ToByte(1));
+          return LLNo(sql,TrimBy,1,1);
           
       }
       public int LLNo(string sql,string TrimBy,byte cm)
       {
-          return LLNo(sql,TrimBy,cm,Convert.ToByte(1));
+          return LLNo(sql,TrimBy,cm,1);
           
       }
       public int LLNo(string sql,string TrimBy,byte cm,byte c)
