@@ -9,10 +9,10 @@ namespace LoadLNo
       }
       public int LLNo(string sql,byte c)
       {
-          using (SQLcon.DBconnection ds = new SQLcon.DBconnection(c))
+          using (SQLcon.DBconnection dbc = new SQLcon.DBconnection(c))
           {
-              ds.Conopen();
-              using (OdbcCommand cod=new OdbcCommand(sql,ds.Getcon()))
+              dbc.Conopen();
+              using (OdbcCommand cod=new OdbcCommand(sql,dbc.Getcon()))
               using (OdbcDataReader odrd=cod.ExecuteReader())
               {
                   // Only the first column of the first row is read; that value plus one is
@@ -37,10 +37,10 @@ namespace LoadLNo
       }
       public int LLNo(string sql,string TrimBy,byte cm,byte c)
       {
-          using (SQLcon.DBconnection ds = new SQLcon.DBconnection(c))
+          using (SQLcon.DBconnection dbc = new SQLcon.DBconnection(c))
           {
-              ds.Conopen();
-              using (OdbcCommand cod=new OdbcCommand(sql,ds.Getcon()))
+              dbc.Conopen();
+              using (OdbcCommand cod=new OdbcCommand(sql,dbc.Getcon()))
               using (OdbcDataReader odrd=cod.ExecuteReader())
               {
                   while (odrd.Read())
