@@ -25,8 +25,7 @@ namespace Obnodex
         /// </summary>
         public static void Execute()
         {
-            byte reff = 1;
-            exq.InsertUpdate(datalist, reff);
+            exq.InsertUpdate(datalist, 1);
         }
 
         public static void Execute(byte c)
