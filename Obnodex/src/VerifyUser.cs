@@ -47,8 +47,8 @@ namespace Obnodex
         {
             try
             {
-                using (var line = new System.IO.FileStream("data/Module.txt", System.IO.FileMode.Open, System.IO.FileAccess.Read))
-                using (var sr = new System.IO.StreamReader(line, System.Text.Encoding.UTF8))
+                using (var fs = new System.IO.FileStream("data/Module.txt", System.IO.FileMode.Open, System.IO.FileAccess.Read))
+                using (var sr = new System.IO.StreamReader(fs, System.Text.Encoding.UTF8))
                 {
                     while ((_line = sr.ReadLine()) != null)
                     {
@@ -66,8 +66,8 @@ namespace Obnodex
 
                 #region section
 
-                using (var line = new System.IO.FileStream("data/Sections.txt", System.IO.FileMode.Open, System.IO.FileAccess.Read))
-                using (var sr = new System.IO.StreamReader(line, System.Text.Encoding.UTF8))
+                using (var fs = new System.IO.FileStream("data/Sections.txt", System.IO.FileMode.Open, System.IO.FileAccess.Read))
+                using (var sr = new System.IO.StreamReader(fs, System.Text.Encoding.UTF8))
                 {
                     while ((_line = sr.ReadLine()) != null)
                     {
