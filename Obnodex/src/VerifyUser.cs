@@ -162,7 +162,7 @@ namespace Obnodex
             {
                 foreach (Control item in ctrl.Controls)
                 {
-                    if (ss == Convert.ToByte(1))
+                    if (ss == 1)
                     {
                         if (!("-" + UserInfo.UserAuthSectionLevel).Contains("-" + rgx.Replace(item.Name.Replace(rep, ""), "") + "-"))
                         {
@@ -192,7 +192,7 @@ namespace Obnodex
             {
                 foreach (Control item in ctrl.Controls)
                 {
-                    if (ss == Convert.ToByte(1))
+                    if (ss == 1)
                     {
                         if (!("-" + UserInfo.UserAuthLevel).Contains("-" + rgx.Replace(item.Name.Replace(rep, ""), "") + "|"))
                         {
