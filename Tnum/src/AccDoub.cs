@@ -22,7 +22,7 @@ namespace Tnum
             {
                 ctr.Enter += new EventHandler(txtkeyenter);
                 ctr.KeyPress += new KeyPressEventHandler(txtNumkeypress);
-                ctr.Leave += new EventHandler(txtkeyleave4);
+                ctr.Leave += new EventHandler(txtkeyleave0);
             }
         }
 
@@ -32,7 +32,7 @@ namespace Tnum
             {
                 ctr.Enter += new EventHandler(txtkeyenter);
                 ctr.KeyPress += new KeyPressEventHandler(txtkeypress);
-                ctr.Leave += new EventHandler(txtkeyleave);
+                ctr.Leave += new EventHandler(txtkeyleave0_00);
             }
         }
 
@@ -42,7 +42,7 @@ namespace Tnum
             {
                 ctr.Enter += new EventHandler(txtkeyenter);
                 ctr.KeyPress += new KeyPressEventHandler(txtkeypress);
-                ctr.Leave += new EventHandler(txtkeyleave3);
+                ctr.Leave += new EventHandler(txtkeyleave0_000);
             }
         }
         public void SetFormat0_0(List<Control> txt)
@@ -51,14 +51,14 @@ namespace Tnum
             {
                 ctr.Enter += new EventHandler(txtkeyenter);
                 ctr.KeyPress += new KeyPressEventHandler(txtkeypress);
-                ctr.Leave += new EventHandler(txtkeyleave2);
+                ctr.Leave += new EventHandler(txtkeyleave0_0);
             }
         }
         public void SetFormatLN(List<Control> txt)
         {
             foreach (Control ctr in txt)
             {
-                ctr.KeyPress += new KeyPressEventHandler(txtkeypress2);
+                ctr.KeyPress += new KeyPressEventHandler(txtLNkeypress);
             }
         }
 
@@ -105,7 +105,7 @@ namespace Tnum
         /// "12.5" becomes "12.50", "12." becomes "12.00". Text that already has two or more decimal
         /// digits is left unchanged.
         /// </summary>
-        private void txtkeyleave(object sender, EventArgs e)
+        private void txtkeyleave0_00(object sender, EventArgs e)
         {
             if (((TextBox)sender).Text == "" || ((TextBox)sender).Text.Length == 0)
                 ((TextBox)sender).Text = "0.00";
@@ -121,7 +121,7 @@ namespace Tnum
         /// Pads to three decimal places on leave. For example, "" becomes "0.000", "7" becomes
         /// "7.000", "7.5" becomes "7.500" and "7.25" becomes "7.250".
         /// </summary>
-        private void txtkeyleave3(object sender, EventArgs e)
+        private void txtkeyleave0_000(object sender, EventArgs e)
         {
             if (((TextBox)sender).Text == "" || ((TextBox)sender).Text.Length == 0)
                 ((TextBox)sender).Text = "0.000";
@@ -135,7 +135,7 @@ namespace Tnum
             else if (Regex.IsMatch(((TextBox)sender).Text, "\\.") && !Regex.IsMatch(((TextBox)sender).Text, "\\.\\d\\d"))
                 ((TextBox)sender).Text += "000";
         }
-        private void txtkeyleave2(object sender, EventArgs e)
+        private void txtkeyleave0_0(object sender, EventArgs e)
         {
             if (((TextBox)sender).Text == "" || ((TextBox)sender).Text.Length == 0)
                 ((TextBox)sender).Text = "0.0";
@@ -151,7 +151,7 @@ namespace Tnum
         /// <summary>
         /// Only fills an empty field. Any other text is left exactly as typed.
         /// </summary>
-        private void txtkeyleave4(object sender, EventArgs e)
+        private void txtkeyleave0(object sender, EventArgs e)
         {
             if (((TextBox)sender).Text == "" || ((TextBox)sender).Text.Length == 0)
                 ((TextBox)sender).Text = "0";
@@ -184,7 +184,7 @@ namespace Tnum
         /// Only characters for which char.IsLetterOrDigit is true pass. Everything else is marked
         /// handled.
         /// </summary>
-        private void txtkeypress2(object sender, KeyPressEventArgs e)
+        private void txtLNkeypress(object sender, KeyPressEventArgs e)
         {
             if (!char.IsLetterOrDigit(e.KeyChar))
             {
