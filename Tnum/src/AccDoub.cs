@@ -209,7 +209,7 @@ namespace Tnum
         /// </summary>
         private void txtNumkeypress(object sender, KeyPressEventArgs e)
         {
-            if (!(char.IsDigit(e.KeyChar) || e.KeyChar == 8 || e.KeyChar == '.') || e.KeyChar == char.Parse("."))
+            if (!(char.IsDigit(e.KeyChar) || e.KeyChar == 8 || e.KeyChar == '.') || e.KeyChar == '.')
             {
                 e.Handled = true;
             }
