@@ -172,8 +172,8 @@ namespace Tnum
            
             #endregion
 
-            // 8 is backspace. It is let through so users can still delete characters.
-            if (!char.IsDigit(e.KeyChar) && e.KeyChar != 8 && e.KeyChar != '.')
+            // Backspace is let through so users can still delete characters.
+            if (!char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back && e.KeyChar != '.')
             {
                 e.Handled = true;
             }
@@ -197,7 +197,7 @@ namespace Tnum
         /// </summary>
         private void txtStrkeypress(object sender, KeyPressEventArgs e)
         {
-            if (char.IsDigit(e.KeyChar) && e.KeyChar != 8 && e.KeyChar != '.')
+            if (char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back && e.KeyChar != '.')
             {
                 e.Handled = true;
             }
@@ -209,7 +209,7 @@ namespace Tnum
         /// </summary>
         private void txtNumkeypress(object sender, KeyPressEventArgs e)
         {
-            if (!(char.IsDigit(e.KeyChar) || e.KeyChar == 8 || e.KeyChar == '.') || e.KeyChar == '.')
+            if (!(char.IsDigit(e.KeyChar) || e.KeyChar == (char)Keys.Back || e.KeyChar == '.') || e.KeyChar == '.')
             {
                 e.Handled = true;
             }
