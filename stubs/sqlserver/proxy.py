@@ -1,6 +1,6 @@
 #!/usr/bin/env python3
-"""Stand-in for the SQL Server of SolneNex's newer layer (ODBC: parts 012-014, 017 Controller/,
-View/, Sys/, Common/ and 018). A second MariaDB server answers in its place; this proxy stands in
+"""Stand-in for the SQL Server of SolneNex's newer layer (ODBC: SQLcon, SQLdr, SQLexecute, the
+program's Controller/, View/, Sys/, Common/ and TeldaTix). A second MariaDB server answers in its place; this proxy stands in
 front of it, forwards the MariaDB client protocol and rewrites, in the text of a query or of a
 statement to prepare (the ODBC driver prepares on the server), the two T-SQL forms that MariaDB
 (sql_mode MSSQL) does not take:

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace SolneNex.Tests
 {
-    /// <summary>J9, J10: student applications entered in frmApplicationForm and approved or
+    /// <summary>Student applications entered in frmApplicationForm and approved or
     /// rejected in frmApplicationApprove.</summary>
     public class ApplicationTests : IDisposable
     {

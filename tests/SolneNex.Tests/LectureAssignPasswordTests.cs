@@ -36,7 +36,7 @@ namespace SolneNex.Tests
         }
     }
 
-    /// <summary>J7: frmLectureAssign lists, searches, adds, edits and deletes lecture assignments
+    /// <summary>frmLectureAssign lists, searches, adds, edits and deletes lecture assignments
     /// and previews a subject's timetable.</summary>
     public class LectureAssignTests : IDisposable
     {
@@ -163,7 +163,7 @@ namespace SolneNex.Tests
         }
     }
 
-    /// <summary>J8: frmChangePW looks a web user up, changes the password, mails it through the
+    /// <summary>frmChangePW looks a web user up, changes the password, mails it through the
     /// SMTP stand-in and lists the users.</summary>
     public class ChangePasswordTests : IDisposable
     {

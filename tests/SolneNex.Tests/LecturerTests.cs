@@ -11,7 +11,7 @@ using Xunit;
 
 namespace SolneNex.Tests
 {
-    /// <summary>J6: frmLecture, the lecturer profiles, through its own controls against the MySQL server.</summary>
+    /// <summary>frmLecture, the lecturer profiles, through its own controls against the MySQL server.</summary>
     public class LecturerTests : IDisposable
     {
         const string Reg = "T6-L1";

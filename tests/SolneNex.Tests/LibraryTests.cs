@@ -8,7 +8,8 @@ using Xunit;
 
 namespace SolneNex.Tests
 {
-    /// <summary>L1: the MySQL helpers 001, 002, 006-009 against the MySQL server.</summary>
+    /// <summary>The MySQL helpers (Mysqlcon, MysqlLoadcbo, Mysqldr, MysqlExecute, MysqlFillGrid,
+    /// MysqlLoadLNo) against the MySQL server.</summary>
     public class MySqlLibraryTests
     {
         static readonly MysqlExecute.EXecute ex = new MysqlExecute.EXecute();
@@ -79,7 +80,8 @@ namespace SolneNex.Tests
         }
     }
 
-    /// <summary>L2: the ODBC helpers 003-005, 012-014 against the SQL Server stand-in.</summary>
+    /// <summary>The ODBC helpers (FillGrid, Loadcbo, LoadLNo, SQLcon, SQLdr, SQLexecute) against the
+    /// SQL Server stand-in.</summary>
     public class OdbcLibraryTests
     {
         static readonly SQLexecute.EXecute ex = new SQLexecute.EXecute();
@@ -186,7 +188,7 @@ namespace SolneNex.Tests
         }
     }
 
-    /// <summary>L3: keyboard navigation 010, registry 011, user rights 015, text box formats 016.</summary>
+    /// <summary>Keyboard navigation, registry, user rights (Obnodex) and text box formats (Tnum).</summary>
     public class ControlLibraryTests
     {
         static void Key(Control c, Keys k) { Ui.Call(c, "OnKeyDown", new KeyEventArgs(k)); }
@@ -264,7 +266,7 @@ namespace SolneNex.Tests
 {
     using Obnodex;
 
-    /// <summary>L3: 015's VerifyUser against the user tables of the SQL Server stand-in.</summary>
+    /// <summary>Obnodex's VerifyUser against the user tables of the SQL Server stand-in.</summary>
     public class VerifyUserTests
     {
         internal static void Sql(string sql, params object[] values)

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace SolneNex.Tests
 {
-    /// <summary>J1-J3: the licence check, Activation, Login and the main window.</summary>
+    /// <summary>The licence check, Activation, Login and the main window.</summary>
     public class StartTests
     {
         [Fact]

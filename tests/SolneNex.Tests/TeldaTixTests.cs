@@ -17,7 +17,7 @@ using ManagerType = TeldaTix.Common.ManagerType;
 
 namespace SolneNex.Tests
 {
-    /// <summary>J13: 018's WebTask at WEBURL and its sync controllers on the SQL Server stand-in.</summary>
+    /// <summary>TeldaTix's WebTask at WEBURL and its sync controllers on the SQL Server stand-in.</summary>
     public class TeldaTixTests
     {
         static readonly string LogFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "smslog.txt");

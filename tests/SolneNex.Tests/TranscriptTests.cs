@@ -7,7 +7,7 @@ using Xunit;
 
 namespace SolneNex.Tests
 {
-    /// <summary>J11-J12: frmSubjectCategorySetup and frmTranscript against the SQL Server stand-in.</summary>
+    /// <summary>frmSubjectCategorySetup and frmTranscript against the SQL Server stand-in.</summary>
     public class TranscriptTests
     {
         /// <summary>Clicks a button of f, answers Yes to its confirmation and OK to its message.</summary>

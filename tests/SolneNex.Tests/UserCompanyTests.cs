@@ -9,7 +9,7 @@ using Xunit;
 
 namespace SolneNex.Tests
 {
-    /// <summary>J4-J5: UserMng (users, rights, sections) and Company (the company record).</summary>
+    /// <summary>UserMng (users, rights, sections) and Company (the company record).</summary>
     public class UserCompanyTests
     {
         static void ClearUsers()
