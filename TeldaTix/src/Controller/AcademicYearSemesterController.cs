@@ -88,7 +88,7 @@ namespace TeldaTix.Controller
         /// <returns></returns>
         private AcademicYearSemester GetModel(string sql, List<OdbcParameter> paral, MainSections CurrSection = MainSections.NONE)
         {
-            AcademicYearSemester model = new AcademicYearSemester((byte)1);
+            AcademicYearSemester model = new AcademicYearSemester(1);
 
             CMD.dr.Readerdata(sql, paral, (byte)CurrSection);
             // Each row overwrites the model, so the last row read wins. A DBNull in ID or No makes
@@ -138,7 +138,7 @@ namespace TeldaTix.Controller
             CMD.dr.Readerdata(sql, paral, (byte)CurrSection);
             while (CMD.dr.Rread().Read())
             {
-                (_AcademicYearSemesterlist).Add(new AcademicYearSemester((byte)1)
+                (_AcademicYearSemesterlist).Add(new AcademicYearSemester(1)
                 {
                     ID = Convert.ToInt32(CMD.dr.Rread()["ID"]),
                     ProgramCode = CMD.dr.Rread()["ProgramCode"].ToString(),
@@ -166,7 +166,7 @@ namespace TeldaTix.Controller
             _AcademicYearSemesterlist.Clear();
             foreach (Dictionary<string, object> oob in obj)
             {
-                (_AcademicYearSemesterlist).Add(new AcademicYearSemester((byte)1)
+                (_AcademicYearSemesterlist).Add(new AcademicYearSemester(1)
                 {
                     ID = Convert.ToInt32(oob["ID"])
                 });

@@ -75,7 +75,7 @@ namespace TeldaTix.Controller
         private ExamApply GetModel(string sql, List<OdbcParameter> paral, MainSections CurrSection = MainSections.NONE)
         {
             // A new model is built on each call, unlike GetList, which reuses one list.
-            ExamApply model = new ExamApply((byte)1);
+            ExamApply model = new ExamApply(1);
 
             CMD.dr.Readerdata(sql, paral, (byte)CurrSection);
             while (CMD.dr.Rread().Read())
@@ -145,7 +145,7 @@ namespace TeldaTix.Controller
             CMD.dr.Readerdata(sql, paral, (byte)CurrSection);
             while (CMD.dr.Rread().Read())
             {
-                (_ExamApplylist).Add(new ExamApply((byte)1)
+                (_ExamApplylist).Add(new ExamApply(1)
                 {
                     ID = Convert.ToInt32(CMD.dr.Rread()["ID"]),
                     ExamCode = CMD.dr.Rread()["ExamCode"].ToString(),
@@ -174,7 +174,7 @@ namespace TeldaTix.Controller
             _ExamApplylist.Clear();
             foreach (Dictionary<string, object> oob in obj)
             {
-                (_ExamApplylist).Add(new ExamApply((byte)1)
+                (_ExamApplylist).Add(new ExamApply(1)
                 {
                     ID = Convert.ToInt32(oob["ID"])
                 });
