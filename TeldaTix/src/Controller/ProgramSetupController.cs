@@ -70,21 +70,21 @@ namespace TeldaTix.Controller
 						// With no rows this blank object is returned. With several rows each one
 						// overwrites it, so the last row read wins. Sync is not read, so it keeps
 						// its default value.
-						ProgramSetup w_ser = new ProgramSetup (m_objS:1);
+						ProgramSetup model = new ProgramSetup (m_objS:1);
 
 						CMD.dr.Readerdata (sql, paral, (byte)CurrSection);
 						while (CMD.dr.Rread ().Read ()) {
-								w_ser.ID = Convert.ToInt32(CMD.dr.Rread () ["ID"]);
-								w_ser.Code = CMD.dr.Rread () ["Code"].ToString ();
-								w_ser.Name = CMD.dr.Rread()["Name"].ToString();
-								w_ser.Note = CMD.dr.Rread()["Note"].ToString();
-								w_ser.RefProgram = CMD.dr.Rread()["RefProgram"].ToString();
+								model.ID = Convert.ToInt32(CMD.dr.Rread () ["ID"]);
+								model.Code = CMD.dr.Rread () ["Code"].ToString ();
+								model.Name = CMD.dr.Rread()["Name"].ToString();
+								model.Note = CMD.dr.Rread()["Note"].ToString();
+								model.RefProgram = CMD.dr.Rread()["RefProgram"].ToString();
 						}
 						
 						// Closes the reader opened by Readerdata before returning the result.
 						CMD.dr.Conreaderclose ();
 
-						return w_ser;
+						return model;
 				}
 				#endregion
 				
