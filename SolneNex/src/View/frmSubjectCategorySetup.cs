@@ -41,7 +41,7 @@ namespace SolneNex.View
         Button btnUpdate;
         Button btnAddNew;
         private SubjectCategorySetupController _controller;
-        int jl;
+        int _ID;
         private IContainer components = null;
         #endregion
 
@@ -374,8 +374,8 @@ namespace SolneNex.View
         #region ISubjectCategorySetup members
         public int ID
         {
-            get { return jl; }
-            set { jl = value; }
+            get { return _ID; }
+            set { _ID = value; }
         }
 
         public string Category

@@ -31,12 +31,12 @@ namespace SolneNex.View
             this.HeaderText = "Transcript";
             ucStudent1.studentselev += ucStudent1_studentselev;
         }
-        private int bx;
+        private int _ID;
         /// <summary>
         /// ID holds whichever record was picked last in either grid. The transcript grid on Update
         /// or Delete and the additional-exam grid on cell click or Delete write it.
         /// </summary>
-        public int ID { get { return bx; } set { bx = value; } }
+        public int ID { get { return _ID; } set { _ID = value; } }
 
         public StudentMaster objStudent
         {
