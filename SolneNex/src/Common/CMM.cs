@@ -334,15 +334,15 @@ namespace SolneNex.Common
             txt.KeyUp += (e, ev) => txt_KeyUp(e, ev, "SELECT DISTINCT " + fld + " FROM " + tbl + " WHERE " + _where + " LIKE ? " + extrawhere + "", dgv, c);
             dgv.Hide();
         }
-        private static void dgv_KeyDown(object sender, KeyEventArgs e, string fld, TextBox txtc, TextBox txt)
+        private static void dgv_KeyDown(object sender, KeyEventArgs e, string fld, TextBox txt, TextBox idtxt)
         {
             if (e.KeyCode != Keys.Return) return;
             foreach (DataGridViewRow dr in (sender as DataGridView).SelectedRows)
             {
                 // Text after the first comma names the display column; this throws if fld has no
                 // comma.
-                txtc.Text = dr.Cells[fld.Substring(fld.IndexOf(',') + 1, fld.Length - (fld.IndexOf(',') + 1))].Value.ToString();
-                txt.Text = dr.Cells[fld.Substring(0, fld.IndexOf(','))].Value.ToString();
+                txt.Text = dr.Cells[fld.Substring(fld.IndexOf(',') + 1, fld.Length - (fld.IndexOf(',') + 1))].Value.ToString();
+                idtxt.Text = dr.Cells[fld.Substring(0, fld.IndexOf(','))].Value.ToString();
                 (sender as DataGridView).Hide();
             }
             // Stops Return from going on to move the grid to the next row.
@@ -398,12 +398,12 @@ namespace SolneNex.Common
             if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Up || e.KeyCode == Keys.Down) dgv.Select();
         }
 
-        private static void dgv_CellClick(object sender, DataGridViewCellEventArgs e, string fld, TextBox txtc, TextBox txt)
+        private static void dgv_CellClick(object sender, DataGridViewCellEventArgs e, string fld, TextBox txt, TextBox idtxt)
         {
             foreach (DataGridViewRow dr in (sender as DataGridView).SelectedRows)
             {
-                txtc.Text = dr.Cells[fld.Substring(fld.IndexOf(',') + 1, fld.Length - (fld.IndexOf(',') + 1))].Value.ToString();
-                txt.Text = dr.Cells[fld.Substring(0, fld.IndexOf(','))].Value.ToString();
+                txt.Text = dr.Cells[fld.Substring(fld.IndexOf(',') + 1, fld.Length - (fld.IndexOf(',') + 1))].Value.ToString();
+                idtxt.Text = dr.Cells[fld.Substring(0, fld.IndexOf(','))].Value.ToString();
                 (sender as DataGridView).Hide();
             }
         }
