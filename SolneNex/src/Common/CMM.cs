@@ -306,12 +306,10 @@ namespace SolneNex.Common
         /// </summary>
         public static void KillProcess(string proname)
         {
-            Process program;
             Process[] proc = Process.GetProcessesByName(proname);
             foreach (var pro in proc)
             {
-                program = pro;
-                program.Kill();
+                pro.Kill();
             }
         }
 
