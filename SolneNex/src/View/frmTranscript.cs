@@ -493,7 +493,7 @@ namespace SolneNex.View
                 // attempts folded into testsub so far. testsub is the first attempt's ExamMarks
                 // object, and its Marks field is overwritten with the running sum, which also
                 // changes that entry in mark.
-                int gradeobtained = 1, gradetot = 0, gradenum = 0, gradeval = 0, empycount = 0;
+                int gradeobtained = 1, gradetot = 0, gradenum = 0, gradeval = 0;
                 string addgrades = "";
                 ExamMarks testsub = null;
                 // The description paragraph is built from every additional exam before the mark
@@ -539,7 +539,6 @@ namespace SolneNex.View
                                     rwx["TotECTS"] = "";
                                     rwx["AvMarks"] = 0;
                                     MC.ds.Tables["rptTranscriptBody"].Rows.Add(rwx);
-                                    empycount++;
                                     line++;
                                 }
                             }
@@ -623,7 +622,6 @@ namespace SolneNex.View
                                 double gra = 0;
                                 double gra1 = 0;
                                 SubjectCategorySetup subsetup1 = subcate.Find(x => x.Category == sub1.Category);
-                                List<SubjectAssign> subassign2 = subAssign.FindAll(x => x.SubjectCode == item.SubjectCode);
                                 SubjectSetup testsub1 = sub.Find(x => x.SubjectCode == testsub.SubjectCode);
                                 double.TryParse(testsub.Marks, out gra);
                                 if (double.TryParse(item.Marks, out gra1))
@@ -700,9 +698,6 @@ namespace SolneNex.View
                         {
                             double gra = 0;
                             double gra1 = 0;
-                            SubjectCategorySetup subsetup1 = subcate.Find(x => x.Category == sub1.Category);
-                            List<SubjectAssign> subassign2 = subAssign.FindAll(x => x.SubjectCode == item.SubjectCode);
-                            SubjectSetup testsub1 = sub.Find(x => x.SubjectCode == testsub.SubjectCode);
                             double.TryParse(testsub.Marks, out gra);
                             if (double.TryParse(item.Marks, out gra1))
                             {
@@ -733,7 +728,6 @@ namespace SolneNex.View
                         cate = sub1.Category;
                     }
                     MC.ds.Tables["rptTranscriptBody"].Rows.Add(rw1);
-                    empycount++;
 
                 }
 
