@@ -868,7 +868,7 @@ namespace SolneNex.View
             var count = lstPrintArr.Count;
             foreach (var item in lstPrintArr)
             {
-                string gird = " ";
+                string gap = " ";
                 string text1 = item.ToString().Trim();
 
                 int p1 = 0;
@@ -881,16 +881,16 @@ namespace SolneNex.View
                     // width 10, "aa bb cc" becomes "aa   bb  cc".
                     while (text1.Length <= width)
                     {
-                        if (text1.IndexOf(gird, p2) < 0)
+                        if (text1.IndexOf(gap, p2) < 0)
                         {
                             p1 = 0;
                             p2 = 0;
-                            gird = gird + " ";
+                            gap = gap + " ";
                             c++;
                         }
-                        p1 = text1.IndexOf(gird, p2);
+                        p1 = text1.IndexOf(gap, p2);
 
-                        text1 = text1.Insert(text1.IndexOf(gird, p2), " ");
+                        text1 = text1.Insert(text1.IndexOf(gap, p2), " ");
                         p2 = p1 + c;
                     }
                     count--;
