@@ -95,23 +95,23 @@ namespace SolneNex.Common
             CurrentX = -10;
             CurrentY = 5;
             // Printing Top Company Header
-            string qq = "LORNEFEN MORTORS";
+            string header = "LORNEFEN MORTORS";
 
             for (int c = i; c <= ccount; c++)
             {
-                g.DrawString(qq, f2, BlueBrush, CurrentX + ((barwidth - (int)g.MeasureString(qq, f2).Width) / 2), CurrentY);
+                g.DrawString(header, f2, BlueBrush, CurrentX + ((barwidth - (int)g.MeasureString(header, f2).Width) / 2), CurrentY);
                 // The image path is resolved against the working directory, and a missing file
                 // throws. The image is released once drawn.
                 using (Image barcode = Image.FromFile("../Barcode/" + SysCode + ".jpeg"))
-                    g.DrawImage(barcode, CurrentX, CurrentY + (int)g.MeasureString(qq, f4).Height, barwidth, 30);
-                g.DrawString(ItemCode, f2, BlueBrush, CurrentX + ((barwidth - (int)g.MeasureString(ItemCode, f2).Width) / 2), CurrentY + (int)g.MeasureString(qq, f1).Height + 30);
-                g.DrawString("(" + Brand + ")", f2, BlueBrush, CurrentX + ((barwidth - (int)g.MeasureString("(" + Brand + ")", f2).Width) / 2), CurrentY + (int)g.MeasureString(qq, f1).Height + 40);
+                    g.DrawImage(barcode, CurrentX, CurrentY + (int)g.MeasureString(header, f4).Height, barwidth, 30);
+                g.DrawString(ItemCode, f2, BlueBrush, CurrentX + ((barwidth - (int)g.MeasureString(ItemCode, f2).Width) / 2), CurrentY + (int)g.MeasureString(header, f1).Height + 30);
+                g.DrawString("(" + Brand + ")", f2, BlueBrush, CurrentX + ((barwidth - (int)g.MeasureString("(" + Brand + ")", f2).Width) / 2), CurrentY + (int)g.MeasureString(header, f1).Height + 40);
                 g.DrawString(CostCode + " - OK", f3, BlueBrush, CurrentX + 20, CurrentY + (int)g.MeasureString(CostCode + " - OK", f1).Height + 50);
 
                 // Even c is the right-hand label, so its price is right-aligned to the end of the
                 // second label. For barwidth 150 and barmargin 10 it ends 20 short of x 310.
-                if (c % 2 == 0) g.DrawString("Rs. " + ItemPrice, f3, BlueBrush, (barwidth * 2) + barmargin - 20 - (int)g.MeasureString("Rs. " + ItemPrice, f3).Width, CurrentY + (int)g.MeasureString(qq, f1).Height + 50);
-                else g.DrawString("Rs. " + ItemPrice, f3, BlueBrush, barwidth - 20 - (int)g.MeasureString("Rs. " + ItemPrice, f3).Width, CurrentY + (int)g.MeasureString(qq, f1).Height + 50);
+                if (c % 2 == 0) g.DrawString("Rs. " + ItemPrice, f3, BlueBrush, (barwidth * 2) + barmargin - 20 - (int)g.MeasureString("Rs. " + ItemPrice, f3).Width, CurrentY + (int)g.MeasureString(header, f1).Height + 50);
+                else g.DrawString("Rs. " + ItemPrice, f3, BlueBrush, barwidth - 20 - (int)g.MeasureString("Rs. " + ItemPrice, f3).Width, CurrentY + (int)g.MeasureString(header, f1).Height + 50);
                 
                 CurrentX = CurrentX + (barwidth + barmargin);
                 
