@@ -31,12 +31,12 @@ namespace SolneNex.View
             this.HeaderText = "Transcript";
             ucStudent1.studentselev += ucStudent1_studentselev;
         }
-        private int bx;
+        private int _ID;
         /// <summary>
         /// ID holds whichever record was picked last in either grid. The transcript grid on Update
         /// or Delete and the additional-exam grid on cell click or Delete write it.
         /// </summary>
-        public int ID { get { return bx; } set { bx = value; } }
+        public int ID { get { return _ID; } set { _ID = value; } }
 
         public StudentMaster objStudent
         {
@@ -493,7 +493,7 @@ namespace SolneNex.View
                 // attempts folded into testsub so far. testsub is the first attempt's ExamMarks
                 // object, and its Marks field is overwritten with the running sum, which also
                 // changes that entry in mark.
-                int gradeobtained = 1, gradetot = 0, gradenum = 0, gradeval = 0, empycount = 0;
+                int gradeobtained = 1, gradetot = 0, gradenum = 0, gradeval = 0;
                 string addgrades = "";
                 ExamMarks testsub = null;
                 // The description paragraph is built from every additional exam before the mark
@@ -539,7 +539,6 @@ namespace SolneNex.View
                                     rwx["TotECTS"] = "";
                                     rwx["AvMarks"] = 0;
                                     MC.ds.Tables["rptTranscriptBody"].Rows.Add(rwx);
-                                    empycount++;
                                     line++;
                                 }
                             }
@@ -623,7 +622,6 @@ namespace SolneNex.View
                                 double gra = 0;
                                 double gra1 = 0;
                                 SubjectCategorySetup subsetup1 = subcate.Find(x => x.Category == sub1.Category);
-                                List<SubjectAssign> subassign2 = subAssign.FindAll(x => x.SubjectCode == item.SubjectCode);
                                 SubjectSetup testsub1 = sub.Find(x => x.SubjectCode == testsub.SubjectCode);
                                 double.TryParse(testsub.Marks, out gra);
                                 if (double.TryParse(item.Marks, out gra1))
@@ -700,9 +698,6 @@ namespace SolneNex.View
                         {
                             double gra = 0;
                             double gra1 = 0;
-                            SubjectCategorySetup subsetup1 = subcate.Find(x => x.Category == sub1.Category);
-                            List<SubjectAssign> subassign2 = subAssign.FindAll(x => x.SubjectCode == item.SubjectCode);
-                            SubjectSetup testsub1 = sub.Find(x => x.SubjectCode == testsub.SubjectCode);
                             double.TryParse(testsub.Marks, out gra);
                             if (double.TryParse(item.Marks, out gra1))
                             {
@@ -733,7 +728,6 @@ namespace SolneNex.View
                         cate = sub1.Category;
                     }
                     MC.ds.Tables["rptTranscriptBody"].Rows.Add(rw1);
-                    empycount++;
 
                 }
 
@@ -874,7 +868,7 @@ namespace SolneNex.View
             var count = lstPrintArr.Count;
             foreach (var item in lstPrintArr)
             {
-                string gird = " ";
+                string gap = " ";
                 string text1 = item.ToString().Trim();
 
                 int p1 = 0;
@@ -887,16 +881,16 @@ namespace SolneNex.View
                     // width 10, "aa bb cc" becomes "aa   bb  cc".
                     while (text1.Length <= width)
                     {
-                        if (text1.IndexOf(gird, p2) < 0)
+                        if (text1.IndexOf(gap, p2) < 0)
                         {
                             p1 = 0;
                             p2 = 0;
-                            gird = gird + " ";
+                            gap = gap + " ";
                             c++;
                         }
-                        p1 = text1.IndexOf(gird, p2);
+                        p1 = text1.IndexOf(gap, p2);
 
-                        text1 = text1.Insert(text1.IndexOf(gird, p2), " ");
+                        text1 = text1.Insert(text1.IndexOf(gap, p2), " ");
                         p2 = p1 + c;
                     }
                     count--;
