@@ -244,7 +244,7 @@ namespace SolneNex.Controller
             CMD.datalist.Add(new SQLexecute.datalist
             {
                 sql = "INSERT INTO tblExamSetupBody(ExamCode,ProgramCode,AcademicYear,Semester,Type,Sync) VALUES(?,?,?,?,?,?)",
-                para = (List<OdbcParameter>)paral,
+                para = paral,
             });
         }
         private void tblExamSetupBodyUpdate(ExamSetupBody obj)
@@ -261,7 +261,7 @@ namespace SolneNex.Controller
             CMD.datalist.Add(new SQLexecute.datalist
             {
                 sql = "UPDATE tblExamSetupBody SET ExamCode=?, ProgramCode=?, AcademicYear=?, Semester=?, Type=?, Sync=? WHERE ID LIKE ? ",
-                para = (List<OdbcParameter>)paral,
+                para = paral,
             });
         }
         private void tblExamSetupBodyUpdateSync(ExamSetupBody obj)
@@ -271,7 +271,7 @@ namespace SolneNex.Controller
             CMD.datalist.Add(new SQLexecute.datalist
             {
                 sql = "UPDATE tblExamSetupBody SET Sync='1' WHERE ID LIKE ? ",
-                para = (List<OdbcParameter>)paral,
+                para = paral,
             });
         }
 
@@ -284,7 +284,7 @@ namespace SolneNex.Controller
             CMD.datalist.Add(new SQLexecute.datalist
             {
                 sql = "UPDATE tblExamSetupBody SET Sync=?,Status=? WHERE ExamCode LIKE ? ",
-                para = (List<OdbcParameter>)paral,
+                para = paral,
             });
         }
 
@@ -295,7 +295,7 @@ namespace SolneNex.Controller
             CMD.datalist.Add(new SQLexecute.datalist
             {
                 sql = "DELETE FROM tblExamSetupBody WHERE ID LIKE ? ",
-                para = (List<OdbcParameter>)paral,
+                para = paral,
             });
         }
     }
