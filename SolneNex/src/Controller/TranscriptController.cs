@@ -171,7 +171,7 @@ namespace SolneNex.Controller
             int seq = 1;
             // Only codes for the current year are matched, so the sequence restarts at 1 each
             // year.
-            CMD.dr.Readerdata("SELECT TOP 1 ProtocolNo FROM tblTranscript WHERE ProtocolNo LIKE 'DBC" + y + "%' ORDER BY ID DESC", null, 1);
+            CMD.dr.Readerdata("SELECT TOP 1 ProtocolNo FROM tblTranscript WHERE ProtocolNo LIKE 'DBC" + y + "%' ORDER BY ID DESC", null, (byte)MainSections.NONE);
             while (CMD.dr.Rread().Read())
             {
                 // The prefix and year are stripped, leaving only the numeric suffix to increment.
