@@ -71,7 +71,7 @@ namespace SolneNex.Controller
         }
         private SubjectBooksSetup GetModel(string sql, List<System.Data.Odbc.OdbcParameter> paral = null, MainSections CurrSection = MainSections.NONE)
         {
-            SubjectBooksSetup _objObjSubjectBooksSetup = new SubjectBooksSetup((byte)SubjectBooksSetup.Parent_Level.Child);
+            SubjectBooksSetup _obj = new SubjectBooksSetup((byte)SubjectBooksSetup.Parent_Level.Child);
             // Rows are read with positional ODBC parameters, so the list order must match the "?"
             // placeholders in the SQL. Each loop pass overwrites the same object, so the last row
             // read wins. With no rows, a fresh Child-level object with its default values is
@@ -79,18 +79,18 @@ namespace SolneNex.Controller
             CMD.dr.Readerdata(sql, paral, (byte)CurrSection);
             while (CMD.dr.Rread().Read())
             {
-                _objObjSubjectBooksSetup.ID = Convert.ToInt32(CMD.dr.Rread()["ID"]);
-                _objObjSubjectBooksSetup.ProgramCode = CMD.dr.Rread()["ProgramCode"].ToString();
-                _objObjSubjectBooksSetup.AcademicYear = CMD.dr.Rread()["AcademicYear"].ToString();
-                _objObjSubjectBooksSetup.Semester= CMD.dr.Rread()["Semester"].ToString();
-                _objObjSubjectBooksSetup.SubjectCode= CMD.dr.Rread()["SubjectCode"].ToString();
-                _objObjSubjectBooksSetup.BookName = CMD.dr.Rread()["BookName"].ToString();
-                _objObjSubjectBooksSetup.ShowInTranscript= CMD.dr.Rread()["ShowInTranscript"].ToString();
-                _objObjSubjectBooksSetup.LectureID = CMD.dr.Rread()["LectureID"].ToString();
+                _obj.ID = Convert.ToInt32(CMD.dr.Rread()["ID"]);
+                _obj.ProgramCode = CMD.dr.Rread()["ProgramCode"].ToString();
+                _obj.AcademicYear = CMD.dr.Rread()["AcademicYear"].ToString();
+                _obj.Semester= CMD.dr.Rread()["Semester"].ToString();
+                _obj.SubjectCode= CMD.dr.Rread()["SubjectCode"].ToString();
+                _obj.BookName = CMD.dr.Rread()["BookName"].ToString();
+                _obj.ShowInTranscript= CMD.dr.Rread()["ShowInTranscript"].ToString();
+                _obj.LectureID = CMD.dr.Rread()["LectureID"].ToString();
             }
             // The shared reader is closed here so the next query through CMD.dr can open its own.
             CMD.dr.Conreaderclose();
-            return _objObjSubjectBooksSetup;
+            return _obj;
         }
 
         public List<SubjectBooksSetup> GetList(string p)
