@@ -62,21 +62,21 @@ namespace SolneNex.Controller
         private WebUser GetModel(string sql, List<OdbcParameter> paral,
             MainSections CurrSection = MainSections.NONE)
         {
-            var lau = new WebUser(1);
+            var model = new WebUser(1);
 
             CMD.dr.Readerdata(sql, paral, (byte)CurrSection);
             while (CMD.dr.Rread().Read())
             {
 
-                lau.ID = Convert.ToInt32(CMD.dr.Rread()["ID"]);
-                lau.RegNo = (CMD.dr.Rread()["RegNo"]).ToString();
-                lau.Password = (CMD.dr.Rread()["Password"]).ToString();
-                lau.Type = (CMD.dr.Rread()["Type"]).ToString();
-                lau.Sync = (CMD.dr.Rread()["Sync"]).ToString();
+                model.ID = Convert.ToInt32(CMD.dr.Rread()["ID"]);
+                model.RegNo = (CMD.dr.Rread()["RegNo"]).ToString();
+                model.Password = (CMD.dr.Rread()["Password"]).ToString();
+                model.Type = (CMD.dr.Rread()["Type"]).ToString();
+                model.Sync = (CMD.dr.Rread()["Sync"]).ToString();
             }
 
             CMD.dr.Conreaderclose();
-            return lau;
+            return model;
         }
         #endregion
 
