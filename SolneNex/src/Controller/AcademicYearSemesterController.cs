@@ -72,20 +72,20 @@ namespace SolneNex.Controller
         }
         private AcademicYearSemester GetModel(string sql, List<OdbcParameter> paral, MainSections CurrSection = MainSections.NONE)
         {
-            AcademicYearSemester _AcademicYearSemester = new AcademicYearSemester(1);
+            AcademicYearSemester model = new AcademicYearSemester(1);
             CMD.dr.Readerdata(sql, paral, (byte)CurrSection);
             // With several rows the loop overwrites the same object, so the last row read wins;
             // with no rows the fresh object from the (1) constructor is returned.
             while (CMD.dr.Rread().Read())
             {
-                _AcademicYearSemester.ID = Convert.ToInt32(CMD.dr.Rread()["ID"]);
-				_AcademicYearSemester.ProgramCode = CMD.dr.Rread()["ProgramCode"].ToString();
-				_AcademicYearSemester.Year = CMD.dr.Rread()["Year"].ToString();
-				_AcademicYearSemester.No = Convert.ToInt32(CMD.dr.Rread()["No"]);
-				_AcademicYearSemester.Type = CMD.dr.Rread()["Type"].ToString();
+                model.ID = Convert.ToInt32(CMD.dr.Rread()["ID"]);
+				model.ProgramCode = CMD.dr.Rread()["ProgramCode"].ToString();
+				model.Year = CMD.dr.Rread()["Year"].ToString();
+				model.No = Convert.ToInt32(CMD.dr.Rread()["No"]);
+				model.Type = CMD.dr.Rread()["Type"].ToString();
 			}
             CMD.dr.Conreaderclose();
-            return _AcademicYearSemester;
+            return model;
         }
         public List<AcademicYearSemester> GetList(string p)
         {
@@ -101,13 +101,13 @@ namespace SolneNex.Controller
             CMD.dr.Readerdata(sql, paral, (byte)CurrSection);
             while (CMD.dr.Rread().Read())
             {
-                AcademicYearSemester _AcademicYearSemester = new AcademicYearSemester(1);
-                _AcademicYearSemester.ID = Convert.ToInt32(CMD.dr.Rread()["ID"]);
-				_AcademicYearSemester.ProgramCode = CMD.dr.Rread()["ProgramCode"].ToString();
-				_AcademicYearSemester.Year = CMD.dr.Rread()["Year"].ToString();
-				_AcademicYearSemester.No = Convert.ToInt32(CMD.dr.Rread()["No"]);
-				_AcademicYearSemester.Type = CMD.dr.Rread()["Type"].ToString();
-				_AcademicYearSemesterlist.Add(_AcademicYearSemester);
+                AcademicYearSemester model = new AcademicYearSemester(1);
+                model.ID = Convert.ToInt32(CMD.dr.Rread()["ID"]);
+				model.ProgramCode = CMD.dr.Rread()["ProgramCode"].ToString();
+				model.Year = CMD.dr.Rread()["Year"].ToString();
+				model.No = Convert.ToInt32(CMD.dr.Rread()["No"]);
+				model.Type = CMD.dr.Rread()["Type"].ToString();
+				_AcademicYearSemesterlist.Add(model);
             }
             CMD.dr.Conreaderclose();
             return _AcademicYearSemesterlist;
@@ -119,9 +119,9 @@ namespace SolneNex.Controller
             _AcademicYearSemesterlist.Clear();
             foreach (Dictionary<string, object> item in obj)
             {
-                AcademicYearSemester _AcademicYearSemester = new AcademicYearSemester(1);
-                _AcademicYearSemester.ID = Convert.ToInt32(item["ID"]);
-                _AcademicYearSemesterlist.Add(_AcademicYearSemester);
+                AcademicYearSemester model = new AcademicYearSemester(1);
+                model.ID = Convert.ToInt32(item["ID"]);
+                _AcademicYearSemesterlist.Add(model);
             }
             // Returns this controller, so a chained Update marks the rows listed here.
             return this;

@@ -139,43 +139,43 @@ namespace SolneNex.Controller
         /// </summary>
         private Staff GetModel(String sql, List<OdbcParameter> paral, MainSections CurrSection = MainSections.NONE)
         {
-            Staff _Staff = new Staff(1);
+            Staff model = new Staff(1);
             CMD.dr.Readerdata(sql, paral, (byte)CurrSection);
             while (CMD.dr.Rread().Read())
             {
-                _Staff.ID = Convert.ToInt32(CMD.dr.Rread()["ID"]);
-                _Staff.Type = CMD.dr.Rread()["Type"].ToString();
-                _Staff.RegNo = CMD.dr.Rread()["RegNo"].ToString();
-                _Staff.Title = CMD.dr.Rread()["Title"].ToString();
-                _Staff.Surname = CMD.dr.Rread()["Surname"].ToString();
-                _Staff.Name = CMD.dr.Rread()["Name"].ToString();
-                _Staff.Address = CMD.dr.Rread()["Address"].ToString();
-                _Staff.Designation = CMD.dr.Rread()["Designation"].ToString();
-                _Staff.Mobile = CMD.dr.Rread()["Mobile"].ToString();
-                _Staff.ResidanceTel = CMD.dr.Rread()["ResidanceTel"].ToString();
-                _Staff.Fax = CMD.dr.Rread()["Fax"].ToString();
-                _Staff.Email = CMD.dr.Rread()["Email"].ToString();
-                _Staff.DeviceID = CMD.dr.Rread()["DeviceID"].ToString();
-                _Staff.Nationality = CMD.dr.Rread()["Nationality"].ToString();
+                model.ID = Convert.ToInt32(CMD.dr.Rread()["ID"]);
+                model.Type = CMD.dr.Rread()["Type"].ToString();
+                model.RegNo = CMD.dr.Rread()["RegNo"].ToString();
+                model.Title = CMD.dr.Rread()["Title"].ToString();
+                model.Surname = CMD.dr.Rread()["Surname"].ToString();
+                model.Name = CMD.dr.Rread()["Name"].ToString();
+                model.Address = CMD.dr.Rread()["Address"].ToString();
+                model.Designation = CMD.dr.Rread()["Designation"].ToString();
+                model.Mobile = CMD.dr.Rread()["Mobile"].ToString();
+                model.ResidanceTel = CMD.dr.Rread()["ResidanceTel"].ToString();
+                model.Fax = CMD.dr.Rread()["Fax"].ToString();
+                model.Email = CMD.dr.Rread()["Email"].ToString();
+                model.DeviceID = CMD.dr.Rread()["DeviceID"].ToString();
+                model.Nationality = CMD.dr.Rread()["Nationality"].ToString();
                 // A null DOB reads as an empty string and keeps the default. Status must match a
                 // Status member name, or Enum.Parse throws and the reader is not closed.
-                if (CMD.dr.Rread()["DOB"].ToString() != "") _Staff.DOB = DateTime.Parse(CMD.dr.Rread()["DOB"].ToString());
-                _Staff.Web = CMD.dr.Rread()["Web"].ToString();
-                _Staff.NIC = CMD.dr.Rread()["NIC"].ToString();
-                _Staff.Passport = CMD.dr.Rread()["Passport"].ToString();
-                _Staff.CivilStatus = CMD.dr.Rread()["CivilStatus"].ToString();
-                _Staff.Department = CMD.dr.Rread()["Department"].ToString();
-                _Staff.Congregation = CMD.dr.Rread()["Congregation"].ToString();
-                _Staff.Province = CMD.dr.Rread()["Province"].ToString();
-                _Staff.Diocese = CMD.dr.Rread()["Diocese"].ToString();
-                _Staff.Religion = CMD.dr.Rread()["Religion"].ToString();
-                _Staff.Status = (Status)Enum.Parse(typeof(Status), CMD.dr.Rread()["Status"].ToString());
-                _Staff.Sync = CMD.dr.Rread()["Sync"].ToString();
+                if (CMD.dr.Rread()["DOB"].ToString() != "") model.DOB = DateTime.Parse(CMD.dr.Rread()["DOB"].ToString());
+                model.Web = CMD.dr.Rread()["Web"].ToString();
+                model.NIC = CMD.dr.Rread()["NIC"].ToString();
+                model.Passport = CMD.dr.Rread()["Passport"].ToString();
+                model.CivilStatus = CMD.dr.Rread()["CivilStatus"].ToString();
+                model.Department = CMD.dr.Rread()["Department"].ToString();
+                model.Congregation = CMD.dr.Rread()["Congregation"].ToString();
+                model.Province = CMD.dr.Rread()["Province"].ToString();
+                model.Diocese = CMD.dr.Rread()["Diocese"].ToString();
+                model.Religion = CMD.dr.Rread()["Religion"].ToString();
+                model.Status = (Status)Enum.Parse(typeof(Status), CMD.dr.Rread()["Status"].ToString());
+                model.Sync = CMD.dr.Rread()["Sync"].ToString();
             }
             // The shared reader is closed only on the normal path. An exception while reading rows
             // leaves it open.
             CMD.dr.Conreaderclose();
-            return _Staff;
+            return model;
         }
         public List<Staff> GetList()
         {
