@@ -27,7 +27,7 @@ namespace SolneNex.Model
         /// <summary>
         /// Any byte gives a separate record; the value is not read.
         /// </summary>
-        public ProgramSetup(byte m_objS)
+        public ProgramSetup(byte i)
         { }
         public int ID { get; set; }
         public string Code { get; set; }

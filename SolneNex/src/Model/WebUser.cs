@@ -32,7 +32,7 @@ namespace SolneNex.Model
         /// The byte is ignored. This overload gives separate instances because the parameterless
         /// constructor is private.
         /// </summary>
-        public WebUser(byte m_objS)
+        public WebUser(byte i)
         { }
         private int _ID;
 

@@ -70,7 +70,7 @@ namespace TeldaTix.Controller
 						// With no rows this blank object is returned. With several rows each one
 						// overwrites it, so the last row read wins. Sync is not read, so it keeps
 						// its default value.
-						ProgramSetup w_ser = new ProgramSetup (m_objS:1);
+						ProgramSetup w_ser = new ProgramSetup (i:1);
 
 						CMD.dr.Readerdata (sql, paral, (byte)CurrSection);
 						while (CMD.dr.Rread ().Read ()) {
@@ -113,7 +113,7 @@ namespace TeldaTix.Controller
 						CMD.dr.Readerdata (sql, paral, (byte)CurrSection);
 						while (CMD.dr.Rread ().Read ()) {
 								_ProgramSetuplist.Add (new ProgramSetup (
-										m_objS:1) {
+										i:1) {
 										ID = Convert.ToInt32(CMD.dr.Rread () ["ID"]),
 										Code = CMD.dr.Rread()["Code"].ToString(),
 										Name = CMD.dr.Rread()["Name"].ToString(),
@@ -139,7 +139,7 @@ namespace TeldaTix.Controller
 
 						foreach (Dictionary<string, object> item in obj) {
 								_ProgramSetuplist.Add (new ProgramSetup (
-										m_objS:1) {
+										i:1) {
 										ID = Convert.ToInt32(item ["ID"])
 								});
 						}

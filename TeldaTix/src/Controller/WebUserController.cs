@@ -55,7 +55,7 @@ namespace TeldaTix.Controller
 				{
 						// With no rows this blank object is returned. With several rows each one
 						// overwrites it, so the last row read wins.
-						WebUser w_ser = new WebUser (m_objS:1);
+						WebUser w_ser = new WebUser (i:1);
 
 						CMD.dr.Readerdata (sql, paral, (byte)CurrSection);
 						while (CMD.dr.Rread ().Read ()) {
@@ -99,7 +99,7 @@ namespace TeldaTix.Controller
 						CMD.dr.Readerdata (sql, paral, (byte)CurrSection);
 						while (CMD.dr.Rread ().Read ()) {
 								_WebUserlist.Add (new WebUser (
-										m_objS:1) {
+										i:1) {
 										ID = Convert.ToInt32(CMD.dr.Rread () ["ID"]),
 										RegNo = CMD.dr.Rread()["RegNo"].ToString(),
 										Password = CMD.dr.Rread()["Password"].ToString(),
@@ -133,7 +133,7 @@ namespace TeldaTix.Controller
 
 						foreach (Dictionary<string, object> item in objuser) {
 								_WebUserlist.Add (new WebUser (
-										m_objS:1) {
+										i:1) {
 										ID = Convert.ToInt32(item ["ID"])
 								});
 						}
