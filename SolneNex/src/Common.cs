@@ -304,11 +304,11 @@ namespace SolneNex.Forms
                 else if (ctrl is DataGridView)
                     ((DataGridView)ctrl).DataSource = null;
                 else if (ctrl is GroupBox)
-                    ClearControls((GroupBox)ctrl);
+                    ClearControls(ctrl);
                 else if (ctrl is TabPage)
-                    ClearControls((TabPage)ctrl);
+                    ClearControls(ctrl);
                 else if (ctrl is TabControl)
-                    ClearControls((TabControl)ctrl);
+                    ClearControls(ctrl);
             }
         }
 

@@ -320,7 +320,7 @@ namespace SolneNex.Forms
                 e.DrawBackground();
             }
             // A new font and brush are made on every paint and released once the text is drawn.
-            Font _TabFont = new Font("Arial", (float)10.0, FontStyle.Bold);
+            Font _TabFont = new Font("Arial", 10.0F, FontStyle.Bold);
             StringFormat _StringFlags = new StringFormat();
 
             _StringFlags.Alignment = StringAlignment.Center;
