@@ -620,8 +620,7 @@ namespace SolneNex.Forms
             // original is disposed.
             using (Image a1 = Image.FromFile(path))
             {
-                Bitmap b = new Bitmap(a1);
-                pb.Image = b;
+                pb.Image = new Bitmap(a1);
             }
         }
 
@@ -631,8 +630,7 @@ namespace SolneNex.Forms
             double da;
             // Parsing uses the current culture, so "1,5" may or may not count as a number
             // depending on regional settings.
-            bool chk = double.TryParse(str, out da);
-            if (chk)
+            if (double.TryParse(str, out da))
                 return true;
             return false;
         }
