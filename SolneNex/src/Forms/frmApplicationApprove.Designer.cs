@@ -320,7 +320,7 @@ namespace SolneNex.Forms
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.Text = " ";
-            this.Load += new EventHandler(this.frmViewApplication_Load);
+            this.Load += new EventHandler(this.frmApplicationApprove_Load);
             this.panel2.ResumeLayout(false);
             ((ISupportInitialize)(this.dataGridApplication)).EndInit();
             this.groupBox1.ResumeLayout(false);

@@ -55,7 +55,7 @@ namespace SolneNex.Forms
             dataGridApplication.Columns["DegYear"].HeaderText = "Year";
             dataGridApplication.Columns["DegInst"].HeaderText = "Institute";
         }
-        private void frmViewApplication_Load(object sender, EventArgs e)
+        private void frmApplicationApprove_Load(object sender, EventArgs e)
         {
             // This only picks the default filter. No option button has a change handler, so the
             // grid fills only when Load is clicked or LoadCom is called.
