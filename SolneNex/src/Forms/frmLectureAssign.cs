@@ -81,17 +81,17 @@ namespace SolneNex.Forms
             this.dataGridLecTimeTable.DataSource = null;
             this.dataGridLecTimeTable.Rows.Clear();
             this.dataGridLecTimeTable.Columns.Clear();
-            DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
-            column.Name = "Period";
-            this.dataGridLecTimeTable.Columns.Add(column);
-            DataGridViewTextBoxColumn column2 = new DataGridViewTextBoxColumn();
-            column2.Name = "Time From - Time To";
-            this.dataGridLecTimeTable.Columns.Add(column2);
+            DataGridViewTextBoxColumn periodColumn = new DataGridViewTextBoxColumn();
+            periodColumn.Name = "Period";
+            this.dataGridLecTimeTable.Columns.Add(periodColumn);
+            DataGridViewTextBoxColumn timeColumn = new DataGridViewTextBoxColumn();
+            timeColumn.Name = "Time From - Time To";
+            this.dataGridLecTimeTable.Columns.Add(timeColumn);
             for (int i = 0; i < 7; i++)
             {
-                DataGridViewTextBoxColumn item = new DataGridViewTextBoxColumn();
-                item.HeaderText = item.Name = System.Globalization.DateTimeFormatInfo.CurrentInfo.DayNames[i];
-                this.dataGridLecTimeTable.Columns.Add(item);
+                DataGridViewTextBoxColumn dayColumn = new DataGridViewTextBoxColumn();
+                dayColumn.HeaderText = dayColumn.Name = System.Globalization.DateTimeFormatInfo.CurrentInfo.DayNames[i];
+                this.dataGridLecTimeTable.Columns.Add(dayColumn);
             }
             List<MySqlParameter> periodParams = new List<MySqlParameter>();
             periodParams.Add(new MySqlParameter("@DegreeCode", this.txtDegreeCode.Text));
