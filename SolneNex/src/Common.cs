@@ -618,9 +618,9 @@ namespace SolneNex.Forms
         {
             // The image is copied into a new Bitmap, so the file is released once the loaded
             // original is disposed.
-            using (Image a1 = Image.FromFile(path))
+            using (Image original = Image.FromFile(path))
             {
-                pb.Image = new Bitmap(a1);
+                pb.Image = new Bitmap(original);
             }
         }
 
