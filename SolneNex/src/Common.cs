@@ -304,11 +304,11 @@ namespace SolneNex.Forms
                 else if (ctrl is DataGridView)
                     ((DataGridView)ctrl).DataSource = null;
                 else if (ctrl is GroupBox)
-                    ClearControls((GroupBox)ctrl);
+                    ClearControls(ctrl);
                 else if (ctrl is TabPage)
-                    ClearControls((TabPage)ctrl);
+                    ClearControls(ctrl);
                 else if (ctrl is TabControl)
-                    ClearControls((TabControl)ctrl);
+                    ClearControls(ctrl);
             }
         }
 
@@ -618,10 +618,9 @@ namespace SolneNex.Forms
         {
             // The image is copied into a new Bitmap, so the file is released once the loaded
             // original is disposed.
-            using (Image a1 = Image.FromFile(path))
+            using (Image original = Image.FromFile(path))
             {
-                Bitmap b = new Bitmap(a1);
-                pb.Image = b;
+                pb.Image = new Bitmap(original);
             }
         }
 
@@ -631,8 +630,7 @@ namespace SolneNex.Forms
             double da;
             // Parsing uses the current culture, so "1,5" may or may not count as a number
             // depending on regional settings.
-            bool chk = double.TryParse(str, out da);
-            if (chk)
+            if (double.TryParse(str, out da))
                 return true;
             return false;
         }
