@@ -58,11 +58,11 @@ namespace SolneNex
             this.reportViewer1.Dock = DockStyle.Fill;
             this.reportViewer1.Location = new Point(0, 0);
             this.reportViewer1.Name = "reportViewer1";
-            this.reportViewer1.Size = new Size(0x3a0, 0x258);
+            this.reportViewer1.Size = new Size(928, 600);
             this.reportViewer1.TabIndex = 0;
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(0x3a0, 0x258);
+            base.ClientSize = new Size(928, 600);
             base.Controls.Add(this.reportViewer1);
             base.Name = "frmReportViwer";
             base.StartPosition = FormStartPosition.CenterScreen;

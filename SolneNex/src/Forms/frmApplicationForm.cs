@@ -170,15 +170,15 @@ namespace SolneNex.Forms
             this.panel2.Controls.Add(this.label3);
             this.panel2.Dock = DockStyle.Top;
             this.panel2.Name = "panel2";
-            this.panel2.Padding = new Padding(0x10, 0, 0, 0);
-            this.panel2.Size = new Size(1010, 0x1d);
+            this.panel2.Padding = new Padding(16, 0, 0, 0);
+            this.panel2.Size = new Size(1010, 29);
             this.btnclose.Dock = DockStyle.Right;
             this.btnclose.FlatAppearance.BorderSize = 0;
             this.btnclose.FlatStyle = FlatStyle.Flat;
             this.btnclose.Font = new Font("Arial", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.btnclose.ForeColor = Color.White;
             this.btnclose.Name = "btnclose";
-            this.btnclose.Size = new Size(0x24, 0x1d);
+            this.btnclose.Size = new Size(36, 29);
             this.btnclose.Text = "X";
             this.btnclose.Click += new EventHandler(this.btnclose_Click);
             this.label3.Dock = DockStyle.Fill;
@@ -240,7 +240,7 @@ namespace SolneNex.Forms
             this.btnSave.ForeColor = Color.White;
             this.btnSave.Location = new Point(920, 440);
             this.btnSave.Name = "btnSave";
-            this.btnSave.Size = new Size(0x51, 0x17);
+            this.btnSave.Size = new Size(81, 23);
             this.btnSave.Text = "Save";
             this.btnSave.UseVisualStyleBackColor = false;
             this.btnSave.Click += new EventHandler(this.btnSave_Click);
